@@ -1,0 +1,1738 @@
+using System;
+using System.Data;
+namespace Shared
+{
+	public partial class Tools
+	{
+		#region Constant Variables
+
+		public const int WM_SYSCOMMAND = 0x0112;
+		public const int SC_CLOSE = 0xF060;
+		public const int WM_CLOSE = 0x0010;
+
+		System.Windows.Forms.StatusStrip oStatusStrip;
+		private const int WS_COMMAND_TIMEOUT = 300;
+
+		#endregion
+
+		#region Member Variables
+
+		public Tools oToolsShared;
+		System.TimeSpan mdtDiaStart;
+		System.TimeSpan tspStart;
+		System.TimeSpan tspStartFirst;
+		System.IO.FileStream OFilestrm;
+		System.Diagnostics.FileVersionInfo myFileVersion;
+		private DateTime oDtLastAccessed;
+		private int iShowUploadManager;
+
+		#endregion
+
+		#region Enabling Events
+
+		public delegate void delegateStartExplorer(out int riFolderType, out int riFolderid);
+		public event delegateStartExplorer eventStartExplorer;
+
+		#endregion
+
+		#region Properties
+
+		public int ShowUploadManager
+		{
+			get
+			{
+				return iShowUploadManager;
+			}
+			set
+			{
+				iShowUploadManager = value;
+			}
+		}
+		public int DBConnectionMode
+		{
+			get { return miConnetionMode; }
+		}
+		public bool ReplaceCancelled
+		{
+			get { return bReplaceCancelled; }
+			set { bReplaceCancelled = value; }
+		}
+		/// <summary>
+		/// contains the Server ID of the server to which the login URL belongs 
+		/// </summary>
+		public int ServerIDOfLoginURL
+		{
+			get { return iServerIDOfLoginURL; }
+			set { iServerIDOfLoginURL = value; }
+		}
+		public bool AddDocAssociationCancelled
+		{
+			get { return bDocAssoAddeCancelled; }
+			set { bDocAssoAddeCancelled = value; }
+		}
+		/// <summary>
+		/// contains the Folder ID of the Folder copeid 
+		/// </summary>
+		public int ICopyPerFolderId
+		{
+			get { return iCopyPerFolderId; }
+			set { iCopyPerFolderId = value; }
+		}
+		/// <summary>
+		/// contains the Parent ID of the Folder 
+		/// </summary>
+		public int ICopyParentId
+		{
+			get { return iCopyParentId; }
+			set { iCopyParentId = value; }
+		}
+		/// <summary>
+		/// contains the Folder name  
+		/// </summary>
+		public string SCopyFolderName
+		{
+			get { return sCopyFolderName; }
+			set { sCopyFolderName = value; }
+		}
+		/// <summary>
+		/// contains the Folder type  Security 
+		/// </summary>
+		public int IFolder_Type
+		{
+			get { return iFolder_Type; }
+			set { iFolder_Type = value; }
+		}
+		/// <summary>
+		/// contains the Sub- Folder type sub type Security 
+		/// </summary>
+		public int IFolder_Sub_Type
+		{
+			get { return iFolder_Sub_Type; }
+			set { iFolder_Sub_Type = value; }
+		}
+
+		/// <summary>
+		/// contains the Parent ID to which object to paste 
+		/// </summary>
+		public int IPasteParentId
+		{
+			get { return iPasteParentId; }
+			set { iPasteParentId = value; }
+		}
+
+		/// <summary>
+		/// contains the panel width for sutting up search panel 
+		/// </summary>
+		int iPanelWiidth;
+
+		public int PanelWidth
+		{
+			get { return iPanelWiidth; }
+		}
+
+		int iWSViewPanelWidth;
+		public int WSViewPanelWidth
+		{
+			get { return iWSViewPanelWidth; }
+		}
+		int iWSDefaultView_WFPaneWidth;
+		public int WSDefaultView_WFPaneWidth
+		{
+			get { return iWSDefaultView_WFPaneWidth; }
+		}
+
+		#endregion
+
+
+		#region Attributes
+
+		/// <summary>
+		/// The event will be triggered before any message gets displayed
+		/// </summary>
+		public event DelegateCallLights CallLights;
+
+		#endregion
+
+		#region Export
+
+		[System.Runtime.InteropServices.DllImport("user32.dll")]
+		public static extern int FindWindow(string lpClassName, string lpWindowName);
+		[System.Runtime.InteropServices.DllImport("user32.dll")]
+		public static extern int SendMessage(int hWnd, uint Msg, int wParam, int lParam);
+
+		public event System.EventHandler SessionExpireEventHandler;
+
+		private void FireSessionExpireEvent()
+		{
+			try
+			{
+				if (SessionExpireEventHandler != null)
+					SessionExpireEventHandler(this, new EventArgs());
+			}
+			#region Catch
+			catch
+			{
+			}
+			#endregion
+		}
+
+		public event RefreshWorksapce evntRefreshWS;
+
+		#endregion
+
+		#region File Manager Scenario
+
+		#region Properties
+
+		public string sharedPath
+		{
+			get { return mappedPath; }
+			set { mappedPath = value; }
+		}
+
+		public string sharedDriveLetter
+		{
+			get { return driveLetter; }
+			set { driveLetter = value; }
+		}
+
+		
+
+		public bool BUserEnabled
+		{
+			get { return bUserEnabled; }
+			set { bUserEnabled = value; }
+		}
+
+		public bool BIgnoreDisableWarning
+		{
+			get { return bIgnoreDisableWarning; }
+			set { bIgnoreDisableWarning = value; }
+		}
+
+		public int CRITERIAID
+		{
+			get { return iCriteriaID; }
+			set { iCriteriaID = value; }
+		}
+
+		public bool LoginSuccessStatus
+		{
+			get { return bLoginStatus; }
+			set { bLoginStatus = value; }
+		}
+
+		public string Locale
+		{
+			get { return _Locale; }
+			set { _Locale = value; }
+		}
+
+		public string[] AttachmentPathforSMTPmail
+		{
+			get { return sAttachPath; }
+			set { sAttachPath = value; }
+		}
+
+		public bool bIsSendExternalOutlookMAilSuccess
+		{
+			get { return Attachrslt; }
+			set { Attachrslt = value; }
+		}
+
+		public string STimeLogPath
+		{
+			get { return sTimeLogPath; }
+			set { sTimeLogPath = value; }
+		}
+
+		public bool BTimeDiff
+		{
+			get { return bTimeDiff; }
+			set { bTimeDiff = value; }
+		}
+
+		/// <summary>
+		/// Member variable contains the SLogIN ID when user login 
+		/// Read / Write
+		/// </summary>
+		public string SloginID
+		{
+			get { return sloginID; }
+			set { sloginID = value; }
+		}
+		/// <summary>
+		/// contains the Plant ID of the plant to which teh logged in user belongs 
+		/// </summary>
+		public int PlantID
+		{
+			get { return miPlantID; }
+			set { miPlantID = value; }
+		}
+
+		/// <summary>
+		/// contains the flag for VIP User
+		/// Read /Write
+		/// </summary>
+		public int iIsVipuser
+		{
+			get { return iVipUser; }
+			set { iVipUser = value; }
+		}
+		/// <summary>
+		/// Returns true if the user has logged in using the demo licence 
+		/// </summary>
+		public bool DemoLicence
+		{
+			get { return blDemoLicence; }
+			set { blDemoLicence = value; }
+		}
+		/// <summary>
+		/// if user is Logging off , value for Wrench.User will be retained 
+		/// else it will be disposed off 
+		/// Read / Write
+		/// </summary>
+		public bool LoggingOff
+		{
+			get { return bUserLoggingOff; }
+			set { bUserLoggingOff = value; }
+		}
+		/// <summary>
+		/// Sets or Gets the Prod ID / Server ID from which the Wrench Application gets it services 
+		/// Read / Write
+		/// </summary>
+		public int ServerID
+		{
+			get
+			{
+				return miServerID;
+			}
+			set
+			{
+				miServerID = value;
+			}
+		}
+
+		/// <summary>
+		/// To Know the Threads which are running 
+		/// </summary>
+		public int RunningOnThread
+		{
+			get { return miRunningOnThread; }
+			set { miRunningOnThread = value; }
+		}
+		public int MainWindowHandle
+		{
+			get { return miMainWindowHandle; }
+			set { miMainWindowHandle = value; }
+		}
+
+
+		/// <summary>
+		/// Login_ID
+		/// </summary>
+		public string sLogin_ID
+		{
+			get { return msLogin_ID; }
+			set { msLogin_ID = value; }
+		}
+		/// <summary>
+		/// IIS Authentication
+		/// </summary>
+		public int IISAuthenticationMode
+		{
+			get { return iIISAuthenticationMode; }
+			set { iIISAuthenticationMode = value; }
+		}
+		/// <summary>
+		/// Sets or Gets the URL Servicing the Current Prod 
+		/// Read / Write
+		/// </summary>
+		public string URL
+		{
+			get { return msURLPath; }
+			set { msURLPath = value; }
+		}
+		/// <summary>
+		/// Returns true if there is a login success due to session expire or else false 
+		/// if bLoginSessionExpired is true this indicates that a user has logged in due to session expired 
+		/// </summary>
+		public int LoginSessionExpired
+		{
+			get { return miLoginSessionExpired; }
+			set { miLoginSessionExpired = value; }
+		}
+
+		/// <summary>
+		/// Gets the users loginName for active user  after login 
+		/// </summary>
+		public string LoginName
+		{
+			get { return msLoginName; }
+			set { msLoginName = value; }
+		}
+
+		/// <summary>
+		/// Gets the userId of the active user  after login 
+		/// </summary>
+		public string UserId
+		{
+			get { return msUserId; }
+			set { msUserId = value; }
+		}
+		public string UserOriginCode
+		{
+			get { return msUserOriginCode; }
+			set { msUserOriginCode = value; }
+		}
+		public DateTime NextIdleTime
+		{
+			get { return mdNextIdleTime; }
+			set { mdNextIdleTime = value; }
+		}
+		/// <summary>
+		/// Gets or sets the Useer Name after login 
+		/// Read / Write
+		///  </summary>
+		public string UserName
+		{
+			get { return msUserName; }
+			set { msUserName = value; }
+		}
+		/// <summary>
+		/// Gets the path of the Application 
+		/// </summary>
+		public string ApplicationPath
+		{
+			get { return msApplicationPath; }
+			set { msApplicationPath = value; }
+		}
+		/// <summary>
+		/// Gets Local User Path
+		/// </summary>
+		public string LocalUserAppDataPath
+		{
+			get { return msLocalUserAppDataPath; }
+			set { msLocalUserAppDataPath = value; }
+		}
+		/// <summary>
+		/// Gets the Application Name 
+		/// </summary>
+		public string ApplicationName
+		{
+			get { return msApplicationName; }
+			set { msApplicationName = value; }
+		}
+		/// <summary>
+		/// returns the CNC DbName only Native
+		/// Read Only
+		/// </summary>
+		public string Native
+		{
+			get { return msNative; }
+		}
+		public string LogedOnURL
+		{
+			get { return msLogedOnURL; }
+		}
+		/// <summary>
+		/// Sets or gets the menu item selected from the Custom menu 
+		/// 
+		/// </summary>
+		public int OrderID
+		{
+			get { return iOrderID; }
+			set { iOrderID = value; }
+		}
+		/// <summary>
+		/// DocGen Changes automatically for the 1st time  Till ON /OFF for the first time  
+		/// </summary>
+		public int DocGenChacheDirty
+		{
+			get { return iDocGenChacheDirty; }
+			set { iDocGenChacheDirty = value; }
+		}
+
+		/// <summary>
+		/// Last Time stamp of the Server Database Update,this is set every time 
+		/// after this property is accessed
+		/// </summary>
+		public DateTime ServerLastAccessed
+		{
+			get { return oDtLastAccessed; }
+		}
+		/// <summary>
+		/// Read / Write 
+		/// Returns the Security type for the PRojet for the specific user 
+		/// Only DCR Project are checked for security 
+		/// </summary>
+		public int ProjectSecurity
+		{
+			get { return iProjSecurity; }
+			set { iProjSecurity = value; }
+		}
+		public int TaskSecurity
+		{
+			get { return iTaskSecurity; }
+			set { iTaskSecurity = value; }
+		}
+
+		/// <summary>
+		/// ShowProjIndependentDocs null = no value 
+		/// 0 = dont show documents Not in Projects 
+		/// 1 =show documents not in projects , restirctions appliles... if no view priv then dont show them 
+		/// </summary>
+		public int ShowProjIndependentDocs
+		{
+			get { return iShowProjIndependentDocs; }
+			set { iShowProjIndependentDocs = value; }
+		}
+
+
+
+		/// <summary>
+		/// Read/Wriet Public VaultURL  property added To replace Public_Server_URL properrty  
+		/// Public VaultURL
+		/// </summary>
+		public string VaultURL
+		{
+			get { return msValtURL; }
+			set
+			{
+				if (!value.Trim().Equals(""))
+				{
+					if (value.Trim().EndsWith(@"\") || value.Trim().EndsWith("/"))
+					{
+						msValtURL = value;
+					}
+					else
+					{
+						msValtURL = value.Trim() + @"\";
+					}
+				}
+
+			}
+		}
+
+		/// <summary>
+		/// Log ID 
+		/// </summary>
+		public long LogID
+		{
+			get { return iLogID; }
+			set { iLogID = value; }
+		}
+
+		public int DocumentPublishing
+		{
+			get { return iDocumentPublishing; }
+			set { iDocumentPublishing = value; }
+		}
+		public int GetTimeLogSetting
+		{
+			get { return iEnableEditDuration; }
+			set { iEnableEditDuration = value; }
+		}
+
+		/// <summary>
+		/// Read/Write returns default no of search results 
+		/// </summary>
+		public int DefaultNoOfSearchResults
+		{
+			get
+			{
+				if (iDefaultNoOfSearchResults < 1)
+				{
+					iDefaultNoOfSearchResults = 1;
+				}
+				return iDefaultNoOfSearchResults;
+			}
+			set { iDefaultNoOfSearchResults = value; }
+		}
+		/// <summary>
+		/// Assign the status bar to the current MDI control , form or user control
+		/// Should be called before any time before any action is performed , as the form gets activated the control will be bound 
+		///	to teh status bar 
+		/// Write only 
+		/// </summary>
+		public System.Windows.Forms.StatusStrip WrenchStatusBar
+		{
+			set { oStatusStrip = value; }
+		}
+
+		/// <summary>
+		/// Gets or sets the server URL of the WrenchNet Application
+		/// Read/Write
+		/// </summary>
+		public string ServerURL {
+			get { return sServerURL; }
+			set { sServerURL = value;}
+		}
+
+		/// <summary>
+		/// Gets or sets the Web API URL for internal Usage.
+		/// Read/Write
+		/// </summary>
+		public string WebAPIURL
+		{
+			get { return sWebAPIURL; }
+			set { sWebAPIURL = value;}
+		}
+		
+		/// <summary>
+		/// Gets or sets the Atom Feed URL
+		/// Read/Write
+		/// </summary>
+		public string InternalAtomURL
+		{
+			get { return sInternalAtomUrl; }
+			set { sInternalAtomUrl = value;}
+		}
+			
+		/// <summary>
+		/// Gets or sets the External Atom Feed URL
+		/// Read/Write
+		/// </summary>
+		public string ExternalAtomURL
+		{
+			get { return sExternalAtomUrl; }
+			set { sExternalAtomUrl = value;}
+		}
+
+		/// <summary>
+		/// Read/ Write Public Server_URL property
+		/// Public Server URL
+		/// </summary>
+		public int Public_Server_URL
+		{
+			get { return iPublic_Server_URL; }
+			set { iPublic_Server_URL = value; }
+		}
+		/// <summary>
+		/// Gets or sets the Proxy server URL of the WrenchNet Application
+		/// Read/Write
+		/// </summary>
+		public string ProxyURL {
+			get { return sProxyURL; }
+			set { sProxyURL = value;}
+		}
+		/// <summary>
+		/// Gets or sets the Proxy server User Name of the WrenchNet Application
+		/// Read/Write
+		/// </summary>
+		public string ProxyUserName {
+			get { return sProxyUserName; }
+			set { sProxyUserName = value;}
+		}
+		/// <summary>
+		/// Gets or sets the Proxy server Password of the WrenchNet Application
+		/// Read/Write
+		/// </summary>
+		public string ProxyPassword {
+			get { return sProxyPassword; }
+			set { sProxyPassword = value;}
+		}
+		/// <summary>
+		/// Sets or gets the Databse Type  DB_TYPE enum
+		/// </summary>
+		public Enumerators.ControlData.DatabaseType DB_Type
+		{
+			get { return mDB_Type; }
+			set { mDB_Type = value; }
+		}
+		/// <summary>
+		/// Sets or gets the current ServerID being Logged on 
+		/// </summary>
+		public int LogOnServerID
+		{
+			get
+			{
+				return iLogOnServerID;
+			}
+			set
+			{
+				iLogOnServerID = value;
+			}
+		}
+		/// <summary>
+		/// Sets or gets the MainServerID
+		/// </summary>
+		public int MainServerID
+		{
+			get
+			{
+				return iMainServerID;
+			}
+			set
+			{
+				iMainServerID = value;
+			}
+		}
+		/// <summary>
+		/// Property added to track dead locks in Service Classes
+		/// </summary>
+		public int TransactionTimeOut
+		{
+			get
+			{
+				return iTransactionTimeOut;
+			}
+		}
+
+		/// <summary>
+		/// Sets or gets the current ServerName being Logged on 
+		/// </summary>
+		public string LogOnServerName
+		{
+			get { return sLogOnServerName; }
+			set { sLogOnServerName = value; }
+		}
+
+		/// <summary>
+		/// Sets or gets the current Local ServerID
+		/// </summary>
+		public int LocalServerID
+		{
+			get
+			{
+				return iLocalServerID;
+			}
+			set
+			{
+				iLocalServerID = value;
+			}
+		}
+
+		/// <summary>
+		/// Gets or sets the password of the WrenchNet Application
+		/// Read/Write
+		/// </summary>
+		public string Password
+		{
+			get { return msPassword; }
+			set { msPassword = value; }
+		}
+		/// <summary>
+		/// Gets or sets the LDAP User Name of the WrenchNet Application
+		/// Read/Write
+		/// </summary>
+		public string LDAPDomainUser
+		{
+			get { return msLDAPUser; }
+			set { msLDAPUser = value; }
+		}
+
+		#endregion
+
+		#region Document Generation
+
+		/// <summary>
+		/// Document Generation Change to See if he user is doing Copy 
+		/// 0=Nothing
+		/// 1 =Copy
+		/// </summary>
+		public int DOC_GENOKEY
+		{
+			get { return iDocGenoKey; }
+			set { iDocGenoKey = value; }
+		}
+
+		/// <summary>
+		/// To copy documents from one db to another Doc_id to Copy 
+		/// </summary>
+		public int iDOCID_COPY
+		{
+			get { return iDocIdCPY; }
+			set { iDocIdCPY = value; }
+		}
+
+		/// <summary>
+		/// To copy documents from one db to another Documetn operation i.e. checkin/new/revise 
+		/// </summary>
+		public string DOC_OPERATION
+		{
+			get { return sDocOPeration; }
+			set { sDocOPeration = value; }
+		}
+
+		#endregion
+
+		#region TRANSACTION LOGGING CHANGES
+		/// <summary>
+		/// Attribute indicating if ERROR are to be written to trasaction logging
+		/// </summary>
+		public bool IsLoggERROR
+		{
+			get { return bisLoggErrs; }
+			set { bisLoggErrs = value; }
+		}
+		/// <summary>
+		/// Error message to be logged to trasaction logging
+		/// </summary>
+		public string TransactionMessage
+		{
+			set { sTransactionMessage = value; }
+		}
+		/// <summary>
+		/// Gets or sets the Transaction Started Status 
+		/// </summary>
+		public int DBTransactionExists
+		{
+			get { return miTransaction; }
+			set { miTransaction = value; }
+		}
+		/// <summary>
+		///Gets the Transaction Started Status
+		/// </summary>
+		public int TransactionStatus
+		{
+			get { return miTransaction; }
+		}
+		public int ForceCloseWIndow
+		{
+			get { return miForceClose; }
+			set { miForceClose = value; }
+		}
+
+		#endregion
+		/// <summary>
+		/// Read / Write 
+		/// Returns the Interface Authorization for Part Integration 1-Auth , 2-Unauth
+		/// </summary>
+		public int IntegratePart
+		{
+			get
+			{
+				return iIntegratePart;
+			}
+			set
+			{
+				iIntegratePart = value;
+			}
+		}
+		/// <summary>
+		/// Read / Write 
+		/// Returns the Interface Authorization for Bom Integration 1-Auth , 2-Unauth
+		/// </summary>
+		public int IntegrateBOM
+		{
+			get
+			{
+				return iIntegrateBOM;
+			}
+			set
+			{
+				iIntegrateBOM = value;
+			}
+		}
+	
+		/// <summary>
+		/// Read / Write 
+		/// Returns the Interface Authorization for Certification 1-Auth , 2-Unauth
+		/// </summary>
+		public int IntegrateCertification
+		{
+			get
+			{
+				return iIntegrateCertification;
+			}
+			set
+			{
+				iIntegrateCertification = value;
+			}
+		}
+
+		/// <summary>
+		/// Read / Write 
+		/// Returns the Interface Authorization for Content Search 1-Auth , 2-Unauth
+		/// </summary>
+		public int IntegrateContentSearch
+		{
+			get
+			{
+				return iIntegrateContentSearch;
+			}
+			set
+			{
+				iIntegrateContentSearch = value;
+			}
+		}
+
+		/// <summary>
+		/// Read / Write 
+		/// Returns the Interface Authorization for Wrench Drive 1-Auth , 2-Unauth
+		/// </summary>
+		public int IntegrateWrenchDrive
+		{
+			get
+			{
+				return iIntegrateWrenchDrive;
+			}
+			set
+			{
+				iIntegrateWrenchDrive = value;
+			}
+		}
+
+		/// <summary>
+		/// Read / Write 
+		/// Returns the Interface Authorization for Process Structure 1-Auth , 2-Unauth
+		/// </summary>
+		public int IntegrateProcessStructure
+		{
+			get
+			{
+				return iIntegrateProcessStrucure;
+			}
+			set
+			{
+				iIntegrateProcessStrucure = value;
+			}
+		}
+
+        /// <summary>
+        /// Read / Write 
+        /// Returns the Interface Authorization for Blog 1-Auth , 2-Unauth
+        /// </summary>
+        public int IntegrateBlog
+        {
+            get
+            {
+                return iIntegrateBlog;
+            }
+            set
+            {
+                iIntegrateBlog = value;
+            }
+        }
+
+		/// <summary>
+		/// Read / Write 
+		/// Returns the Interface Authorization for Dashboard 1-Auth , 2-Unauth
+		/// </summary>
+		public int IntegrateDashboard
+		{
+			get
+			{
+				return iIntegrateDashboard;
+			}
+			set
+			{
+				iIntegrateDashboard = value;
+			}
+		}
+
+		/// <summary>
+		/// Read / Write 
+		/// Returns the Interface Authorization for Factory Order 1-Auth , 2-Unauth
+		/// </summary>
+		public int IntegrateFactoryOrder
+		{
+			get
+			{
+				return iIntegrateFactoryOrder;
+			}
+			set
+			{
+				iIntegrateFactoryOrder = value;
+			}
+		}
+
+		/// <summary>
+		/// Read / Write 
+		/// Returns the Interface Authorization for PDF VIeer 1-Auth , 2-Unauth
+		/// </summary>
+		public int IntegratePDFViewer
+		{
+			get
+			{
+				return iIntegratePDFViewer;
+			}
+			set
+			{
+				iIntegratePDFViewer = value;
+			}
+		}
+
+		/// <summary>
+		/// Checks if Geno key Value is found 
+		/// -1= User has doic key while generating the document , so under normal scenaiso do not prompt for access of the Document 
+		///  1 = trigger document access prompts 
+		/// </summary>
+		public int GenoKey
+		{
+			get { return isGenoKey; }
+			set { isGenoKey = value; }
+		}
+
+		/// <summary>
+		/// Object for the form and its control ... usefull when we need data that is avaiable only on this form 
+		/// </summary>
+		public object MainFormObject
+		{
+			get
+			{
+				return oFrmMain;
+			}
+			set
+			{
+				oFrmMain = value;
+			}
+		}
+
+		public int ImportStatus
+		{
+			get { return iImportStatus; }
+			set { iImportStatus = value; }
+		}
+		public int IUpdateWBSPercentOnLoad
+		{
+			get { return iUpdateWBSPercentOnLoad; }
+			set { iUpdateWBSPercentOnLoad = value; }
+		}
+
+		/// <summary>
+		/// Change to maintain custome checkout path
+		/// </summary>
+		public string checkoutPath
+		{
+			get { return sCheckoutPath; }
+			set { sCheckoutPath = value; }
+		}
+		/// <summary>
+		///property added to maintain user selecetd checkout 
+		/// options
+		/// </summary>
+		public int CheckoutToOriginal
+		{
+			get { return isCheckToOriginal; }
+			set { isCheckToOriginal = value; }
+		}
+
+		/// <summary>
+		/// To show progress bar
+		/// </summary>
+		public bool ShowProgressBar
+		{
+			get
+			{
+				return iPropertyValue;
+			}
+			set
+			{
+				iPropertyValue = value;
+				if (value)
+				{
+					if (oThread != null && oThread.IsAlive)
+					{
+						return;
+					}
+
+                    bIsCompleteProcess = false;
+
+					if (SessionExpireCheck(ref sErr) == 1)
+					{
+						//Server Access Granted 
+						oThread = new System.Threading.Thread(new System.Threading.ThreadStart(ShowProgressForm));
+						oThread.Start();
+					}
+				}
+				else
+				{
+					bIsCompleteProcess = true;
+					if (oThread != null && oThread.IsAlive)
+					{
+						//Sending Interrupt for any thread that is waiting
+						try
+						{
+							if (oThread.ThreadState == System.Threading.ThreadState.WaitSleepJoin)
+								oThread.Interrupt();
+						}
+						catch (Exception)
+						{ }
+						oThread.Join();
+					}
+
+				}
+			}
+		}
+
+		public bool ShowFileUploadPrgressBar
+		{
+			get
+			{
+				return bIsShowProgressBar;
+			}
+			set
+			{
+				bIsShowProgressBar = value;
+			}
+		}
+		
+		/// <summary>
+		/// Property for organization key 
+		/// Organisation Hierearchy   
+		/// </summary>
+		public int OrganisationKey
+		{
+			get
+			{
+				return miOrganisationKey;
+			}
+			set
+			{
+				miOrganisationKey = value;
+			}
+		}
+
+		/// <summary>
+		/// time difference in hours 
+		/// </summary>
+		public static int HourDifference
+		{
+			get { return iHours; }
+			set { iHours = value; }
+		}
+		
+		/// <summary>
+		/// Time diference in minutes 
+		/// </summary>
+		public static int MinuteDifference
+		{
+			get { return iMinutes; }
+			set { iMinutes = value; }
+		}
+
+		public int CurrentUpgradeId
+		{
+			get
+			{
+				return iUpgradeId;
+			}
+			set
+			{
+				iUpgradeId = value;
+			}
+		}
+		public int ServerConnectionMode
+		{
+			get
+			{
+				return iServerConnectionMode;
+			}
+			set
+			{
+				iServerConnectionMode = value;
+			}
+		}
+		public int AuthenticationType
+		{
+			get
+			{
+				return iAuthenticationType;
+			}
+			set
+			{
+				iAuthenticationType = value;
+			}
+		}
+		public bool LDAPAuthentication
+		{
+			get
+			{
+				return isLDAPAuthentication;
+			}
+			set
+			{
+				isLDAPAuthentication = value;
+			}
+		}
+		public int WSActiveForm
+		{
+			get { return iWSActiveForm; }
+			set { iWSActiveForm = value; }
+		}
+
+        public int WFZoomLevel
+		{
+			get { return iWFZoomLevel; }
+			set { iWFZoomLevel = value; }
+		}
+
+		/// <summary>
+		/// Gets or sets the Custom Server URL of the WrenchNet Application
+		/// Read/Write
+		/// </summary>
+		public string sLogOnServerURL
+		{
+			get { return mLogOnServerURL; }
+			set { mLogOnServerURL = value; }
+		}
+
+		/// <summary>
+		/// Gets or sets the Custom Server URL External of the WrenchNet Application
+		/// Read/Write
+		/// </summary>
+		public string sLogOnServerExternalURL
+		{
+			get { return mLogOnServerExternalURL; }
+			set { mLogOnServerExternalURL = value; }
+		}
+
+		public int DecimalPlaceForPercentage
+		{
+			get
+			{
+				return iGlobalDecimalPlacePercentageVal;
+			}
+			set
+			{
+				iGlobalDecimalPlacePercentageVal = value;
+			}
+		}
+		public int DecimalPlaceForPercentageProject
+		{
+			get
+			{
+				return iGlobalDecimalPlacePercentageProjectVal;
+			}
+			set
+			{
+				iGlobalDecimalPlacePercentageProjectVal = value;
+			}
+		}
+
+		public int UseCommaNumericValuesGlobal
+		{
+			get
+			{
+				return iGlobalUseCommaNumericValues;
+			}
+			set
+			{
+                iGlobalUseCommaNumericValues = value;
+			}
+		}
+
+		public int UseCommaNumericValuesUser
+		{
+			get
+			{
+                return iUserUseCommaNumericValues;
+			}
+			set
+			{
+                iUserUseCommaNumericValues = value;
+			}
+		}
+		#endregion
+
+		#region DCR CR PART CHANGE EVENTS
+
+		public event ReviseDocFromSearch ReviseDoc;
+		public event FastTrackRevision FastTrackDoc;
+		public event Revise_Documents ReviseDocuments;
+		public event Fasttrack_Documents FastTrackDocuments;
+		public event ReviseBOMFromSearch ReviseBOM;
+		public event FastTrackBOMRevision FastTrackBOM;
+		public event RevisePartFromSearch RevisePart;
+		public event FastTrackPartRevision FastTrackPart;
+		public event ShowUserDeatils ShowUserDetail;
+		public event ShowExternalMail oExternalMail;
+		public event DisplayCR oDisplayCR;
+		public event OpenCN oOpenCN;
+		public event DisplayCN oDisplayCn;
+		public event OpenProject oOpenProject;
+		public event ShowTaskDetails oShowTaskDetails;
+		public event ShowFactoryOrder oShowFactoryOrder;
+		public event BackgroundRouting eBackgroundRouting;
+		public event OpenPartSearch oOpenPartSearch;
+		public event OpenRelatedPart oOpenRelatedPart;
+		public event OpenDocSearch oOpenDocSearch;
+		public event ShowPartDetail  oShowPartDetail;
+		public event Get_BOM oGet_BOM;
+		public event New_Bom oNew_Bom;
+		public event ShowDocDetail oShowDocDetail;
+		public event SavePartCustomProperty SavePartCustom;
+		public event OpenBomDetails oOpenBomDetails;
+		public event OpenBomSearch oOpenBomSearch;
+		public event OpenBomUsageSearch oOpenBomUsageSearch;
+		public event OpenBomGroupSearch oOpenBomGroupSearch;
+		public event BackgroundMailing eBackgroundMailing;
+		public event PostTimer ePostTimer;
+		public event ShowTaskBarMessage eShowTaskBarMessage;
+		public event PostTimer_Report ePostTimer_PDF;
+		public event OpenXrefGenealogy oOpenXrefGenealogy;
+		public event RefreshCheckOutStatus oRefreshCheckOutStatus;   //Added for issue id 0.5045722
+		public event GoToObjectEventHandler GotoEvent;
+		public event GoToObjectEventHandler GotoEvents;
+		public event ShowHelp eShowHelp;	//Added for issue id 5196539,5196556 
+
+		public void RaiseDocumentCR_Event(int riDOC_ID, int riCalledFrom)
+		{
+			DCRArgs oDCR = new DCRArgs(riDOC_ID, riCalledFrom);
+			ReviseDoc(this, oDCR);
+		}
+		public void FastTrakDocumentCR_Event(int riDOC_ID, int riCalledFrom)
+		{
+			DCRArgs oDCR = new DCRArgs(riDOC_ID, riCalledFrom);
+			FastTrackDoc(this, oDCR);
+		}
+
+		public void ReviseDocs(System.Data.DataTable oDtDocs)
+		{
+			DCRArgs oDCR = new DCRArgs(oDtDocs);
+			ReviseDocuments(this, oDCR);
+		}
+		public void FastTrakDocs(System.Data.DataTable oDtDocs, int riCalledFrom)
+		{
+			DCRArgs oDCR = new DCRArgs(oDtDocs, riCalledFrom);
+			FastTrackDocuments(this, oDCR);
+		}
+		public void RaiseBOMCR_Event(int riBOM_ID, int riCalledFrom)
+		{
+			DCRArgs oDCR = new DCRArgs(riBOM_ID, riCalledFrom);
+			ReviseBOM(this, oDCR);
+		}
+		public void FastTrakBOMCR_Event(int riBOM_ID, int riCalledFrom)
+		{
+			DCRArgs oDCR = new DCRArgs(riBOM_ID, riCalledFrom);
+			FastTrackBOM(this, oDCR);
+		}
+		public void FastTrakPartCR_Event(int riPart_ID, int riCalledFrom)
+		{
+			DCRArgs oDCR = new DCRArgs(riPart_ID, riCalledFrom);
+			FastTrackPart(this, oDCR);
+		}
+		public void RaisePartCR_Event(int riPart_ID, int riCalledFrom)
+		{
+			DCRArgs oDCR = new DCRArgs(riPart_ID, riCalledFrom);
+			RevisePart(this, oDCR);
+		}
+		public void ShowUser_Event(string rsLogin_Name)
+		{
+			UserArgs oUser = new UserArgs(rsLogin_Name);
+			ShowUserDetail(this, oUser);
+		}
+
+		public void ShowHelp_Event()		//Added for issue id 5196539,5196556 
+		{
+			System.Windows.Forms.HelpEventArgs e = new System.Windows.Forms.HelpEventArgs(new System.Drawing.Point());
+			eShowHelp(this, e);
+		}
+        public void RaiseSavePartCustom_Event(int riPartID, int riPartRevNo,int riCalledFrom)
+        {
+            DCRArgs oDCR = new DCRArgs(riPartID, riCalledFrom);
+            SavePartCustom(riPartID,riPartRevNo);
+        }
+		#endregion
+
+		#region DotMailer Communication
+
+		//Suppresses mails while updating a batch of data
+		public int SuppressMails
+		{
+			get { return miSuppressMails; }
+			set { miSuppressMails = value; }
+		}
+
+		#endregion
+	
+		#region WRITE ASYNC , TEST CONNECTION , GET UTC TIME  , SYNC TROGGLE....... INSERTATION , SERVER PROPERTY ,
+		//GET SERVER LIST , OPEN SERVER DETAIL ,  GET VERIOSN INDEX 
+
+		public int GetServerList(ref System.Data.DataSet roDsServerData, ref string rsErr)
+		{
+			Int32 iReturnValue = -1;
+			int iFunctionReturnValue = -1;
+			try
+			{
+                if (oTools.Credentials == null && oCredentials != null) oTools.Credentials = oCredentials;
+                iReturnValue = oTools.GetServerList(ref roDsServerData, ref rsErr);
+				if (iReturnValue < 1)
+				{
+					return iFunctionReturnValue;
+				}
+			}
+			#region CATCH
+			catch (Exception ex)
+			{
+				rsErr = ex.Message;
+				return iFunctionReturnValue;
+			}
+
+			#endregion
+			iFunctionReturnValue = 1;
+			return iFunctionReturnValue;
+		}
+
+		/// <summary>
+		/// To get the version info of the  serverCNCBIZ,ANCIM...
+		/// </summary>
+		/// <param name="roDsVersionList">DataSet will be return the list of version</param>
+		/// <param name="rsErr">Out parameter, will return the error</param>
+		/// <returns>an integer</returns>
+		public int GetVersionIndex(ref DataSet roDsVersionList, ref string rsErr)
+		{
+			Int32 iReturnValue = -1;
+			int iFunctionReturnValue = -1;
+			string[] laQry = new string[1];
+			try
+			{
+				laQry[0] = " *, GET_VERSION_INDEX";
+				iReturnValue = GetData(Native, laQry, ref roDsVersionList, ref rsErr);
+				if (iReturnValue < 1)
+				{
+					return iFunctionReturnValue;
+				}
+			}
+			#region CATCH
+
+			catch (Exception ex)
+			{
+				rsErr = ex.Message;
+				return iFunctionReturnValue;
+			}
+
+			#endregion
+
+			iFunctionReturnValue = 1;
+			return iFunctionReturnValue;
+		}
+		#endregion
+
+		#region Login / Logoff
+
+
+		/// <summary>
+		/// 2012-02-09
+		/// Shared layer login changes to Improve UI speed
+		/// To login to WRENCH application. Applicable workflows  1 ,2 and 3
+		/// </summary>
+		/// <param name="vsLoginName">Login NAme</param>
+		/// <param name="vsPassword">Password</param>
+		/// <param name="ServerID">Server ID</param>
+		/// <param name="rsErr">Error</param>
+		/// <returns>
+		///     1 Login Success
+		///    -1 Login Failure 
+		///     0 General error
+		/// </returns>
+		public int Login(string vsLoginName, string vsPassword, string ServerID, ref string rsErr)
+		{
+			int iReturnValue = -1;
+			int iFunctionReturnValue = -1;
+			int ServerTempID = -1;
+			string machineName = string.Empty;
+			string svrDate = string.Empty;
+			string sDateErr = "";
+
+			try
+			{
+				#region Machine Name + IP*
+
+				if (GetMachineNameAndIp(ref sIpAddress, ref machineName, ref sErr) != 1)
+				{
+					machineName = string.Empty;
+					sIpAddress = string.Empty;
+				}
+
+				#endregion
+
+				#region Get Server Date
+				iReturnValue = GetDate(ref svrDate, ref sDateErr);
+				if (sDateErr.Length > 0)
+				{
+					sErr = sDateErr;
+					return iReturnValue;
+				}
+				#endregion
+
+				string sLanguage = "en-US";
+
+				Int32.TryParse(ServerID, out ServerTempID);
+
+				iReturnValue = oIShowObj.Login(ServerTempID, vsLoginName, vsPassword, sIpAddress, machineName, ref sToken, ref msLogin_ID, ref iActionFlag, ref sLanguage, ref rsErr);
+
+				//Currently for alert messages we are not saving login details in Shared , h ence no old data will be there , but still 
+				//action flag =3 and login suc wess will be returned , so sheck on login success , instead of shaed. 
+				if (iActionFlag == 3 && (iReturnValue == 1))
+				{
+					iReturnValue = iActionFlag;
+					return iReturnValue;
+				}
+				else if (iReturnValue == -1)
+					return iReturnValue;
+
+				long.TryParse(msLogin_ID, out iLogID);
+				SloginID = msLogin_ID;
+				bUserLoggingOff = false;
+				iDocGenChacheDirty = 1;
+				iFunctionReturnValue = 1;
+			}
+			#region CATCH
+			catch (Exception ex)
+			{
+				rsErr = ex.Message;
+				iFunctionReturnValue = -1;
+			}
+
+			#endregion
+			return iFunctionReturnValue;
+		}
+
+		/// <summary>
+		/// 2012-02-09
+		/// Shared layer login changes to Improve UI speed
+		/// To login to WRENCH application. Applicable workflows  1 ,2 and 3
+		/// </summary>
+		/// <param name="vsLoginName">Login NAme</param>
+		/// <param name="vsPassword">Password</param>
+		/// <param name="iUserId">User ID</param>
+		/// <param name="ServerID">Server ID</param>
+		/// <param name="sOTP">One time password</param>
+		/// <param name="rsErr">Error</param>
+		/// <returns>
+		///     1 Login Success
+		///    -1 Login Failure 
+		///     0 General error
+		/// </returns>
+		public int Login(string vsLoginName, string vsPassword, int iUserId, string ServerID, string sOTP, ref string rsErr)
+		{
+			int iReturnValue = -1;
+			int iFunctionReturnValue = -1;
+			int ServerTempID = -1;
+			string machineName = string.Empty;
+			string svrDate = string.Empty;
+			string sDateErr = "";
+
+			try
+			{
+				#region Machine Name + IP*
+
+				if (GetMachineNameAndIp(ref sIpAddress, ref machineName, ref sErr) != 1)
+				{
+					machineName = string.Empty;
+					sIpAddress = string.Empty;
+				}
+
+				#endregion
+
+				#region Get Server Date
+				iReturnValue = GetDate(ref svrDate, ref sDateErr);
+				if (sDateErr.Length > 0)
+				{
+					sErr = sDateErr;
+					return iReturnValue;
+				}
+				#endregion
+
+				string sLanguage = "en-US";
+
+				Int32.TryParse(ServerID, out ServerTempID);
+
+				iReturnValue = oIShowObj.Login(ServerTempID, sOTP, iUserId, vsLoginName, vsPassword, sIpAddress, machineName, ref sToken, ref msLogin_ID, ref iActionFlag, ref sLanguage, ref rsErr);
+
+				//Currently for alert messages we are not saving login details in Shared , h ence no old data will be there , but still 
+				//action flag =3 and login suc wess will be returned , so sheck on login success , instead of shaed. 
+				if (iActionFlag == 3 && (iReturnValue == 1))
+				{
+					iReturnValue = iActionFlag;
+					return iReturnValue;
+				}
+				else if (iReturnValue == -1)
+					return iReturnValue;
+
+				long.TryParse(msLogin_ID, out iLogID);
+				SloginID = msLogin_ID;
+				bUserLoggingOff = false;
+				iDocGenChacheDirty = 1;
+				iFunctionReturnValue = 1;
+			}
+			#region CATCH
+			catch (Exception ex)
+			{
+				rsErr = ex.Message;
+				iFunctionReturnValue = -1;
+			}
+
+			#endregion
+			return iFunctionReturnValue;
+		}
+
+		/// <summary>
+		/// 2012-02-09
+		/// Shared layer login changes to Improve UI speed
+		/// To login to WRENCH application. Applicable workflows  1 ,2 and 3
+		/// </summary>
+		/// <param name="ServerID">Server ID</param>
+		/// <param name="sOTP">One time password</param>
+		/// <param name="vsLoginName">Login NAme</param>
+		/// <param name="vsLanguage">Language</param>
+		/// <param name="rsErr">Error</param>
+		/// <returns>
+		///     1 Login Success
+		///    -1 Login Failure 
+		///     0 General error
+		/// </returns>
+		public int Login(string ServerID, string sOTP, string vsLoginName, string vsLanguage, ref string rsErr)
+		{
+			int iReturnValue = -1;
+			int iFunctionReturnValue = -1;
+			int ServerTempID = -1;
+			string machineName = string.Empty;
+			string svrDate = string.Empty;
+			string sDateErr = "";
+
+			try
+			{
+				#region Machine Name + IP*
+
+				if (GetMachineNameAndIp(ref sIpAddress, ref machineName, ref sErr) != 1)
+				{
+					machineName = string.Empty;
+					sIpAddress = string.Empty;
+				}
+
+				#endregion
+
+				#region Get Server Date
+				iReturnValue = GetDate(ref svrDate, ref sDateErr);
+				if (sDateErr.Length > 0)
+				{
+					sErr = sDateErr;
+					return iReturnValue;
+				}
+				#endregion
+
+				string sLanguage = "en-US";
+
+				Int32.TryParse(ServerID, out ServerTempID);
+
+				iReturnValue = oIShowObj.Login(ServerTempID, sOTP, vsLoginName, sIpAddress, machineName, ref sToken, ref msLogin_ID, ref sLanguage, ref rsErr);
+
+				//Currently for alert messages we are not saving login details in Shared , h ence no old data will be there , but still 
+				//action flag =3 and login suc wess will be returned , so sheck on login success , instead of shaed. 
+				if (iActionFlag == 3 && (iReturnValue == 1))
+				{
+					iReturnValue = iActionFlag;
+					return iReturnValue;
+				}
+				else if (iReturnValue == -1)
+					return iReturnValue;
+
+				long.TryParse(msLogin_ID, out iLogID);
+				SloginID = msLogin_ID;
+				bUserLoggingOff = false;
+				iDocGenChacheDirty = 1;
+				iFunctionReturnValue = 1;
+			}
+			#region CATCH
+			catch (Exception ex)
+			{
+				rsErr = ex.Message;
+				iFunctionReturnValue = -1;
+			}
+
+			#endregion
+			return iFunctionReturnValue;
+		}
+
+		/// <summary>
+		/// Log Out function for all SSO tokens and normal tokens. Pass the iActionFlag wherever iActionflag found
+		/// </summary>
+		/// <param name="rsErr"></param>
+		/// <returns></returns>
+		public int LogOut(ref string rsErr)
+		{
+			int iReturnValue = -1;
+			int iFunctionReturnValue = -1;
+
+			try
+			{
+				//Now do call the function to log out , which in return will call the Shared functions to log the user off 
+				//Login will be deleted automatically , by the function being called 
+
+				iReturnValue = oIShowObj.Logout(sToken, ref rsErr);
+				if (iReturnValue != 1)
+				{
+					return iReturnValue;
+				}
+
+				msLogin_ID = string.Empty;
+				iFunctionReturnValue = 1;
+			}
+			#region CATCH
+			catch (Exception ex)
+			{
+				rsErr = ex.Message;
+				iFunctionReturnValue = -1;
+			}
+
+			#endregion
+			return iFunctionReturnValue;
+		}
+
+		#endregion
+
+
+		#region Live Count
+		/// <summary>
+		/// GetLoginTable
+		/// </summary>
+		/// <param name="oDsLIC"></param>
+		/// <param name="sErr"></param>
+		/// <returns></returns>
+		public int GetLicenseTable(ref System.Data.DataSet oDsLIC, ref string sErr)
+		{
+			int retVal = -1;
+			string[] strQry = new string[1];
+			try
+			{
+				oDsLIC = new DataSet();
+				strQry[0] = "*,SELECT LD.LOGIN_ID,LD.LOGIN_NAME,LD.SERVER_ID,LD.LOGIN_DATE,LD.LAST_ACCESS_TIME,UL.MACHINE_NAME,UL.IP_ADDRESS,UM.IS_VIP_USER \r\n                            " +
+							 "FROM LOGIN_DETAILS LD \r\n                            " +
+							 "INNER JOIN USER_LOG UL ON LD.LOGIN_ID=UL.SRV_LOGIN_ID\r\n                            " +
+							 "LEFT JOIN USER_MSTR UM ON LD.LOGIN_NAME=UM.LOGIN_NAME";
+
+				retVal = GetData(Native, strQry, ref oDsLIC, ref sErr);
+			}
+			#region Catch
+			catch (Exception ex)
+			{
+				sErr = ex.Message;
+				retVal = -1;
+			}
+			#endregion
+			return retVal;
+		}
+
+		#endregion
+
+		#region Drag Drop Upload
+
+		public int GetRestrictedFileTypes(ref DataSet oDsSelFileType, int iObjectId, NucleusEnumerators.Document.Objects ObjectType, NucleusEnumerators.Document.ObjectSubType ObjectSubType, ref string rsErr)
+		{
+			Int32 iReturnValue = -1;
+			try
+			{
+				iReturnValue = oIShowObj.GetRestrictedFileTypes(ref oDsSelFileType, iObjectId, ObjectType, ObjectSubType, ref rsErr);
+				if (iReturnValue != 1)
+				{
+					throw (new Exception(rsErr));
+				}
+				return iReturnValue;
+			}
+			#region CATCH
+			catch (Exception ex)
+			{
+				rsErr = ex.Message;
+				return -1;
+			}
+
+			#endregion
+		}
+
+		#endregion
+	}
+}
