@@ -225,6 +225,13 @@ namespace Shared
             }
         }
 
+        public enum eShareType
+        {
+            BUSINESS_PARTNER = 1,
+            SUPPLIER = 2,
+            VIEWER = 3
+        }
+
         public enum eAgeingDaysPriority
         {
             NotConfigured = 0,
@@ -599,6 +606,13 @@ namespace Shared
             LINK,
             REFER,
             USER_ACCESS_REFER_DOCUMENT
+        }
+
+        public enum AuthenticationType
+        {
+            WindowsAuthentication = 0,
+            iMaxAuthentication = 1,
+            ADAuthentication = 2
         }
 
         public enum Authentication_Type
@@ -1050,6 +1064,12 @@ namespace Shared
             PivotChart=11
         }
 
+        public enum Error
+        {
+            SUCCESS = 1,
+            FAILED = -1
+        }
+
         public enum FOStatus
         {
             Open = 1,
@@ -1446,6 +1466,13 @@ namespace Shared
             Correspondence = 1
         }
 
+        public enum IIS_AuthenticationMode
+        {
+            NOT_SET = 0,
+            USER_CREDENTIALS = 1,
+            DEFAUT_AUTHENTICATION = 2
+        }
+
         public enum IISAuthenticationMode
         {
             None = 0,
@@ -1781,7 +1808,12 @@ namespace Shared
             BOM = 8,
             OutBox = 9,
             SentItems = 10,
-            MyDoc = 11
+            MyDoc = 11,
+            ORD = 0,
+            DWG = 1,
+            CR = 2,
+            PRT = 7,
+            WBS = 12
         }
 
         public enum ObjectTypes
@@ -2265,6 +2297,11 @@ namespace Shared
             More_Than_One_Matching_Ruleset = 2
         }
 
+        public enum RunMode
+        {
+            THRU_WEB = 2
+        }
+
         public enum SSLMode
         {
             None = 0,
@@ -2468,6 +2505,40 @@ namespace Shared
             MultipleAddUI = 9,
             MultipleDocUpdateUI = 10,
             DashBoard=11
+        }
+
+        public enum TableFields
+        {
+            CTRL_NAME,
+            CTRL_TEXT,
+            REVISION_NO,
+            VERSION_NO,
+            AUTHENTICATION_TYPE,
+            IDOC_ID,
+            INT_REV_NO,
+            FILE_COMPOSITION,
+            FILE_OPERATION_TYPE,
+            FILE_ID,
+            GENO_KEY,
+            ORIGINAL_F_NAME,
+            CLIENT_FILE_PATH,
+            SERVER_FILE_PATH,
+            COUT_MCID,
+            COUT_COMMENT,
+            ENCRYPTED,
+            IS_PUBLISHED,
+            OPEN_AFTER_COPY,
+            RESET_XREF,
+            ASSOCIATED_DOC,
+            FILE_URL,
+            TO_BE_WATCHED,
+            USER_REV_NO_INDEX,
+            USER_REV_NO_VALUE,
+            REV_SERIES_ID,
+            USER_REV_SERIES_ID,
+            REV_NO_INDEX,
+            REV_NO_VALUE,
+            REV_REQUIRED
         }
 
         public enum TaskBarMessage

@@ -206,7 +206,7 @@ namespace Shared
                                 {
                                     if (dc.ColumnName == rsKeyCols[I])
                                     {
-                                        if (rsKeyColDataType[I] == sNum || rsKeyColDataType[I] == sDecCol || dc.DataType.ToString() == sDblCol)
+                                        if (rsKeyColDataType[I] == sNum || rsKeyColDataType[I] == sDecCol || rsKeyColDataType[I] == sDblCol)
                                         {
 
                                             if (rsKeyColValues[I] == "")
