@@ -10,6 +10,58 @@ namespace Shared.talmerex {
     
     public partial class TalmeRex : System.Web.Services.Protocols.SoapHttpClientProtocol {
         
+        private System.Threading.SendOrPostCallback ValidateDocDetailsInsertXrefVersionsOperationCompleted;
+        
+        private System.Threading.SendOrPostCallback Create_RelationOperationCompleted;
+        
+        private System.Threading.SendOrPostCallback GenerateSecDataSetOperationCompleted;
+        
+        private System.Threading.SendOrPostCallback SaveSecurityOperationCompleted;
+        
+        private System.Threading.SendOrPostCallback BulkSendExternalMailsOperationCompleted;
+        
+        private System.Threading.SendOrPostCallback RecieveFileOperationCompleted;
+        
+        private System.Threading.SendOrPostCallback SilentLoginOperationCompleted;
+        
+        private System.Threading.SendOrPostCallback WIndowsLoginOperationCompleted;
+        
+        private System.Threading.SendOrPostCallback GetFileAttributesOperationCompleted;
+        
+        private System.Threading.SendOrPostCallback ConfigureMemberServerOperationCompleted;
+        
+        private System.Threading.SendOrPostCallback GetNextServerIDOperationCompleted;
+        
+        private System.Threading.SendOrPostCallback ValidateMemberServerOperationCompleted;
+        
+        private System.Threading.SendOrPostCallback ChangeFileAttributesOperationCompleted;
+        
+        public event ValidateDocDetailsInsertXrefVersionsCompletedEventHandler ValidateDocDetailsInsertXrefVersionsCompleted;
+        
+        public event Create_RelationCompletedEventHandler Create_RelationCompleted;
+        
+        public event GenerateSecDataSetCompletedEventHandler GenerateSecDataSetCompleted;
+        
+        public event SaveSecurityCompletedEventHandler SaveSecurityCompleted;
+        
+        public event BulkSendExternalMailsCompletedEventHandler BulkSendExternalMailsCompleted;
+        
+        public event RecieveFileCompletedEventHandler RecieveFileCompleted;
+        
+        public event SilentLoginCompletedEventHandler SilentLoginCompleted;
+        
+        public event WIndowsLoginCompletedEventHandler WIndowsLoginCompleted;
+        
+        public event GetFileAttributesCompletedEventHandler GetFileAttributesCompleted;
+        
+        public event ConfigureMemberServerCompletedEventHandler ConfigureMemberServerCompleted;
+        
+        public event GetNextServerIDCompletedEventHandler GetNextServerIDCompleted;
+        
+        public event ValidateMemberServerCompletedEventHandler ValidateMemberServerCompleted;
+        
+        public event ChangeFileAttributesCompletedEventHandler ChangeFileAttributesCompleted;
+        
         [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://WrenchGlobal/ValidateDocDetailsInsertXrefVersions", RequestNamespace="http://WrenchGlobal/", ResponseNamespace="http://WrenchGlobal/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
         public int ValidateDocDetailsInsertXrefVersions(string vsToken, System.Data.DataSet oDsXrefs, System.Data.DataSet oDsDocumentDetails, ref string[] rlMsg) {
             object[] results = this.Invoke("ValidateDocDetailsInsertXrefVersions", new object[] {
@@ -594,6 +646,378 @@ namespace Shared.talmerex {
             rsErr = ((string)(results[1]));
             return ((int)(results[0]));
         }
+    }
+    
+    public delegate void ValidateDocDetailsInsertXrefVersionsCompletedEventHandler(object sender, ValidateDocDetailsInsertXrefVersionsCompletedEventArgs e);
+    
+    public partial class ValidateDocDetailsInsertXrefVersionsCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
+        
+        private object[] results;
+        
+        internal ValidateDocDetailsInsertXrefVersionsCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
+                base(exception, cancelled, userState) {
+            this.results = results;
+        }
+        
+        public int Result {
+            get {
+                this.RaiseExceptionIfNecessary();
+                return ((int)(this.results[0]));
+            }
+        }
+        
+        public string[] rlMsg {
+            get {
+                this.RaiseExceptionIfNecessary();
+                return ((string[])(this.results[1]));
+            }
+        }
+    }
+    
+    public delegate void Create_RelationCompletedEventHandler(object sender, Create_RelationCompletedEventArgs e);
+    
+    public partial class Create_RelationCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
+        
+        private object[] results;
+        
+        internal Create_RelationCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
+                base(exception, cancelled, userState) {
+            this.results = results;
+        }
+        
+        public int Result {
+            get {
+                this.RaiseExceptionIfNecessary();
+                return ((int)(this.results[0]));
+            }
+        }
+        
+        public string[] rlMsg {
+            get {
+                this.RaiseExceptionIfNecessary();
+                return ((string[])(this.results[1]));
+            }
+        }
+    }
+    
+    public delegate void GenerateSecDataSetCompletedEventHandler(object sender, GenerateSecDataSetCompletedEventArgs e);
+    
+    public partial class GenerateSecDataSetCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
+        
+        private object[] results;
+        
+        internal GenerateSecDataSetCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
+                base(exception, cancelled, userState) {
+            this.results = results;
+        }
+        
+        public bool Result {
+            get {
+                this.RaiseExceptionIfNecessary();
+                return ((bool)(this.results[0]));
+            }
+        }
+        
+        public System.Data.DataSet oDssecurity {
+            get {
+                this.RaiseExceptionIfNecessary();
+                return ((System.Data.DataSet)(this.results[1]));
+            }
+        }
+        
+        public string[] rlMsg {
+            get {
+                this.RaiseExceptionIfNecessary();
+                return ((string[])(this.results[2]));
+            }
+        }
+    }
+    
+    public delegate void SaveSecurityCompletedEventHandler(object sender, SaveSecurityCompletedEventArgs e);
+    
+    public partial class SaveSecurityCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
+        
+        private object[] results;
+        
+        internal SaveSecurityCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
+                base(exception, cancelled, userState) {
+            this.results = results;
+        }
+        
+        public bool Result {
+            get {
+                this.RaiseExceptionIfNecessary();
+                return ((bool)(this.results[0]));
+            }
+        }
+        
+        public string[] rlMsg {
+            get {
+                this.RaiseExceptionIfNecessary();
+                return ((string[])(this.results[1]));
+            }
+        }
+    }
+    
+    public delegate void BulkSendExternalMailsCompletedEventHandler(object sender, System.ComponentModel.AsyncCompletedEventArgs e);
+    
+    public delegate void RecieveFileCompletedEventHandler(object sender, RecieveFileCompletedEventArgs e);
+    
+    public partial class RecieveFileCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
+        
+        private object[] results;
+        
+        internal RecieveFileCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
+                base(exception, cancelled, userState) {
+            this.results = results;
+        }
+        
+        public int Result {
+            get {
+                this.RaiseExceptionIfNecessary();
+                return ((int)(this.results[0]));
+            }
+        }
+        
+        public string rsErr {
+            get {
+                this.RaiseExceptionIfNecessary();
+                return ((string)(this.results[1]));
+            }
+        }
+    }
+    
+    public delegate void SilentLoginCompletedEventHandler(object sender, SilentLoginCompletedEventArgs e);
+    
+    public partial class SilentLoginCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
+        
+        private object[] results;
+        
+        internal SilentLoginCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
+                base(exception, cancelled, userState) {
+            this.results = results;
+        }
+        
+        public int Result {
+            get {
+                this.RaiseExceptionIfNecessary();
+                return ((int)(this.results[0]));
+            }
+        }
+        
+        public string sErr {
+            get {
+                this.RaiseExceptionIfNecessary();
+                return ((string)(this.results[1]));
+            }
+        }
+    }
+    
+    public delegate void WIndowsLoginCompletedEventHandler(object sender, WIndowsLoginCompletedEventArgs e);
+    
+    public partial class WIndowsLoginCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
+        
+        private object[] results;
+        
+        internal WIndowsLoginCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
+                base(exception, cancelled, userState) {
+            this.results = results;
+        }
+        
+        public int Result {
+            get {
+                this.RaiseExceptionIfNecessary();
+                return ((int)(this.results[0]));
+            }
+        }
+        
+        public string rsErr {
+            get {
+                this.RaiseExceptionIfNecessary();
+                return ((string)(this.results[1]));
+            }
+        }
+    }
+    
+    public delegate void GetFileAttributesCompletedEventHandler(object sender, GetFileAttributesCompletedEventArgs e);
+    
+    public partial class GetFileAttributesCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
+        
+        private object[] results;
+        
+        internal GetFileAttributesCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
+                base(exception, cancelled, userState) {
+            this.results = results;
+        }
+        
+        public int Result {
+            get {
+                this.RaiseExceptionIfNecessary();
+                return ((int)(this.results[0]));
+            }
+        }
+        
+        public System.Data.DataSet oDsAttributeInfo {
+            get {
+                this.RaiseExceptionIfNecessary();
+                return ((System.Data.DataSet)(this.results[1]));
+            }
+        }
+    }
+    
+    public delegate void ConfigureMemberServerCompletedEventHandler(object sender, ConfigureMemberServerCompletedEventArgs e);
+    
+    public partial class ConfigureMemberServerCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
+        
+        private object[] results;
+        
+        internal ConfigureMemberServerCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
+                base(exception, cancelled, userState) {
+            this.results = results;
+        }
+        
+        public int Result {
+            get {
+                this.RaiseExceptionIfNecessary();
+                return ((int)(this.results[0]));
+            }
+        }
+        
+        public string rsErr {
+            get {
+                this.RaiseExceptionIfNecessary();
+                return ((string)(this.results[1]));
+            }
+        }
+    }
+    
+    public delegate void GetNextServerIDCompletedEventHandler(object sender, GetNextServerIDCompletedEventArgs e);
+    
+    public partial class GetNextServerIDCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
+        
+        private object[] results;
+        
+        internal GetNextServerIDCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
+                base(exception, cancelled, userState) {
+            this.results = results;
+        }
+        
+        public int Result {
+            get {
+                this.RaiseExceptionIfNecessary();
+                return ((int)(this.results[0]));
+            }
+        }
+        
+        public int iNextServerID {
+            get {
+                this.RaiseExceptionIfNecessary();
+                return ((int)(this.results[1]));
+            }
+        }
+        
+        public string rsErr {
+            get {
+                this.RaiseExceptionIfNecessary();
+                return ((string)(this.results[2]));
+            }
+        }
+    }
+    
+    public delegate void ValidateMemberServerCompletedEventHandler(object sender, ValidateMemberServerCompletedEventArgs e);
+    
+    public partial class ValidateMemberServerCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
+        
+        private object[] results;
+        
+        internal ValidateMemberServerCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
+                base(exception, cancelled, userState) {
+            this.results = results;
+        }
+        
+        public int Result {
+            get {
+                this.RaiseExceptionIfNecessary();
+                return ((int)(this.results[0]));
+            }
+        }
+        
+        public System.Data.DataSet oDsServerList {
+            get {
+                this.RaiseExceptionIfNecessary();
+                return ((System.Data.DataSet)(this.results[1]));
+            }
+        }
+        
+        public string rsErr {
+            get {
+                this.RaiseExceptionIfNecessary();
+                return ((string)(this.results[2]));
+            }
+        }
+    }
+    
+    public delegate void ChangeFileAttributesCompletedEventHandler(object sender, ChangeFileAttributesCompletedEventArgs e);
+    
+    public partial class ChangeFileAttributesCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
+        
+        private object[] results;
+        
+        internal ChangeFileAttributesCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
+                base(exception, cancelled, userState) {
+            this.results = results;
+        }
+        
+        public int Result {
+            get {
+                this.RaiseExceptionIfNecessary();
+                return ((int)(this.results[0]));
+            }
+        }
+        
+        public string rsErr {
+            get {
+                this.RaiseExceptionIfNecessary();
+                return ((string)(this.results[1]));
+            }
+        }
+    }
+    
+    [System.FlagsAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://WrenchGlobal/")]
+    public enum FileAttributes {
+        
+        ReadOnly = 1,
+        
+        Hidden = 2,
+        
+        System = 4,
+        
+        Directory = 16,
+        
+        Archive = 32,
+        
+        Device = 64,
+        
+        Normal = 128,
+        
+        Temporary = 256,
+        
+        SparseFile = 512,
+        
+        ReparsePoint = 1024,
+        
+        Compressed = 2048,
+        
+        Offline = 4096,
+        
+        NotContentIndexed = 8192,
+        
+        Encrypted = 16384,
+        
+        IntegrityStream = 32768,
+        
+        NoScrubData = 131072
     }
 }
 

@@ -5,6 +5,47 @@ using System.Xml.Serialization;
 using System.Data;
 namespace Shared.talmerex {
     public partial class TalmeRex : System.Web.Services.Protocols.SoapHttpClientProtocol {
+        
+        private System.Threading.SendOrPostCallback CompareDocumentOperationCompleted;
+        
+        private System.Threading.SendOrPostCallback PrintDocumentOperationCompleted;
+        
+        private System.Threading.SendOrPostCallback ClearCache_ViewerOperationCompleted;
+        
+        private System.Threading.SendOrPostCallback RaiseReplicationRequestOperationCompleted;
+        
+        private System.Threading.SendOrPostCallback RaiseReplicationRequest_PDFOperationCompleted;
+        
+        private System.Threading.SendOrPostCallback ViewDocuments1OperationCompleted;
+        
+        private System.Threading.SendOrPostCallback View_Associated1OperationCompleted;
+        
+        private System.Threading.SendOrPostCallback GetDirectoriesFilesOperationCompleted;
+        
+        private System.Threading.SendOrPostCallback SetJviewSettingsOperationCompleted;
+        
+        private System.Threading.SendOrPostCallback GetClientIdetificationOperationCompleted;
+        
+        public event CompareDocumentCompletedEventHandler CompareDocumentCompleted;
+        
+        public event PrintDocumentCompletedEventHandler PrintDocumentCompleted;
+        
+        public event ClearCache_ViewerCompletedEventHandler ClearCache_ViewerCompleted;
+        
+        public event RaiseReplicationRequestCompletedEventHandler RaiseReplicationRequestCompleted;
+        
+        public event RaiseReplicationRequest_PDFCompletedEventHandler RaiseReplicationRequest_PDFCompleted;
+        
+        public event ViewDocuments1CompletedEventHandler ViewDocuments1Completed;
+        
+        public event View_Associated1CompletedEventHandler View_Associated1Completed;
+        
+        public event GetDirectoriesFilesCompletedEventHandler GetDirectoriesFilesCompleted;
+        
+        public event SetJviewSettingsCompletedEventHandler SetJviewSettingsCompleted;
+        
+        public event GetClientIdetificationCompletedEventHandler GetClientIdetificationCompleted;
+        
         public int EndCreateMarkup(System.IAsyncResult asyncResult, out string sMacID, out string scachedUrl,out System.Data.DataSet oDsErr,out string surl,out string rsErr)
         {
             object[] results = this.EndInvoke(asyncResult);
@@ -606,6 +647,350 @@ namespace Shared.talmerex {
             if ((this.GetClientIdetificationCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
                 this.GetClientIdetificationCompleted(this, new GetClientIdetificationCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+            }
+        }
+    }
+    
+    public delegate void CompareDocumentCompletedEventHandler(object sender, CompareDocumentCompletedEventArgs e);
+    
+    public partial class CompareDocumentCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
+        
+        private object[] results;
+        
+        internal CompareDocumentCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
+                base(exception, cancelled, userState) {
+            this.results = results;
+        }
+        
+        public int Result {
+            get {
+                this.RaiseExceptionIfNecessary();
+                return ((int)(this.results[0]));
+            }
+        }
+        
+        public string sMacID {
+            get {
+                this.RaiseExceptionIfNecessary();
+                return ((string)(this.results[1]));
+            }
+        }
+        
+        public string[] scachedUrl {
+            get {
+                this.RaiseExceptionIfNecessary();
+                return ((string[])(this.results[2]));
+            }
+        }
+        
+        public System.Data.DataSet oDsErr {
+            get {
+                this.RaiseExceptionIfNecessary();
+                return ((System.Data.DataSet)(this.results[3]));
+            }
+        }
+        
+        public string surl {
+            get {
+                this.RaiseExceptionIfNecessary();
+                return ((string)(this.results[4]));
+            }
+        }
+        
+        public string rsErr {
+            get {
+                this.RaiseExceptionIfNecessary();
+                return ((string)(this.results[5]));
+            }
+        }
+    }
+    
+    public delegate void PrintDocumentCompletedEventHandler(object sender, PrintDocumentCompletedEventArgs e);
+    
+    public partial class PrintDocumentCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
+        
+        private object[] results;
+        
+        internal PrintDocumentCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
+                base(exception, cancelled, userState) {
+            this.results = results;
+        }
+        
+        public int Result {
+            get {
+                this.RaiseExceptionIfNecessary();
+                return ((int)(this.results[0]));
+            }
+        }
+        
+        public string sMacID {
+            get {
+                this.RaiseExceptionIfNecessary();
+                return ((string)(this.results[1]));
+            }
+        }
+        
+        public string scachedUrl {
+            get {
+                this.RaiseExceptionIfNecessary();
+                return ((string)(this.results[2]));
+            }
+        }
+        
+        public string surl {
+            get {
+                this.RaiseExceptionIfNecessary();
+                return ((string)(this.results[3]));
+            }
+        }
+        
+        public string rsErr {
+            get {
+                this.RaiseExceptionIfNecessary();
+                return ((string)(this.results[4]));
+            }
+        }
+    }
+    
+    public delegate void ClearCache_ViewerCompletedEventHandler(object sender, ClearCache_ViewerCompletedEventArgs e);
+    
+    public partial class ClearCache_ViewerCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
+        
+        private object[] results;
+        
+        internal ClearCache_ViewerCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
+                base(exception, cancelled, userState) {
+            this.results = results;
+        }
+        
+        public int Result {
+            get {
+                this.RaiseExceptionIfNecessary();
+                return ((int)(this.results[0]));
+            }
+        }
+        
+        public string rsErr {
+            get {
+                this.RaiseExceptionIfNecessary();
+                return ((string)(this.results[1]));
+            }
+        }
+    }
+    
+    public delegate void RaiseReplicationRequestCompletedEventHandler(object sender, RaiseReplicationRequestCompletedEventArgs e);
+    
+    public partial class RaiseReplicationRequestCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
+        
+        private object[] results;
+        
+        internal RaiseReplicationRequestCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
+                base(exception, cancelled, userState) {
+            this.results = results;
+        }
+        
+        public int Result {
+            get {
+                this.RaiseExceptionIfNecessary();
+                return ((int)(this.results[0]));
+            }
+        }
+        
+        public string rsErr {
+            get {
+                this.RaiseExceptionIfNecessary();
+                return ((string)(this.results[1]));
+            }
+        }
+    }
+    
+    public delegate void RaiseReplicationRequest_PDFCompletedEventHandler(object sender, RaiseReplicationRequest_PDFCompletedEventArgs e);
+    
+    public partial class RaiseReplicationRequest_PDFCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
+        
+        private object[] results;
+        
+        internal RaiseReplicationRequest_PDFCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
+                base(exception, cancelled, userState) {
+            this.results = results;
+        }
+        
+        public int Result {
+            get {
+                this.RaiseExceptionIfNecessary();
+                return ((int)(this.results[0]));
+            }
+        }
+        
+        public string rsErr {
+            get {
+                this.RaiseExceptionIfNecessary();
+                return ((string)(this.results[1]));
+            }
+        }
+    }
+    
+    public delegate void ViewDocuments1CompletedEventHandler(object sender, ViewDocuments1CompletedEventArgs e);
+    
+    public partial class ViewDocuments1CompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
+        
+        private object[] results;
+        
+        internal ViewDocuments1CompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
+                base(exception, cancelled, userState) {
+            this.results = results;
+        }
+        
+        public int Result {
+            get {
+                this.RaiseExceptionIfNecessary();
+                return ((int)(this.results[0]));
+            }
+        }
+        
+        public System.Data.DataSet oDsErr {
+            get {
+                this.RaiseExceptionIfNecessary();
+                return ((System.Data.DataSet)(this.results[1]));
+            }
+        }
+        
+        public string surl {
+            get {
+                this.RaiseExceptionIfNecessary();
+                return ((string)(this.results[2]));
+            }
+        }
+        
+        public string rsErr {
+            get {
+                this.RaiseExceptionIfNecessary();
+                return ((string)(this.results[3]));
+            }
+        }
+    }
+    
+    public delegate void View_Associated1CompletedEventHandler(object sender, View_Associated1CompletedEventArgs e);
+    
+    public partial class View_Associated1CompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
+        
+        private object[] results;
+        
+        internal View_Associated1CompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
+                base(exception, cancelled, userState) {
+            this.results = results;
+        }
+        
+        public int Result {
+            get {
+                this.RaiseExceptionIfNecessary();
+                return ((int)(this.results[0]));
+            }
+        }
+        
+        public string surl {
+            get {
+                this.RaiseExceptionIfNecessary();
+                return ((string)(this.results[1]));
+            }
+        }
+        
+        public string rsErr {
+            get {
+                this.RaiseExceptionIfNecessary();
+                return ((string)(this.results[2]));
+            }
+        }
+    }
+    
+    public delegate void GetDirectoriesFilesCompletedEventHandler(object sender, GetDirectoriesFilesCompletedEventArgs e);
+    
+    public partial class GetDirectoriesFilesCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
+        
+        private object[] results;
+        
+        internal GetDirectoriesFilesCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
+                base(exception, cancelled, userState) {
+            this.results = results;
+        }
+        
+        public int Result {
+            get {
+                this.RaiseExceptionIfNecessary();
+                return ((int)(this.results[0]));
+            }
+        }
+        
+        public string[] sDirectories {
+            get {
+                this.RaiseExceptionIfNecessary();
+                return ((string[])(this.results[1]));
+            }
+        }
+        
+        public string[] sFiles {
+            get {
+                this.RaiseExceptionIfNecessary();
+                return ((string[])(this.results[2]));
+            }
+        }
+        
+        public string rsErr {
+            get {
+                this.RaiseExceptionIfNecessary();
+                return ((string)(this.results[3]));
+            }
+        }
+    }
+    
+    public delegate void SetJviewSettingsCompletedEventHandler(object sender, SetJviewSettingsCompletedEventArgs e);
+    
+    public partial class SetJviewSettingsCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
+        
+        private object[] results;
+        
+        internal SetJviewSettingsCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
+                base(exception, cancelled, userState) {
+            this.results = results;
+        }
+        
+        public int Result {
+            get {
+                this.RaiseExceptionIfNecessary();
+                return ((int)(this.results[0]));
+            }
+        }
+        
+        public string rsErr {
+            get {
+                this.RaiseExceptionIfNecessary();
+                return ((string)(this.results[1]));
+            }
+        }
+    }
+    
+    public delegate void GetClientIdetificationCompletedEventHandler(object sender, GetClientIdetificationCompletedEventArgs e);
+    
+    public partial class GetClientIdetificationCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
+        
+        private object[] results;
+        
+        internal GetClientIdetificationCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
+                base(exception, cancelled, userState) {
+            this.results = results;
+        }
+        
+        public string Result {
+            get {
+                this.RaiseExceptionIfNecessary();
+                return ((string)(this.results[0]));
+            }
+        }
+        
+        public string rsErr {
+            get {
+                this.RaiseExceptionIfNecessary();
+                return ((string)(this.results[1]));
             }
         }
     }

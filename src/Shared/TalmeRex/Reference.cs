@@ -3,6 +3,66 @@ namespace Shared.talmerex {
     
     public partial class TalmeRex : System.Web.Services.Protocols.SoapHttpClientProtocol {
         
+        private System.Threading.SendOrPostCallback ViewDocuments2OperationCompleted;
+        
+        private System.Threading.SendOrPostCallback SaveMarkupOperationCompleted;
+        
+        private System.Threading.SendOrPostCallback SaveMarkup1OperationCompleted;
+        
+        private System.Threading.SendOrPostCallback CreateDirectoryOperationCompleted;
+        
+        private System.Threading.SendOrPostCallback GetDrivesOperationCompleted;
+        
+        private System.Threading.SendOrPostCallback GetDirectoriesOperationCompleted;
+        
+        private System.Threading.SendOrPostCallback GetFilesOperationCompleted;
+        
+        private System.Threading.SendOrPostCallback IsDirectoryExistsOperationCompleted;
+        
+        private System.Threading.SendOrPostCallback IsFileExistsOperationCompleted;
+        
+        private System.Threading.SendOrPostCallback GetDataOperationCompleted;
+        
+        private System.Threading.SendOrPostCallback GetDataZippedOperationCompleted;
+        
+        private System.Threading.SendOrPostCallback GetServerListOperationCompleted;
+        
+        /// <remarks/>
+        public event ViewDocuments2CompletedEventHandler ViewDocuments2Completed;
+        
+        /// <remarks/>
+        public event SaveMarkupCompletedEventHandler SaveMarkupCompleted;
+        
+        /// <remarks/>
+        public event SaveMarkup1CompletedEventHandler SaveMarkup1Completed;
+        
+        /// <remarks/>
+        public event CreateDirectoryCompletedEventHandler CreateDirectoryCompleted;
+        
+        /// <remarks/>
+        public event GetDrivesCompletedEventHandler GetDrivesCompleted;
+        
+        /// <remarks/>
+        public event GetDirectoriesCompletedEventHandler GetDirectoriesCompleted;
+        
+        /// <remarks/>
+        public event GetFilesCompletedEventHandler GetFilesCompleted;
+        
+        /// <remarks/>
+        public event IsDirectoryExistsCompletedEventHandler IsDirectoryExistsCompleted;
+        
+        /// <remarks/>
+        public event IsFileExistsCompletedEventHandler IsFileExistsCompleted;
+        
+        /// <remarks/>
+        public event GetDataCompletedEventHandler GetDataCompleted;
+        
+        /// <remarks/>
+        public event GetDataZippedCompletedEventHandler GetDataZippedCompleted;
+        
+        /// <remarks/>
+        public event GetServerListCompletedEventHandler GetServerListCompleted;
+        
         /// <remarks/>
         [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://VelveLix/ViewDocuments witf fileid", RequestElementName="ViewDocuments witf fileid", RequestNamespace="http://VelveLix/", ResponseElementName="ViewDocuments witf fileidResponse", ResponseNamespace="http://VelveLix/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
         [return: System.Xml.Serialization.XmlElementAttribute("ViewDocuments witf fileidResult")]
@@ -696,6 +756,446 @@ namespace Shared.talmerex {
             this.InvokeAsync("GetServerList", new object[] {
                         roDS,
                         rsErr}, this.GetServerListOperationCompleted, userState);
+        }
+    }
+    
+    /// <remarks/>
+    public delegate void ViewDocuments2CompletedEventHandler(object sender, ViewDocuments2CompletedEventArgs e);
+    
+    /// <remarks/>
+    public partial class ViewDocuments2CompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
+        
+        private object[] results;
+        
+        internal ViewDocuments2CompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
+                base(exception, cancelled, userState) {
+            this.results = results;
+        }
+        
+        /// <remarks/>
+        public int Result {
+            get {
+                this.RaiseExceptionIfNecessary();
+                return ((int)(this.results[0]));
+            }
+        }
+        
+        /// <remarks/>
+        public string sMacID {
+            get {
+                this.RaiseExceptionIfNecessary();
+                return ((string)(this.results[1]));
+            }
+        }
+        
+        /// <remarks/>
+        public string sSerCacheFilePath {
+            get {
+                this.RaiseExceptionIfNecessary();
+                return ((string)(this.results[2]));
+            }
+        }
+        
+        /// <remarks/>
+        public string sUrl {
+            get {
+                this.RaiseExceptionIfNecessary();
+                return ((string)(this.results[3]));
+            }
+        }
+        
+        /// <remarks/>
+        public string rsErr {
+            get {
+                this.RaiseExceptionIfNecessary();
+                return ((string)(this.results[4]));
+            }
+        }
+    }
+    
+    /// <remarks/>
+    public delegate void SaveMarkupCompletedEventHandler(object sender, SaveMarkupCompletedEventArgs e);
+    
+    /// <remarks/>
+    public partial class SaveMarkupCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
+        
+        private object[] results;
+        
+        internal SaveMarkupCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
+                base(exception, cancelled, userState) {
+            this.results = results;
+        }
+        
+        /// <remarks/>
+        public int Result {
+            get {
+                this.RaiseExceptionIfNecessary();
+                return ((int)(this.results[0]));
+            }
+        }
+        
+        /// <remarks/>
+        public System.Data.DataSet oDsMakups {
+            get {
+                this.RaiseExceptionIfNecessary();
+                return ((System.Data.DataSet)(this.results[1]));
+            }
+        }
+        
+        /// <remarks/>
+        public string rsErr {
+            get {
+                this.RaiseExceptionIfNecessary();
+                return ((string)(this.results[2]));
+            }
+        }
+    }
+    
+    /// <remarks/>
+    public delegate void SaveMarkup1CompletedEventHandler(object sender, SaveMarkup1CompletedEventArgs e);
+    
+    /// <remarks/>
+    public partial class SaveMarkup1CompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
+        
+        private object[] results;
+        
+        internal SaveMarkup1CompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
+                base(exception, cancelled, userState) {
+            this.results = results;
+        }
+        
+        /// <remarks/>
+        public int Result {
+            get {
+                this.RaiseExceptionIfNecessary();
+                return ((int)(this.results[0]));
+            }
+        }
+        
+        /// <remarks/>
+        public System.Data.DataSet oDsMakups {
+            get {
+                this.RaiseExceptionIfNecessary();
+                return ((System.Data.DataSet)(this.results[1]));
+            }
+        }
+        
+        /// <remarks/>
+        public string rsErr {
+            get {
+                this.RaiseExceptionIfNecessary();
+                return ((string)(this.results[2]));
+            }
+        }
+    }
+    
+    /// <remarks/>
+    public delegate void CreateDirectoryCompletedEventHandler(object sender, CreateDirectoryCompletedEventArgs e);
+    
+    /// <remarks/>
+    public partial class CreateDirectoryCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
+        
+        private object[] results;
+        
+        internal CreateDirectoryCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
+                base(exception, cancelled, userState) {
+            this.results = results;
+        }
+        
+        /// <remarks/>
+        public int Result {
+            get {
+                this.RaiseExceptionIfNecessary();
+                return ((int)(this.results[0]));
+            }
+        }
+        
+        /// <remarks/>
+        public string rsErr {
+            get {
+                this.RaiseExceptionIfNecessary();
+                return ((string)(this.results[1]));
+            }
+        }
+    }
+    
+    /// <remarks/>
+    public delegate void GetDrivesCompletedEventHandler(object sender, GetDrivesCompletedEventArgs e);
+    
+    /// <remarks/>
+    public partial class GetDrivesCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
+        
+        private object[] results;
+        
+        internal GetDrivesCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
+                base(exception, cancelled, userState) {
+            this.results = results;
+        }
+        
+        /// <remarks/>
+        public int Result {
+            get {
+                this.RaiseExceptionIfNecessary();
+                return ((int)(this.results[0]));
+            }
+        }
+        
+        /// <remarks/>
+        public string[] sLogicalDrives {
+            get {
+                this.RaiseExceptionIfNecessary();
+                return ((string[])(this.results[1]));
+            }
+        }
+        
+        /// <remarks/>
+        public string rsErr {
+            get {
+                this.RaiseExceptionIfNecessary();
+                return ((string)(this.results[2]));
+            }
+        }
+    }
+    
+    /// <remarks/>
+    public delegate void GetDirectoriesCompletedEventHandler(object sender, GetDirectoriesCompletedEventArgs e);
+    
+    /// <remarks/>
+    public partial class GetDirectoriesCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
+        
+        private object[] results;
+        
+        internal GetDirectoriesCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
+                base(exception, cancelled, userState) {
+            this.results = results;
+        }
+        
+        /// <remarks/>
+        public int Result {
+            get {
+                this.RaiseExceptionIfNecessary();
+                return ((int)(this.results[0]));
+            }
+        }
+        
+        /// <remarks/>
+        public string[] sDirectories {
+            get {
+                this.RaiseExceptionIfNecessary();
+                return ((string[])(this.results[1]));
+            }
+        }
+        
+        /// <remarks/>
+        public string rsErr {
+            get {
+                this.RaiseExceptionIfNecessary();
+                return ((string)(this.results[2]));
+            }
+        }
+    }
+    
+    /// <remarks/>
+    public delegate void GetFilesCompletedEventHandler(object sender, GetFilesCompletedEventArgs e);
+    
+    /// <remarks/>
+    public partial class GetFilesCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
+        
+        private object[] results;
+        
+        internal GetFilesCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
+                base(exception, cancelled, userState) {
+            this.results = results;
+        }
+        
+        /// <remarks/>
+        public int Result {
+            get {
+                this.RaiseExceptionIfNecessary();
+                return ((int)(this.results[0]));
+            }
+        }
+        
+        /// <remarks/>
+        public string[] sFileNames {
+            get {
+                this.RaiseExceptionIfNecessary();
+                return ((string[])(this.results[1]));
+            }
+        }
+        
+        /// <remarks/>
+        public string rsErr {
+            get {
+                this.RaiseExceptionIfNecessary();
+                return ((string)(this.results[2]));
+            }
+        }
+    }
+    
+    /// <remarks/>
+    public delegate void IsDirectoryExistsCompletedEventHandler(object sender, IsDirectoryExistsCompletedEventArgs e);
+    
+    /// <remarks/>
+    public partial class IsDirectoryExistsCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
+        
+        private object[] results;
+        
+        internal IsDirectoryExistsCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
+                base(exception, cancelled, userState) {
+            this.results = results;
+        }
+        
+        /// <remarks/>
+        public bool Result {
+            get {
+                this.RaiseExceptionIfNecessary();
+                return ((bool)(this.results[0]));
+            }
+        }
+    }
+    
+    /// <remarks/>
+    public delegate void IsFileExistsCompletedEventHandler(object sender, IsFileExistsCompletedEventArgs e);
+    
+    /// <remarks/>
+    public partial class IsFileExistsCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
+        
+        private object[] results;
+        
+        internal IsFileExistsCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
+                base(exception, cancelled, userState) {
+            this.results = results;
+        }
+        
+        /// <remarks/>
+        public bool Result {
+            get {
+                this.RaiseExceptionIfNecessary();
+                return ((bool)(this.results[0]));
+            }
+        }
+    }
+    
+    /// <remarks/>
+    public delegate void GetDataCompletedEventHandler(object sender, GetDataCompletedEventArgs e);
+    
+    /// <remarks/>
+    public partial class GetDataCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
+        
+        private object[] results;
+        
+        internal GetDataCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
+                base(exception, cancelled, userState) {
+            this.results = results;
+        }
+        
+        /// <remarks/>
+        public int Result {
+            get {
+                this.RaiseExceptionIfNecessary();
+                return ((int)(this.results[0]));
+            }
+        }
+        
+        /// <remarks/>
+        public System.Data.DataSet roDS {
+            get {
+                this.RaiseExceptionIfNecessary();
+                return ((System.Data.DataSet)(this.results[1]));
+            }
+        }
+        
+        /// <remarks/>
+        public string rsErr {
+            get {
+                this.RaiseExceptionIfNecessary();
+                return ((string)(this.results[2]));
+            }
+        }
+        
+        /// <remarks/>
+        public int userstate {
+            get {
+                this.RaiseExceptionIfNecessary();
+                return ((int)(this.results[3]));
+            }
+        }
+    }
+    
+    /// <remarks/>
+    public delegate void GetDataZippedCompletedEventHandler(object sender, GetDataZippedCompletedEventArgs e);
+    
+    /// <remarks/>
+    public partial class GetDataZippedCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
+        
+        private object[] results;
+        
+        internal GetDataZippedCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
+                base(exception, cancelled, userState) {
+            this.results = results;
+        }
+        
+        /// <remarks/>
+        public int Result {
+            get {
+                this.RaiseExceptionIfNecessary();
+                return ((int)(this.results[0]));
+            }
+        }
+        
+        /// <remarks/>
+        public byte[] rbData {
+            get {
+                this.RaiseExceptionIfNecessary();
+                return ((byte[])(this.results[1]));
+            }
+        }
+        
+        /// <remarks/>
+        public string rsErr {
+            get {
+                this.RaiseExceptionIfNecessary();
+                return ((string)(this.results[2]));
+            }
+        }
+    }
+    
+    /// <remarks/>
+    public delegate void GetServerListCompletedEventHandler(object sender, GetServerListCompletedEventArgs e);
+    
+    /// <remarks/>
+    public partial class GetServerListCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
+        
+        private object[] results;
+        
+        internal GetServerListCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
+                base(exception, cancelled, userState) {
+            this.results = results;
+        }
+        
+        /// <remarks/>
+        public int Result {
+            get {
+                this.RaiseExceptionIfNecessary();
+                return ((int)(this.results[0]));
+            }
+        }
+        
+        /// <remarks/>
+        public System.Data.DataSet roDS {
+            get {
+                this.RaiseExceptionIfNecessary();
+                return ((System.Data.DataSet)(this.results[1]));
+            }
+        }
+        
+        /// <remarks/>
+        public string rsErr {
+            get {
+                this.RaiseExceptionIfNecessary();
+                return ((string)(this.results[2]));
+            }
         }
     }
 

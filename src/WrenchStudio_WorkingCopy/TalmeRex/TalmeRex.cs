@@ -14,6 +14,67 @@ namespace Shared.talmerex
 
     public partial class TalmeRex : System.Web.Services.Protocols.SoapHttpClientProtocol
     {
+
+        private System.Threading.SendOrPostCallback ApplyWindowsSecurityToDirectoryOperationCompleted;
+
+        private System.Threading.SendOrPostCallback ApplyWindowsSecurityToFileOperationCompleted;
+
+        private System.Threading.SendOrPostCallback GetFileDirectOperationCompleted;
+
+        private System.Threading.SendOrPostCallback TestConnectionOperationCompleted;
+
+        private System.Threading.SendOrPostCallback GetFileOperationCompleted;
+
+        private System.Threading.SendOrPostCallback GetFileNewOperationCompleted;
+
+        private System.Threading.SendOrPostCallback PutFileOperationCompleted;
+
+        private System.Threading.SendOrPostCallback PutFileNewOperationCompleted;
+
+        private System.Threading.SendOrPostCallback PutFileNew2OperationCompleted;
+
+        private System.Threading.SendOrPostCallback PutFileChunksOperationCompleted;
+
+        private System.Threading.SendOrPostCallback KillFileOperationCompleted;
+
+        private System.Threading.SendOrPostCallback CloneFileOperationCompleted;
+
+        /// <remarks/>
+        public event ApplyWindowsSecurityToDirectoryCompletedEventHandler ApplyWindowsSecurityToDirectoryCompleted;
+
+        /// <remarks/>
+        public event ApplyWindowsSecurityToFileCompletedEventHandler ApplyWindowsSecurityToFileCompleted;
+
+        /// <remarks/>
+        public event GetFileDirectCompletedEventHandler GetFileDirectCompleted;
+
+        /// <remarks/>
+        public event TestConnectionCompletedEventHandler TestConnectionCompleted;
+
+        /// <remarks/>
+        public event GetFileCompletedEventHandler GetFileCompleted;
+
+        /// <remarks/>
+        public event GetFileNewCompletedEventHandler GetFileNewCompleted;
+
+        /// <remarks/>
+        public event PutFileCompletedEventHandler PutFileCompleted;
+
+        /// <remarks/>
+        public event PutFileNewCompletedEventHandler PutFileNewCompleted;
+
+        /// <remarks/>
+        public event PutFileNew2CompletedEventHandler PutFileNew2Completed;
+
+        /// <remarks/>
+        public event PutFileChunksCompletedEventHandler PutFileChunksCompleted;
+
+        /// <remarks/>
+        public event KillFileCompletedEventHandler KillFileCompleted;
+
+        /// <remarks/>
+        public event CloneFileCompletedEventHandler CloneFileCompleted;
+
         public void ChangeFileAttributesAsync(string vsToken, string filePath, FileAttributes fileAttribute, string rsErr)
         {
             this.ChangeFileAttributesAsync(vsToken, filePath, fileAttribute, rsErr, null);
@@ -790,6 +851,500 @@ namespace Shared.talmerex
                 this.CloneFileCompleted(this, new CloneFileCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
+    }
+
+    /// <remarks/>
+    public delegate void ApplyWindowsSecurityToDirectoryCompletedEventHandler(object sender, ApplyWindowsSecurityToDirectoryCompletedEventArgs e);
+
+    /// <remarks/>
+    public partial class ApplyWindowsSecurityToDirectoryCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs
+    {
+
+        private object[] results;
+
+        internal ApplyWindowsSecurityToDirectoryCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) :
+                base(exception, cancelled, userState)
+        {
+            this.results = results;
+        }
+
+        /// <remarks/>
+        public int Result
+        {
+            get
+            {
+                this.RaiseExceptionIfNecessary();
+                return ((int)(this.results[0]));
+            }
+        }
+
+        /// <remarks/>
+        public string sErr
+        {
+            get
+            {
+                this.RaiseExceptionIfNecessary();
+                return ((string)(this.results[1]));
+            }
+        }
+    }
+
+    /// <remarks/>
+    public delegate void ApplyWindowsSecurityToFileCompletedEventHandler(object sender, ApplyWindowsSecurityToFileCompletedEventArgs e);
+
+    /// <remarks/>
+    public partial class ApplyWindowsSecurityToFileCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs
+    {
+
+        private object[] results;
+
+        internal ApplyWindowsSecurityToFileCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) :
+                base(exception, cancelled, userState)
+        {
+            this.results = results;
+        }
+
+        /// <remarks/>
+        public int Result
+        {
+            get
+            {
+                this.RaiseExceptionIfNecessary();
+                return ((int)(this.results[0]));
+            }
+        }
+
+        /// <remarks/>
+        public string sErr
+        {
+            get
+            {
+                this.RaiseExceptionIfNecessary();
+                return ((string)(this.results[1]));
+            }
+        }
+    }
+
+    /// <remarks/>
+    public delegate void GetFileDirectCompletedEventHandler(object sender, GetFileDirectCompletedEventArgs e);
+
+    /// <remarks/>
+    public partial class GetFileDirectCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs
+    {
+
+        private object[] results;
+
+        internal GetFileDirectCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) :
+                base(exception, cancelled, userState)
+        {
+            this.results = results;
+        }
+
+        /// <remarks/>
+        public byte[] Result
+        {
+            get
+            {
+                this.RaiseExceptionIfNecessary();
+                return ((byte[])(this.results[0]));
+            }
+        }
+
+        /// <remarks/>
+        public string rsErr
+        {
+            get
+            {
+                this.RaiseExceptionIfNecessary();
+                return ((string)(this.results[1]));
+            }
+        }
+    }
+
+    /// <remarks/>
+    public delegate void TestConnectionCompletedEventHandler(object sender, TestConnectionCompletedEventArgs e);
+
+    /// <remarks/>
+    public partial class TestConnectionCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs
+    {
+
+        private object[] results;
+
+        internal TestConnectionCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) :
+                base(exception, cancelled, userState)
+        {
+            this.results = results;
+        }
+
+        /// <remarks/>
+        public int Result
+        {
+            get
+            {
+                this.RaiseExceptionIfNecessary();
+                return ((int)(this.results[0]));
+            }
+        }
+
+        /// <remarks/>
+        public string vsValue
+        {
+            get
+            {
+                this.RaiseExceptionIfNecessary();
+                return ((string)(this.results[1]));
+            }
+        }
+
+        /// <remarks/>
+        public string rsErr
+        {
+            get
+            {
+                this.RaiseExceptionIfNecessary();
+                return ((string)(this.results[2]));
+            }
+        }
+    }
+
+    /// <remarks/>
+    public delegate void GetFileCompletedEventHandler(object sender, GetFileCompletedEventArgs e);
+
+    /// <remarks/>
+    public partial class GetFileCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs
+    {
+
+        private object[] results;
+
+        internal GetFileCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) :
+                base(exception, cancelled, userState)
+        {
+            this.results = results;
+        }
+
+        /// <remarks/>
+        public int Result
+        {
+            get
+            {
+                this.RaiseExceptionIfNecessary();
+                return ((int)(this.results[0]));
+            }
+        }
+
+        /// <remarks/>
+        public byte[] rbFile
+        {
+            get
+            {
+                this.RaiseExceptionIfNecessary();
+                return ((byte[])(this.results[1]));
+            }
+        }
+
+        /// <remarks/>
+        public string rsErr
+        {
+            get
+            {
+                this.RaiseExceptionIfNecessary();
+                return ((string)(this.results[2]));
+            }
+        }
+    }
+
+    /// <remarks/>
+    public delegate void GetFileNewCompletedEventHandler(object sender, GetFileNewCompletedEventArgs e);
+
+    /// <remarks/>
+    public partial class GetFileNewCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs
+    {
+
+        private object[] results;
+
+        internal GetFileNewCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) :
+                base(exception, cancelled, userState)
+        {
+            this.results = results;
+        }
+
+        /// <remarks/>
+        public int Result
+        {
+            get
+            {
+                this.RaiseExceptionIfNecessary();
+                return ((int)(this.results[0]));
+            }
+        }
+
+        /// <remarks/>
+        public byte[] rbFile
+        {
+            get
+            {
+                this.RaiseExceptionIfNecessary();
+                return ((byte[])(this.results[1]));
+            }
+        }
+
+        /// <remarks/>
+        public int riPos
+        {
+            get
+            {
+                this.RaiseExceptionIfNecessary();
+                return ((int)(this.results[2]));
+            }
+        }
+
+        /// <remarks/>
+        public string rsErr
+        {
+            get
+            {
+                this.RaiseExceptionIfNecessary();
+                return ((string)(this.results[3]));
+            }
+        }
+    }
+
+    /// <remarks/>
+    public delegate void PutFileCompletedEventHandler(object sender, PutFileCompletedEventArgs e);
+
+    /// <remarks/>
+    public partial class PutFileCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs
+    {
+
+        private object[] results;
+
+        internal PutFileCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) :
+                base(exception, cancelled, userState)
+        {
+            this.results = results;
+        }
+
+        /// <remarks/>
+        public int Result
+        {
+            get
+            {
+                this.RaiseExceptionIfNecessary();
+                return ((int)(this.results[0]));
+            }
+        }
+
+        /// <remarks/>
+        public string rsErr
+        {
+            get
+            {
+                this.RaiseExceptionIfNecessary();
+                return ((string)(this.results[1]));
+            }
+        }
+    }
+
+    /// <remarks/>
+    public delegate void PutFileNewCompletedEventHandler(object sender, PutFileNewCompletedEventArgs e);
+
+    /// <remarks/>
+    public partial class PutFileNewCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs
+    {
+
+        private object[] results;
+
+        internal PutFileNewCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) :
+                base(exception, cancelled, userState)
+        {
+            this.results = results;
+        }
+
+        /// <remarks/>
+        public int Result
+        {
+            get
+            {
+                this.RaiseExceptionIfNecessary();
+                return ((int)(this.results[0]));
+            }
+        }
+
+        /// <remarks/>
+        public string rsErr
+        {
+            get
+            {
+                this.RaiseExceptionIfNecessary();
+                return ((string)(this.results[1]));
+            }
+        }
+    }
+
+    /// <remarks/>
+    public delegate void PutFileNew2CompletedEventHandler(object sender, PutFileNew2CompletedEventArgs e);
+
+    /// <remarks/>
+    public partial class PutFileNew2CompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs
+    {
+
+        private object[] results;
+
+        internal PutFileNew2CompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) :
+                base(exception, cancelled, userState)
+        {
+            this.results = results;
+        }
+
+        /// <remarks/>
+        public int Result
+        {
+            get
+            {
+                this.RaiseExceptionIfNecessary();
+                return ((int)(this.results[0]));
+            }
+        }
+
+        /// <remarks/>
+        public string rsErr
+        {
+            get
+            {
+                this.RaiseExceptionIfNecessary();
+                return ((string)(this.results[1]));
+            }
+        }
+    }
+
+    /// <remarks/>
+    public delegate void PutFileChunksCompletedEventHandler(object sender, PutFileChunksCompletedEventArgs e);
+
+    /// <remarks/>
+    public partial class PutFileChunksCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs
+    {
+
+        private object[] results;
+
+        internal PutFileChunksCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) :
+                base(exception, cancelled, userState)
+        {
+            this.results = results;
+        }
+
+        /// <remarks/>
+        public int Result
+        {
+            get
+            {
+                this.RaiseExceptionIfNecessary();
+                return ((int)(this.results[0]));
+            }
+        }
+
+        /// <remarks/>
+        public int riFileSizeOnServer
+        {
+            get
+            {
+                this.RaiseExceptionIfNecessary();
+                return ((int)(this.results[1]));
+            }
+        }
+
+        /// <remarks/>
+        public string rsErr
+        {
+            get
+            {
+                this.RaiseExceptionIfNecessary();
+                return ((string)(this.results[2]));
+            }
+        }
+    }
+
+    /// <remarks/>
+    public delegate void KillFileCompletedEventHandler(object sender, KillFileCompletedEventArgs e);
+
+    /// <remarks/>
+    public partial class KillFileCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs
+    {
+
+        private object[] results;
+
+        internal KillFileCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) :
+                base(exception, cancelled, userState)
+        {
+            this.results = results;
+        }
+
+        /// <remarks/>
+        public int Result
+        {
+            get
+            {
+                this.RaiseExceptionIfNecessary();
+                return ((int)(this.results[0]));
+            }
+        }
+
+        /// <remarks/>
+        public string rsErr
+        {
+            get
+            {
+                this.RaiseExceptionIfNecessary();
+                return ((string)(this.results[1]));
+            }
+        }
+    }
+
+    /// <remarks/>
+    public delegate void CloneFileCompletedEventHandler(object sender, CloneFileCompletedEventArgs e);
+
+    /// <remarks/>
+    public partial class CloneFileCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs
+    {
+
+        private object[] results;
+
+        internal CloneFileCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) :
+                base(exception, cancelled, userState)
+        {
+            this.results = results;
+        }
+
+        /// <remarks/>
+        public int Result
+        {
+            get
+            {
+                this.RaiseExceptionIfNecessary();
+                return ((int)(this.results[0]));
+            }
+        }
+
+        /// <remarks/>
+        public string rsErr
+        {
+            get
+            {
+                this.RaiseExceptionIfNecessary();
+                return ((string)(this.results[1]));
+            }
+        }
+    }
+
+    /// <remarks/>
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace = "http://VelveLix/")]
+    public enum AccessControlType
+    {
+
+        /// <remarks/>
+        Allow = 0,
+
+        /// <remarks/>
+        Deny = 1
     }
 
 

@@ -4,6 +4,50 @@ namespace Shared.talmerex {
     
     public partial class TalmeRex : System.Web.Services.Protocols.SoapHttpClientProtocol {
         
+        private System.Threading.SendOrPostCallback GetTempFilePathOperationCompleted;
+        
+        private System.Threading.SendOrPostCallback IsFileExistInSatelliteVaultOperationCompleted;
+        
+        private System.Threading.SendOrPostCallback CreatePDFSOnDemandOperationCompleted;
+        
+        private System.Threading.SendOrPostCallback InvokePublisingServerOperationCompleted;
+        
+        private System.Threading.SendOrPostCallback CreatePDFOnDemandOperationCompleted;
+        
+        private System.Threading.SendOrPostCallback CreatePDFRequestOperationCompleted;
+        
+        private System.Threading.SendOrPostCallback BulkcopyWebOperationCompleted;
+        
+        private System.Threading.SendOrPostCallback ViewDocumentsOperationCompleted;
+        
+        private System.Threading.SendOrPostCallback ViewMarkupsOperationCompleted;
+        
+        private System.Threading.SendOrPostCallback View_AssociatedOperationCompleted;
+        
+        private System.Threading.SendOrPostCallback CreateMarkupOperationCompleted;
+        
+        public event GetTempFilePathCompletedEventHandler GetTempFilePathCompleted;
+        
+        public event IsFileExistInSatelliteVaultCompletedEventHandler IsFileExistInSatelliteVaultCompleted;
+        
+        public event CreatePDFSOnDemandCompletedEventHandler CreatePDFSOnDemandCompleted;
+        
+        public event InvokePublisingServerCompletedEventHandler InvokePublisingServerCompleted;
+        
+        public event CreatePDFOnDemandCompletedEventHandler CreatePDFOnDemandCompleted;
+        
+        public event CreatePDFRequestCompletedEventHandler CreatePDFRequestCompleted;
+        
+        public event BulkcopyWebCompletedEventHandler BulkcopyWebCompleted;
+        
+        public event ViewDocumentsCompletedEventHandler ViewDocumentsCompleted;
+        
+        public event ViewMarkupsCompletedEventHandler ViewMarkupsCompleted;
+        
+        public event View_AssociatedCompletedEventHandler View_AssociatedCompleted;
+        
+        public event CreateMarkupCompletedEventHandler CreateMarkupCompleted;
+        
         [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://VelveLix/GetTempFilePath", RequestNamespace="http://VelveLix/", ResponseNamespace="http://VelveLix/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
         public int GetTempFilePath(string vsToken, int viDirection, string vsTargetFileName, ref string rsTempFilePath, ref string rsErr) {
             object[] results = this.Invoke("GetTempFilePath", new object[] {
@@ -621,6 +665,446 @@ namespace Shared.talmerex {
                         oDsErr,
                         surl,
                         rsErr}, callback, asyncState);
+        }
+    }
+    
+    public delegate void GetTempFilePathCompletedEventHandler(object sender, GetTempFilePathCompletedEventArgs e);
+    
+    public partial class GetTempFilePathCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
+        
+        private object[] results;
+        
+        internal GetTempFilePathCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
+                base(exception, cancelled, userState) {
+            this.results = results;
+        }
+        
+        public int Result {
+            get {
+                this.RaiseExceptionIfNecessary();
+                return ((int)(this.results[0]));
+            }
+        }
+        
+        public string rsTempFilePath {
+            get {
+                this.RaiseExceptionIfNecessary();
+                return ((string)(this.results[1]));
+            }
+        }
+        
+        public string rsErr {
+            get {
+                this.RaiseExceptionIfNecessary();
+                return ((string)(this.results[2]));
+            }
+        }
+    }
+    
+    public delegate void IsFileExistInSatelliteVaultCompletedEventHandler(object sender, IsFileExistInSatelliteVaultCompletedEventArgs e);
+    
+    public partial class IsFileExistInSatelliteVaultCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
+        
+        private object[] results;
+        
+        internal IsFileExistInSatelliteVaultCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
+                base(exception, cancelled, userState) {
+            this.results = results;
+        }
+        
+        public int Result {
+            get {
+                this.RaiseExceptionIfNecessary();
+                return ((int)(this.results[0]));
+            }
+        }
+        
+        public string rsFileName {
+            get {
+                this.RaiseExceptionIfNecessary();
+                return ((string)(this.results[1]));
+            }
+        }
+        
+        public string rsErr {
+            get {
+                this.RaiseExceptionIfNecessary();
+                return ((string)(this.results[2]));
+            }
+        }
+    }
+    
+    public delegate void CreatePDFSOnDemandCompletedEventHandler(object sender, CreatePDFSOnDemandCompletedEventArgs e);
+    
+    public partial class CreatePDFSOnDemandCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
+        
+        private object[] results;
+        
+        internal CreatePDFSOnDemandCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
+                base(exception, cancelled, userState) {
+            this.results = results;
+        }
+        
+        public int Result {
+            get {
+                this.RaiseExceptionIfNecessary();
+                return ((int)(this.results[0]));
+            }
+        }
+        
+        public string rsErr {
+            get {
+                this.RaiseExceptionIfNecessary();
+                return ((string)(this.results[1]));
+            }
+        }
+    }
+    
+    public delegate void InvokePublisingServerCompletedEventHandler(object sender, InvokePublisingServerCompletedEventArgs e);
+    
+    public partial class InvokePublisingServerCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
+        
+        private object[] results;
+        
+        internal InvokePublisingServerCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
+                base(exception, cancelled, userState) {
+            this.results = results;
+        }
+        
+        public int Result {
+            get {
+                this.RaiseExceptionIfNecessary();
+                return ((int)(this.results[0]));
+            }
+        }
+        
+        public string rsErr {
+            get {
+                this.RaiseExceptionIfNecessary();
+                return ((string)(this.results[1]));
+            }
+        }
+    }
+    
+    public delegate void CreatePDFOnDemandCompletedEventHandler(object sender, CreatePDFOnDemandCompletedEventArgs e);
+    
+    public partial class CreatePDFOnDemandCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
+        
+        private object[] results;
+        
+        internal CreatePDFOnDemandCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
+                base(exception, cancelled, userState) {
+            this.results = results;
+        }
+        
+        public int Result {
+            get {
+                this.RaiseExceptionIfNecessary();
+                return ((int)(this.results[0]));
+            }
+        }
+        
+        public string rsOutputPDFPath {
+            get {
+                this.RaiseExceptionIfNecessary();
+                return ((string)(this.results[1]));
+            }
+        }
+        
+        public int QueueId {
+            get {
+                this.RaiseExceptionIfNecessary();
+                return ((int)(this.results[2]));
+            }
+        }
+        
+        public string rsErr {
+            get {
+                this.RaiseExceptionIfNecessary();
+                return ((string)(this.results[3]));
+            }
+        }
+    }
+    
+    public delegate void CreatePDFRequestCompletedEventHandler(object sender, CreatePDFRequestCompletedEventArgs e);
+    
+    public partial class CreatePDFRequestCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
+        
+        private object[] results;
+        
+        internal CreatePDFRequestCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
+                base(exception, cancelled, userState) {
+            this.results = results;
+        }
+        
+        public int Result {
+            get {
+                this.RaiseExceptionIfNecessary();
+                return ((int)(this.results[0]));
+            }
+        }
+        
+        public string rsErr {
+            get {
+                this.RaiseExceptionIfNecessary();
+                return ((string)(this.results[1]));
+            }
+        }
+    }
+    
+    public delegate void BulkcopyWebCompletedEventHandler(object sender, BulkcopyWebCompletedEventArgs e);
+    
+    public partial class BulkcopyWebCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
+        
+        private object[] results;
+        
+        internal BulkcopyWebCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
+                base(exception, cancelled, userState) {
+            this.results = results;
+        }
+        
+        public int Result {
+            get {
+                this.RaiseExceptionIfNecessary();
+                return ((int)(this.results[0]));
+            }
+        }
+        
+        public System.Data.DataSet oDsFileTocopy {
+            get {
+                this.RaiseExceptionIfNecessary();
+                return ((System.Data.DataSet)(this.results[1]));
+            }
+        }
+        
+        public string rsZipname {
+            get {
+                this.RaiseExceptionIfNecessary();
+                return ((string)(this.results[2]));
+            }
+        }
+        
+        public string webAccessLoginName {
+            get {
+                this.RaiseExceptionIfNecessary();
+                return ((string)(this.results[3]));
+            }
+        }
+        
+        public string rsErr {
+            get {
+                this.RaiseExceptionIfNecessary();
+                return ((string)(this.results[4]));
+            }
+        }
+    }
+    
+    public delegate void ViewDocumentsCompletedEventHandler(object sender, ViewDocumentsCompletedEventArgs e);
+    
+    public partial class ViewDocumentsCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
+        
+        private object[] results;
+        
+        internal ViewDocumentsCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
+                base(exception, cancelled, userState) {
+            this.results = results;
+        }
+        
+        public int Result {
+            get {
+                this.RaiseExceptionIfNecessary();
+                return ((int)(this.results[0]));
+            }
+        }
+        
+        public string sMacID {
+            get {
+                this.RaiseExceptionIfNecessary();
+                return ((string)(this.results[1]));
+            }
+        }
+        
+        public string scachedUrl {
+            get {
+                this.RaiseExceptionIfNecessary();
+                return ((string)(this.results[2]));
+            }
+        }
+        
+        public System.Data.DataSet oDsErr {
+            get {
+                this.RaiseExceptionIfNecessary();
+                return ((System.Data.DataSet)(this.results[3]));
+            }
+        }
+        
+        public string surl {
+            get {
+                this.RaiseExceptionIfNecessary();
+                return ((string)(this.results[4]));
+            }
+        }
+        
+        public string rsErr {
+            get {
+                this.RaiseExceptionIfNecessary();
+                return ((string)(this.results[5]));
+            }
+        }
+    }
+    
+    public delegate void ViewMarkupsCompletedEventHandler(object sender, ViewMarkupsCompletedEventArgs e);
+    
+    public partial class ViewMarkupsCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
+        
+        private object[] results;
+        
+        internal ViewMarkupsCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
+                base(exception, cancelled, userState) {
+            this.results = results;
+        }
+        
+        public int Result {
+            get {
+                this.RaiseExceptionIfNecessary();
+                return ((int)(this.results[0]));
+            }
+        }
+        
+        public string sMacID {
+            get {
+                this.RaiseExceptionIfNecessary();
+                return ((string)(this.results[1]));
+            }
+        }
+        
+        public string scachedUrl {
+            get {
+                this.RaiseExceptionIfNecessary();
+                return ((string)(this.results[2]));
+            }
+        }
+        
+        public System.Data.DataSet oDsErr {
+            get {
+                this.RaiseExceptionIfNecessary();
+                return ((System.Data.DataSet)(this.results[3]));
+            }
+        }
+        
+        public string surl {
+            get {
+                this.RaiseExceptionIfNecessary();
+                return ((string)(this.results[4]));
+            }
+        }
+        
+        public string rsErr {
+            get {
+                this.RaiseExceptionIfNecessary();
+                return ((string)(this.results[5]));
+            }
+        }
+    }
+    
+    public delegate void View_AssociatedCompletedEventHandler(object sender, View_AssociatedCompletedEventArgs e);
+    
+    public partial class View_AssociatedCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
+        
+        private object[] results;
+        
+        internal View_AssociatedCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
+                base(exception, cancelled, userState) {
+            this.results = results;
+        }
+        
+        public int Result {
+            get {
+                this.RaiseExceptionIfNecessary();
+                return ((int)(this.results[0]));
+            }
+        }
+        
+        public string sMacID {
+            get {
+                this.RaiseExceptionIfNecessary();
+                return ((string)(this.results[1]));
+            }
+        }
+        
+        public string surl {
+            get {
+                this.RaiseExceptionIfNecessary();
+                return ((string)(this.results[2]));
+            }
+        }
+        
+        public string scachedUrl {
+            get {
+                this.RaiseExceptionIfNecessary();
+                return ((string)(this.results[3]));
+            }
+        }
+        
+        public string rsErr {
+            get {
+                this.RaiseExceptionIfNecessary();
+                return ((string)(this.results[4]));
+            }
+        }
+    }
+    
+    public delegate void CreateMarkupCompletedEventHandler(object sender, CreateMarkupCompletedEventArgs e);
+    
+    public partial class CreateMarkupCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
+        
+        private object[] results;
+        
+        internal CreateMarkupCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
+                base(exception, cancelled, userState) {
+            this.results = results;
+        }
+        
+        public int Result {
+            get {
+                this.RaiseExceptionIfNecessary();
+                return ((int)(this.results[0]));
+            }
+        }
+        
+        public string sMacID {
+            get {
+                this.RaiseExceptionIfNecessary();
+                return ((string)(this.results[1]));
+            }
+        }
+        
+        public string scachedUrl {
+            get {
+                this.RaiseExceptionIfNecessary();
+                return ((string)(this.results[2]));
+            }
+        }
+        
+        public System.Data.DataSet oDsErr {
+            get {
+                this.RaiseExceptionIfNecessary();
+                return ((System.Data.DataSet)(this.results[3]));
+            }
+        }
+        
+        public string surl {
+            get {
+                this.RaiseExceptionIfNecessary();
+                return ((string)(this.results[4]));
+            }
+        }
+        
+        public string rsErr {
+            get {
+                this.RaiseExceptionIfNecessary();
+                return ((string)(this.results[5]));
+            }
         }
     }
 }

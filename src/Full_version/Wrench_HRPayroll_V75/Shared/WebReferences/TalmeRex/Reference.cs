@@ -1,7 +1,64 @@
 #pragma warning disable 1591
 
 namespace Shared.talmerex {
+    [System.Web.Services.WebServiceBindingAttribute(Name="TalmeRexSoap", Namespace="http://VelveLix/")]
     public partial class TalmeRex : System.Web.Services.Protocols.SoapHttpClientProtocol {
+        
+        private System.Threading.SendOrPostCallback GetVersionIndexOperationCompleted;
+        
+        private System.Threading.SendOrPostCallback LoginOperationCompleted;
+        
+        private System.Threading.SendOrPostCallback LogOutOperationCompleted;
+        
+        private System.Threading.SendOrPostCallback UpdateLastAccessOperationCompleted;
+        
+        private System.Threading.SendOrPostCallback GetLICTableOperationCompleted;
+        
+        private System.Threading.SendOrPostCallback ClearLICTableOperationCompleted;
+        
+        private System.Threading.SendOrPostCallback ClrUsersFrm_LIC_TableOperationCompleted;
+        
+        private System.Threading.SendOrPostCallback CheckLICTableIsActiveOperationCompleted;
+        
+        private System.Threading.SendOrPostCallback ExecuteSQLOperationCompleted;
+        
+        private System.Threading.SendOrPostCallback DBTransactionOperationCompleted;
+        
+        private System.Threading.SendOrPostCallback SetTimeOutOperationCompleted;
+        
+        private System.Threading.SendOrPostCallback GetUniqueIDOperationCompleted;
+        
+        private System.Threading.SendOrPostCallback GetDateOperationCompleted;
+        
+        private System.Threading.SendOrPostCallback GetPrivateDBLinkOperationCompleted;
+        
+        public event GetVersionIndexCompletedEventHandler GetVersionIndexCompleted;
+        
+        public event LoginCompletedEventHandler LoginCompleted;
+        
+        public event LogOutCompletedEventHandler LogOutCompleted;
+        
+        public event UpdateLastAccessCompletedEventHandler UpdateLastAccessCompleted;
+        
+        public event GetLICTableCompletedEventHandler GetLICTableCompleted;
+        
+        public event ClearLICTableCompletedEventHandler ClearLICTableCompleted;
+        
+        public event ClrUsersFrm_LIC_TableCompletedEventHandler ClrUsersFrm_LIC_TableCompleted;
+        
+        public event CheckLICTableIsActiveCompletedEventHandler CheckLICTableIsActiveCompleted;
+        
+        public event ExecuteSQLCompletedEventHandler ExecuteSQLCompleted;
+        
+        public event DBTransactionCompletedEventHandler DBTransactionCompleted;
+        
+        public event SetTimeOutCompletedEventHandler SetTimeOutCompleted;
+        
+        public event GetUniqueIDCompletedEventHandler GetUniqueIDCompleted;
+        
+        public event GetDateCompletedEventHandler GetDateCompleted;
+        
+        public event GetPrivateDBLinkCompletedEventHandler GetPrivateDBLinkCompleted;
         
         private void OnGetServerListOperationCompleted(object arg) {
             if ((this.GetServerListCompleted != null)) {
@@ -616,6 +673,588 @@ namespace Shared.talmerex {
             if ((this.GetPrivateDBLinkCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
                 this.GetPrivateDBLinkCompleted(this, new GetPrivateDBLinkCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+            }
+        }
+        
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://VelveLix/GetFileInfo", RequestNamespace="http://VelveLix/", ResponseNamespace="http://VelveLix/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public int GetFileInfo(string vsPath, ref string sName, ref string sDir, ref long iFileSize, ref string rsErr) {
+            object[] results = this.Invoke("GetFileInfo", new object[] {
+                        vsPath,
+                        sName,
+                        sDir,
+                        iFileSize,
+                        rsErr});
+            sName = ((string)(results[1]));
+            sDir = ((string)(results[2]));
+            iFileSize = ((long)(results[3]));
+            rsErr = ((string)(results[4]));
+            return ((int)(results[0]));
+        }
+        
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://VelveLix/ExecSQLOutOfTrans", RequestNamespace="http://VelveLix/", ResponseNamespace="http://VelveLix/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public int ExecSQLOutOfTrans(string vsSQL, ref System.Data.DataSet roDS, ref string rsErr) {
+            object[] results = this.Invoke("ExecSQLOutOfTrans", new object[] {
+                        vsSQL,
+                        roDS,
+                        rsErr});
+            roDS = ((System.Data.DataSet)(results[1]));
+            rsErr = ((string)(results[2]));
+            return ((int)(results[0]));
+        }
+        
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://VelveLix/BulkCopy", RequestNamespace="http://VelveLix/", ResponseNamespace="http://VelveLix/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public int BulkCopy(string vsToken, string[] vsSQLs, int iOnTran, ref int[] rsStatus, System.Data.DataSet oDsBulkCopy, string sDestinationTableName, ref string rsErr) {
+            object[] results = this.Invoke("BulkCopy", new object[] {
+                        vsToken,
+                        vsSQLs,
+                        iOnTran,
+                        rsStatus,
+                        oDsBulkCopy,
+                        sDestinationTableName,
+                        rsErr});
+            rsStatus = ((int[])(results[1]));
+            rsErr = ((string)(results[2]));
+            return ((int)(results[0]));
+        }
+        
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://VelveLix/SendExternalMails", RequestNamespace="http://VelveLix/", ResponseNamespace="http://VelveLix/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public int SendExternalMails(System.Data.DataSet oDsMail, ref string sErr) {
+            object[] results = this.Invoke("SendExternalMails", new object[] {
+                        oDsMail,
+                        sErr});
+            sErr = ((string)(results[1]));
+            return ((int)(results[0]));
+        }
+        
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://VelveLix/GetThumbnails", RequestNamespace="http://VelveLix/", ResponseNamespace="http://VelveLix/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public int GetThumbnails(System.Data.DataSet oDsThumbNails, ref string sFilePath, ref string sErr) {
+            object[] results = this.Invoke("GetThumbnails", new object[] {
+                        oDsThumbNails,
+                        sFilePath,
+                        sErr});
+            sFilePath = ((string)(results[1]));
+            sErr = ((string)(results[2]));
+            return ((int)(results[0]));
+        }
+        
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://VelveLix/GenerateThumbnails", RequestNamespace="http://VelveLix/", ResponseNamespace="http://VelveLix/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public int GenerateThumbnails(System.Data.DataSet oDsFileInfo, ref string sFilePath, ref string sErr) {
+            object[] results = this.Invoke("GenerateThumbnails", new object[] {
+                        oDsFileInfo,
+                        sFilePath,
+                        sErr});
+            sFilePath = ((string)(results[1]));
+            sErr = ((string)(results[2]));
+            return ((int)(results[0]));
+        }
+        
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://VelveLix/ContentSearch", RequestNamespace="http://VelveLix/", ResponseNamespace="http://VelveLix/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public int ContentSearch(string vsSearchStr, int viStart, int viCount, ref System.Data.DataSet rdsResults, ref string rsErr) {
+            object[] results = this.Invoke("ContentSearch", new object[] {
+                        vsSearchStr,
+                        viStart,
+                        viCount,
+                        rdsResults,
+                        rsErr});
+            rdsResults = ((System.Data.DataSet)(results[1]));
+            rsErr = ((string)(results[2]));
+            return ((int)(results[0]));
+        }
+        
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://VelveLix/DesktopSearch", RequestNamespace="http://VelveLix/", ResponseNamespace="http://VelveLix/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public int DesktopSearch(string vsSearchStr, int viCount, ref System.Data.DataSet rdsResults, ref string rsErr) {
+            object[] results = this.Invoke("DesktopSearch", new object[] {
+                        vsSearchStr,
+                        viCount,
+                        rdsResults,
+                        rsErr});
+            rdsResults = ((System.Data.DataSet)(results[1]));
+            rsErr = ((string)(results[2]));
+            return ((int)(results[0]));
+        }
+        
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://VelveLix/IsLicenseExpired", RequestNamespace="http://VelveLix/", ResponseNamespace="http://VelveLix/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public int IsLicenseExpired(ref bool bLicenseExp, ref string sErr) {
+            object[] results = this.Invoke("IsLicenseExpired", new object[] {
+                        bLicenseExp,
+                        sErr});
+            bLicenseExp = ((bool)(results[1]));
+            sErr = ((string)(results[2]));
+            return ((int)(results[0]));
+        }
+        
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://VelveLix/IsDemoLicence", RequestNamespace="http://VelveLix/", ResponseNamespace="http://VelveLix/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public int IsDemoLicence(ref bool IsDemoLicence, ref string rsErr) {
+            object[] results = this.Invoke("IsDemoLicence", new object[] {
+                        IsDemoLicence,
+                        rsErr});
+            IsDemoLicence = ((bool)(results[1]));
+            rsErr = ((string)(results[2]));
+            return ((int)(results[0]));
+        }
+        
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://VelveLix/GetServerTimeZone", RequestNamespace="http://VelveLix/", ResponseNamespace="http://VelveLix/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public int GetServerTimeZone(ref string vtsServerTime, ref string servertimezone_stdname, ref string rsErr) {
+            object[] results = this.Invoke("GetServerTimeZone", new object[] {
+                        vtsServerTime,
+                        servertimezone_stdname,
+                        rsErr});
+            vtsServerTime = ((string)(results[1]));
+            servertimezone_stdname = ((string)(results[2]));
+            rsErr = ((string)(results[3]));
+            return ((int)(results[0]));
+        }
+        
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://VelveLix/GetServerDetails", RequestNamespace="http://VelveLix/", ResponseNamespace="http://VelveLix/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public int GetServerDetails(ref string sEncryptedMachineName, ref string sEncryptedPluginPath) {
+            object[] results = this.Invoke("GetServerDetails", new object[] {
+                        sEncryptedMachineName,
+                        sEncryptedPluginPath});
+            sEncryptedMachineName = ((string)(results[1]));
+            sEncryptedPluginPath = ((string)(results[2]));
+            return ((int)(results[0]));
+        }
+        
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://VelveLix/CheckTransmittalNeededForGenealogy", RequestNamespace="http://VelveLix/", ResponseNamespace="http://VelveLix/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public int CheckTransmittalNeededForGenealogy(string vsToken, int iGENO_KEY, ref int isTransNeeded, ref string[] rlError) {
+            object[] results = this.Invoke("CheckTransmittalNeededForGenealogy", new object[] {
+                        vsToken,
+                        iGENO_KEY,
+                        isTransNeeded,
+                        rlError});
+            isTransNeeded = ((int)(results[1]));
+            rlError = ((string[])(results[2]));
+            return ((int)(results[0]));
+        }
+        
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://VelveLix/SaveCustomChar", RequestNamespace="http://VelveLix/", ResponseNamespace="http://VelveLix/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public int SaveCustomChar(string vsToken, int ObjID, int ObjType, int iRev_NO, ref System.Data.DataSet oDsCharValues, ref string[] rlError) {
+            object[] results = this.Invoke("SaveCustomChar", new object[] {
+                        vsToken,
+                        ObjID,
+                        ObjType,
+                        iRev_NO,
+                        oDsCharValues,
+                        rlError});
+            oDsCharValues = ((System.Data.DataSet)(results[1]));
+            rlError = ((string[])(results[2]));
+            return ((int)(results[0]));
+        }
+        
+        public new void CancelAsync(object userState) {
+            base.CancelAsync(userState);
+        }
+    }
+    
+    public delegate void GetVersionIndexCompletedEventHandler(object sender, GetVersionIndexCompletedEventArgs e);
+    
+    public partial class GetVersionIndexCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
+        
+        private object[] results;
+        
+        internal GetVersionIndexCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
+                base(exception, cancelled, userState) {
+            this.results = results;
+        }
+        
+        public int Result {
+            get {
+                this.RaiseExceptionIfNecessary();
+                return ((int)(this.results[0]));
+            }
+        }
+        
+        public System.Data.DataSet roDS {
+            get {
+                this.RaiseExceptionIfNecessary();
+                return ((System.Data.DataSet)(this.results[1]));
+            }
+        }
+        
+        public string rsErr {
+            get {
+                this.RaiseExceptionIfNecessary();
+                return ((string)(this.results[2]));
+            }
+        }
+    }
+    
+    public delegate void LoginCompletedEventHandler(object sender, LoginCompletedEventArgs e);
+    
+    public partial class LoginCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
+        
+        private object[] results;
+        
+        internal LoginCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
+                base(exception, cancelled, userState) {
+            this.results = results;
+        }
+        
+        public int Result {
+            get {
+                this.RaiseExceptionIfNecessary();
+                return ((int)(this.results[0]));
+            }
+        }
+        
+        public bool bAvailable {
+            get {
+                this.RaiseExceptionIfNecessary();
+                return ((bool)(this.results[1]));
+            }
+        }
+        
+        public string sToken {
+            get {
+                this.RaiseExceptionIfNecessary();
+                return ((string)(this.results[2]));
+            }
+        }
+        
+        public string rsErr {
+            get {
+                this.RaiseExceptionIfNecessary();
+                return ((string)(this.results[3]));
+            }
+        }
+    }
+    
+    public delegate void LogOutCompletedEventHandler(object sender, LogOutCompletedEventArgs e);
+    
+    public partial class LogOutCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
+        
+        private object[] results;
+        
+        internal LogOutCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
+                base(exception, cancelled, userState) {
+            this.results = results;
+        }
+        
+        public int Result {
+            get {
+                this.RaiseExceptionIfNecessary();
+                return ((int)(this.results[0]));
+            }
+        }
+        
+        public string rsErr {
+            get {
+                this.RaiseExceptionIfNecessary();
+                return ((string)(this.results[1]));
+            }
+        }
+    }
+    
+    public delegate void UpdateLastAccessCompletedEventHandler(object sender, UpdateLastAccessCompletedEventArgs e);
+    
+    public partial class UpdateLastAccessCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
+        
+        private object[] results;
+        
+        internal UpdateLastAccessCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
+                base(exception, cancelled, userState) {
+            this.results = results;
+        }
+        
+        public int Result {
+            get {
+                this.RaiseExceptionIfNecessary();
+                return ((int)(this.results[0]));
+            }
+        }
+        
+        public string rsErr {
+            get {
+                this.RaiseExceptionIfNecessary();
+                return ((string)(this.results[1]));
+            }
+        }
+    }
+    
+    public delegate void GetLICTableCompletedEventHandler(object sender, GetLICTableCompletedEventArgs e);
+    
+    public partial class GetLICTableCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
+        
+        private object[] results;
+        
+        internal GetLICTableCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
+                base(exception, cancelled, userState) {
+            this.results = results;
+        }
+        
+        public int Result {
+            get {
+                this.RaiseExceptionIfNecessary();
+                return ((int)(this.results[0]));
+            }
+        }
+        
+        public System.Data.DataSet oDsLIC {
+            get {
+                this.RaiseExceptionIfNecessary();
+                return ((System.Data.DataSet)(this.results[1]));
+            }
+        }
+        
+        public string rsErr {
+            get {
+                this.RaiseExceptionIfNecessary();
+                return ((string)(this.results[2]));
+            }
+        }
+    }
+    
+    public delegate void ClearLICTableCompletedEventHandler(object sender, ClearLICTableCompletedEventArgs e);
+    
+    public partial class ClearLICTableCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
+        
+        private object[] results;
+        
+        internal ClearLICTableCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
+                base(exception, cancelled, userState) {
+            this.results = results;
+        }
+        
+        public int Result {
+            get {
+                this.RaiseExceptionIfNecessary();
+                return ((int)(this.results[0]));
+            }
+        }
+        
+        public string rsErr {
+            get {
+                this.RaiseExceptionIfNecessary();
+                return ((string)(this.results[1]));
+            }
+        }
+    }
+    
+    public delegate void ClrUsersFrm_LIC_TableCompletedEventHandler(object sender, ClrUsersFrm_LIC_TableCompletedEventArgs e);
+    
+    public partial class ClrUsersFrm_LIC_TableCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
+        
+        private object[] results;
+        
+        internal ClrUsersFrm_LIC_TableCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
+                base(exception, cancelled, userState) {
+            this.results = results;
+        }
+        
+        public int Result {
+            get {
+                this.RaiseExceptionIfNecessary();
+                return ((int)(this.results[0]));
+            }
+        }
+        
+        public string sErr {
+            get {
+                this.RaiseExceptionIfNecessary();
+                return ((string)(this.results[1]));
+            }
+        }
+    }
+    
+    public delegate void CheckLICTableIsActiveCompletedEventHandler(object sender, CheckLICTableIsActiveCompletedEventArgs e);
+    
+    public partial class CheckLICTableIsActiveCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
+        
+        private object[] results;
+        
+        internal CheckLICTableIsActiveCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
+                base(exception, cancelled, userState) {
+            this.results = results;
+        }
+        
+        public int Result {
+            get {
+                this.RaiseExceptionIfNecessary();
+                return ((int)(this.results[0]));
+            }
+        }
+        
+        public string rsErr {
+            get {
+                this.RaiseExceptionIfNecessary();
+                return ((string)(this.results[1]));
+            }
+        }
+    }
+    
+    public delegate void ExecuteSQLCompletedEventHandler(object sender, ExecuteSQLCompletedEventArgs e);
+    
+    public partial class ExecuteSQLCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
+        
+        private object[] results;
+        
+        internal ExecuteSQLCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
+                base(exception, cancelled, userState) {
+            this.results = results;
+        }
+        
+        public int Result {
+            get {
+                this.RaiseExceptionIfNecessary();
+                return ((int)(this.results[0]));
+            }
+        }
+        
+        public int[] rsStatus {
+            get {
+                this.RaiseExceptionIfNecessary();
+                return ((int[])(this.results[1]));
+            }
+        }
+        
+        public string rsErr {
+            get {
+                this.RaiseExceptionIfNecessary();
+                return ((string)(this.results[2]));
+            }
+        }
+    }
+    
+    public delegate void DBTransactionCompletedEventHandler(object sender, DBTransactionCompletedEventArgs e);
+    
+    public partial class DBTransactionCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
+        
+        private object[] results;
+        
+        internal DBTransactionCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
+                base(exception, cancelled, userState) {
+            this.results = results;
+        }
+        
+        public int Result {
+            get {
+                this.RaiseExceptionIfNecessary();
+                return ((int)(this.results[0]));
+            }
+        }
+        
+        public string rsErr {
+            get {
+                this.RaiseExceptionIfNecessary();
+                return ((string)(this.results[1]));
+            }
+        }
+    }
+    
+    public delegate void SetTimeOutCompletedEventHandler(object sender, SetTimeOutCompletedEventArgs e);
+    
+    public partial class SetTimeOutCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
+        
+        private object[] results;
+        
+        internal SetTimeOutCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
+                base(exception, cancelled, userState) {
+            this.results = results;
+        }
+        
+        public int Result {
+            get {
+                this.RaiseExceptionIfNecessary();
+                return ((int)(this.results[0]));
+            }
+        }
+        
+        public string rsErr {
+            get {
+                this.RaiseExceptionIfNecessary();
+                return ((string)(this.results[1]));
+            }
+        }
+    }
+    
+    public delegate void GetUniqueIDCompletedEventHandler(object sender, GetUniqueIDCompletedEventArgs e);
+    
+    public partial class GetUniqueIDCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
+        
+        private object[] results;
+        
+        internal GetUniqueIDCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
+                base(exception, cancelled, userState) {
+            this.results = results;
+        }
+        
+        public int Result {
+            get {
+                this.RaiseExceptionIfNecessary();
+                return ((int)(this.results[0]));
+            }
+        }
+        
+        public string rsErr {
+            get {
+                this.RaiseExceptionIfNecessary();
+                return ((string)(this.results[1]));
+            }
+        }
+    }
+    
+    public delegate void GetDateCompletedEventHandler(object sender, GetDateCompletedEventArgs e);
+    
+    public partial class GetDateCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
+        
+        private object[] results;
+        
+        internal GetDateCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
+                base(exception, cancelled, userState) {
+            this.results = results;
+        }
+        
+        public int Result {
+            get {
+                this.RaiseExceptionIfNecessary();
+                return ((int)(this.results[0]));
+            }
+        }
+        
+        public string rsDate {
+            get {
+                this.RaiseExceptionIfNecessary();
+                return ((string)(this.results[1]));
+            }
+        }
+        
+        public string rsErr {
+            get {
+                this.RaiseExceptionIfNecessary();
+                return ((string)(this.results[2]));
+            }
+        }
+    }
+    
+    public delegate void GetPrivateDBLinkCompletedEventHandler(object sender, GetPrivateDBLinkCompletedEventArgs e);
+    
+    public partial class GetPrivateDBLinkCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
+        
+        private object[] results;
+        
+        internal GetPrivateDBLinkCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
+                base(exception, cancelled, userState) {
+            this.results = results;
+        }
+        
+        public int Result {
+            get {
+                this.RaiseExceptionIfNecessary();
+                return ((int)(this.results[0]));
+            }
+        }
+        
+        public string rsCS {
+            get {
+                this.RaiseExceptionIfNecessary();
+                return ((string)(this.results[1]));
+            }
+        }
+        
+        public string rsErr {
+            get {
+                this.RaiseExceptionIfNecessary();
+                return ((string)(this.results[2]));
             }
         }
     }
