@@ -16,7 +16,7 @@ namespace TalmeRexServer
 {
     public class TalmeRexService : IVelveLix
     {
-        public const string SESSION_COOKIE = "ASP.NET_SessionId";
+        private const string SESSION_COOKIE = "ASP.NET_SessionId";
         private const string SESSION_EXPIRED = "YOUR SESSION IS EXPIRED";
         private const string INVALID_TOKEN = "Invalid token";
         private const string INVALID_LOGIN = "Invalid login name or password.";

@@ -17,7 +17,7 @@ namespace TalmeRexServer
         #region Connection and sessions
 
         /// <summary>A transaction begun by DBTransaction "B", kept for the cookie session until "C" or "R".</summary>
-        public class DbSession
+        private class DbSession
         {
             public SqliteConnection oConn;
             public SqliteTransaction oTran;
@@ -39,7 +39,7 @@ namespace TalmeRexServer
         }
 
         /// <summary>The session's open transaction, or null.</summary>
-        public DbSession GetSession(string vsSessionId)
+        private DbSession GetSession(string vsSessionId)
         {
             DbSession oSession = null;
             if (!string.IsNullOrEmpty(vsSessionId))
@@ -73,11 +73,17 @@ namespace TalmeRexServer
                     {
                         lock (oSession)
                         {
-                            if (vsTransactionCode == "C")
-                                oSession.oTran.Commit();
-                            else
-                                oSession.oTran.Rollback();
-                            oSession.oConn.Dispose();
+                            try
+                            {
+                                if (vsTransactionCode == "C")
+                                    oSession.oTran.Commit();
+                                else
+                                    oSession.oTran.Rollback();
+                            }
+                            finally
+                            {
+                                oSession.oConn.Dispose();
+                            }
                         }
                         iRetVal = 1;
                     }
@@ -195,7 +201,8 @@ namespace TalmeRexServer
 
         /// <summary>
         /// SQL Server's column type for SQLite's values: whole numbers give Int32 (Int64 when one does not
-        /// fit), reals Double, blobs Byte[], text String; mixed values String; no values: the declared type.
+        /// fit), reals Double, blobs Byte[], text String; mixed values String; no values: the declared
+        /// INTEGER or REAL, else String.
         /// </summary>
         private static Type ColumnType(List<object[]> vlRows, int iCol, string vsDeclared)
         {
@@ -223,8 +230,6 @@ namespace TalmeRexServer
                     oType = typeof(long);
                 else if (sDeclared.Contains("REAL") || sDeclared.Contains("FLOA") || sDeclared.Contains("DOUB"))
                     oType = typeof(double);
-                else if (sDeclared.Contains("BLOB"))
-                    oType = typeof(byte[]);
                 else
                     oType = typeof(string);
             }
