@@ -9,7 +9,7 @@ using System.Xml.Serialization;
 namespace TalmeRexServer
 {
     [ServiceContract(Namespace = "http://VelveLix/")]
-    public interface IVelveLix
+    public partial interface IVelveLix
     {
         #region Session
         [OperationContract(Action = "http://VelveLix/Login")]
@@ -50,5 +50,11 @@ namespace TalmeRexServer
         [OperationContract(Action = "http://VelveLix/GetPrivateDBLink")]
         int GetPrivateDBLink(ref string rsCS, ref string rsErr);
         #endregion
+    }
+
+    /// <summary>The http://WrenchGlobal/ operations (src/Shared/TalmeRex.cs), served on the same endpoint.</summary>
+    [ServiceContract(Namespace = "http://WrenchGlobal/")]
+    public partial interface IWrenchGlobal
+    {
     }
 }

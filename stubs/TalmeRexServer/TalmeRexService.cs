@@ -14,7 +14,7 @@ using Shared;
 
 namespace TalmeRexServer
 {
-    public class TalmeRexService : IVelveLix
+    public partial class TalmeRexService : IVelveLix, IWrenchGlobal
     {
         private const string SESSION_COOKIE = "ASP.NET_SessionId";
         private const string SESSION_EXPIRED = "YOUR SESSION IS EXPIRED";
