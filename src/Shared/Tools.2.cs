@@ -22,6 +22,36 @@ namespace Shared
     /// </summary>
     public partial class Tools
     {
+        #region Member Variables
+
+        private int miFileTransportMode = 0;
+        private bool NoNeedToShowProgress;
+
+        #endregion
+
+        /// <summary>
+        /// Returns the MAC address of this machine's first working network adapter (e.g. 00:1A:2B:3C:4D:5E), "" if there is none
+        /// </summary>
+        public string GetMAC_ID()
+        {
+            try
+            {
+                foreach (System.Net.NetworkInformation.NetworkInterface oNic in System.Net.NetworkInformation.NetworkInterface.GetAllNetworkInterfaces())
+                {
+                    if (oNic.NetworkInterfaceType == System.Net.NetworkInformation.NetworkInterfaceType.Loopback
+                        || oNic.OperationalStatus == System.Net.NetworkInformation.OperationalStatus.Down)
+                        continue;
+                    byte[] baMac = oNic.GetPhysicalAddress().GetAddressBytes();
+                    if (baMac.Length > 0)
+                        return BitConverter.ToString(baMac).Replace("-", ":");
+                }
+            }
+            catch
+            {
+            }
+            return string.Empty;
+        }
+
         /// <summary>
         /// This function is used to get users default server id as well as encrypted password of correspoding user/
         /// </summary>

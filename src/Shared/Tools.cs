@@ -20,6 +20,15 @@ namespace Shared
 {
     public partial class Tools
     {
+        #region Member Variables
+
+        private System.Data.SqlClient.SqlCommand moCMD;
+        private string msConnectionString = "";
+        private frmRelogin oFrmReloginShared;
+        private int iReloginCount;
+
+        #endregion
+
         public int Relogin(ref string rsToken)
         {
             int iRetVal = -1;

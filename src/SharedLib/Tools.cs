@@ -10,6 +10,12 @@ namespace Shared
     /// </summary>
     public partial class Tools
     {
+        #region Member Variables
+
+        private frmTransportStatus ofrmTransport;
+
+        #endregion
+
         /// <summary>
         /// Gets file from cabinet
         /// </summary>

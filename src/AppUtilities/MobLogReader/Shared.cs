@@ -658,7 +658,7 @@ namespace Shared
 				System.Net.IPAddress[] localIps = machine.AddressList;
 				sMachineIp = localIps[0].ToString();
 
-				sIPAddress = sMachineIp;
+				sIpAddress = sMachineIp;
 			}
 			catch (Exception e)
 			{

@@ -14,6 +14,28 @@ namespace Shared
     //MAIN API CLASS.. 
     public partial class Tools
     {
+        #region Member Variables
+
+        private int iCacheRestrictedFileType = -1;
+        private bool bShowAuthenticationWindow;
+        private string sIISAuthenticationDomain = "";
+        private string sIISAuthenticationUserName = "";
+        private string sIISAuthenticationPWD = "";
+        private bool bRestrictDirectConnection;
+        private int miDataTransportMode = 0;
+
+        /// <summary>
+        /// Host objects filled by the asynchronous loads (GetDataAsync) and the hyperlink events; set by the host application
+        /// </summary>
+        public IExplorer oExplorer { get; set; }
+        public ITaskWorkSpace oTaskWKSpace { get; set; }
+        public IPartWorkSpace oPartWKSpace { get; set; }
+        public IBOMWorkSpace oBOMWKSpace { get; set; }
+        public ICRWorkSpace oCRWKSpace { get; set; }
+        public ICNWorkSpace oCNWKSpace { get; set; }
+
+        #endregion
+
         #region FILE TYPES - RESTRICTED
         public int GetRestrictedFileTypes(DataSet oDsSelFileType, ref string rsErr, bool bfolder=false)
         {

@@ -18,6 +18,17 @@ namespace Shared
     #region Tools
     public partial class Tools
     {
+        #region Member Variables
+
+        private volatile bool bIsCompleteProcess;
+        private System.Threading.Thread oThread;
+        private frmProgressBar oProgressbar;
+        internal string sServerToken_UserID = "";
+        internal string sServerToken_MACID = "";
+        internal string sServerToken_DateTime = "";
+
+        #endregion
+
         #region Methods
 
         /// <summary> 
@@ -989,6 +1000,38 @@ namespace Shared
                 return -1;
             }
         }
+
+        /// <summary>
+        /// Reads the value of a key in a section of an INI file ([SECTION] KEY=VALUE); the value stays as passed when the file or key is missing
+        /// </summary>
+        private int GetPrivateProfileString(string vsSection, string vsKey, string vsFileName, ref string rsValue, ref string rsErr)
+        {
+            bool bInSection = false;
+            try
+            {
+                if (!File.Exists(vsFileName))
+                    return -1;
+                foreach (string sLine in File.ReadAllLines(vsFileName))
+                {
+                    string sText = sLine.Trim();
+                    if (sText.StartsWith("[") && sText.EndsWith("]"))
+                        bInSection = sText.Substring(1, sText.Length - 2).Trim().Equals(vsSection, StringComparison.OrdinalIgnoreCase);
+                    else if (bInSection && sText.IndexOf('=') > 0
+                        && sText.Substring(0, sText.IndexOf('=')).Trim().Equals(vsKey, StringComparison.OrdinalIgnoreCase))
+                    {
+                        rsValue = sText.Substring(sText.IndexOf('=') + 1).Trim();
+                        return 1;
+                    }
+                }
+                return -1;
+            }
+            catch (System.Exception e)
+            {
+                rsErr = e.Message;
+                return -1;
+            }
+        }
+
         private string InterpretMessage(string vsMessage)
         {
             string lsMessage = vsMessage;

@@ -25,12 +25,28 @@ namespace Shared
 		System.Diagnostics.FileVersionInfo myFileVersion;
 		private DateTime oDtLastAccessed;
 		private int iShowUploadManager;
+		internal Shared.talmerex.TalmeRex oTools;
+		private System.Net.ICredentials oCredentials;
+		private IShowObj oIShowObj;
+		private string sToken = "";
+		private int iActionFlag = 0;
+		private string sIpAddress = "";
+		private string sErr = "";
+
+		#endregion
+
+		#region Constructor
+
+		public Tools()
+		{
+			oTools = new Shared.talmerex.TalmeRex();
+			oIShowObj = new ShowObj(this);
+		}
 
 		#endregion
 
 		#region Enabling Events
 
-		public delegate void delegateStartExplorer(out int riFolderType, out int riFolderid);
 		public event delegateStartExplorer eventStartExplorer;
 
 		#endregion
@@ -48,15 +64,18 @@ namespace Shared
 				iShowUploadManager = value;
 			}
 		}
+		private int miConnetionMode = 0;
 		public int DBConnectionMode
 		{
 			get { return miConnetionMode; }
 		}
+		private bool bReplaceCancelled;
 		public bool ReplaceCancelled
 		{
 			get { return bReplaceCancelled; }
 			set { bReplaceCancelled = value; }
 		}
+		private int iServerIDOfLoginURL = 0;
 		/// <summary>
 		/// contains the Server ID of the server to which the login URL belongs 
 		/// </summary>
@@ -65,11 +84,13 @@ namespace Shared
 			get { return iServerIDOfLoginURL; }
 			set { iServerIDOfLoginURL = value; }
 		}
+		private bool bDocAssoAddeCancelled;
 		public bool AddDocAssociationCancelled
 		{
 			get { return bDocAssoAddeCancelled; }
 			set { bDocAssoAddeCancelled = value; }
 		}
+		private int iCopyPerFolderId;
 		/// <summary>
 		/// contains the Folder ID of the Folder copeid 
 		/// </summary>
@@ -78,6 +99,7 @@ namespace Shared
 			get { return iCopyPerFolderId; }
 			set { iCopyPerFolderId = value; }
 		}
+		private int iCopyParentId;
 		/// <summary>
 		/// contains the Parent ID of the Folder 
 		/// </summary>
@@ -86,6 +108,7 @@ namespace Shared
 			get { return iCopyParentId; }
 			set { iCopyParentId = value; }
 		}
+		private string sCopyFolderName;
 		/// <summary>
 		/// contains the Folder name  
 		/// </summary>
@@ -94,6 +117,7 @@ namespace Shared
 			get { return sCopyFolderName; }
 			set { sCopyFolderName = value; }
 		}
+		private int iFolder_Type;
 		/// <summary>
 		/// contains the Folder type  Security 
 		/// </summary>
@@ -102,6 +126,7 @@ namespace Shared
 			get { return iFolder_Type; }
 			set { iFolder_Type = value; }
 		}
+		private int iFolder_Sub_Type;
 		/// <summary>
 		/// contains the Sub- Folder type sub type Security 
 		/// </summary>
@@ -111,6 +136,7 @@ namespace Shared
 			set { iFolder_Sub_Type = value; }
 		}
 
+		private int iPasteParentId;
 		/// <summary>
 		/// contains the Parent ID to which object to paste 
 		/// </summary>
@@ -184,12 +210,14 @@ namespace Shared
 
 		#region Properties
 
+		private string mappedPath;
 		public string sharedPath
 		{
 			get { return mappedPath; }
 			set { mappedPath = value; }
 		}
 
+		private string driveLetter;
 		public string sharedDriveLetter
 		{
 			get { return driveLetter; }
@@ -198,60 +226,70 @@ namespace Shared
 
 		
 
+		private bool bUserEnabled;
 		public bool BUserEnabled
 		{
 			get { return bUserEnabled; }
 			set { bUserEnabled = value; }
 		}
 
+		private bool bIgnoreDisableWarning;
 		public bool BIgnoreDisableWarning
 		{
 			get { return bIgnoreDisableWarning; }
 			set { bIgnoreDisableWarning = value; }
 		}
 
+		private int iCriteriaID;
 		public int CRITERIAID
 		{
 			get { return iCriteriaID; }
 			set { iCriteriaID = value; }
 		}
 
+		private bool bLoginStatus;
 		public bool LoginSuccessStatus
 		{
 			get { return bLoginStatus; }
 			set { bLoginStatus = value; }
 		}
 
+		private string _Locale;
 		public string Locale
 		{
 			get { return _Locale; }
 			set { _Locale = value; }
 		}
 
+		private string[] sAttachPath;
 		public string[] AttachmentPathforSMTPmail
 		{
 			get { return sAttachPath; }
 			set { sAttachPath = value; }
 		}
 
+		private bool Attachrslt;
 		public bool bIsSendExternalOutlookMAilSuccess
 		{
 			get { return Attachrslt; }
 			set { Attachrslt = value; }
 		}
 
+		private string sTimeLogPath;
 		public string STimeLogPath
 		{
 			get { return sTimeLogPath; }
 			set { sTimeLogPath = value; }
 		}
 
+		private bool bTimeDiff;
 		public bool BTimeDiff
 		{
 			get { return bTimeDiff; }
 			set { bTimeDiff = value; }
 		}
 
+		private string sloginID;
 		/// <summary>
 		/// Member variable contains the SLogIN ID when user login 
 		/// Read / Write
@@ -261,6 +299,7 @@ namespace Shared
 			get { return sloginID; }
 			set { sloginID = value; }
 		}
+		private int miPlantID;
 		/// <summary>
 		/// contains the Plant ID of the plant to which teh logged in user belongs 
 		/// </summary>
@@ -270,6 +309,7 @@ namespace Shared
 			set { miPlantID = value; }
 		}
 
+		private int iVipUser;
 		/// <summary>
 		/// contains the flag for VIP User
 		/// Read /Write
@@ -279,6 +319,7 @@ namespace Shared
 			get { return iVipUser; }
 			set { iVipUser = value; }
 		}
+		private bool blDemoLicence;
 		/// <summary>
 		/// Returns true if the user has logged in using the demo licence 
 		/// </summary>
@@ -287,6 +328,7 @@ namespace Shared
 			get { return blDemoLicence; }
 			set { blDemoLicence = value; }
 		}
+		private bool bUserLoggingOff;
 		/// <summary>
 		/// if user is Logging off , value for Wrench.User will be retained 
 		/// else it will be disposed off 
@@ -297,6 +339,7 @@ namespace Shared
 			get { return bUserLoggingOff; }
 			set { bUserLoggingOff = value; }
 		}
+		private int miServerID;
 		/// <summary>
 		/// Sets or Gets the Prod ID / Server ID from which the Wrench Application gets it services 
 		/// Read / Write
@@ -313,6 +356,7 @@ namespace Shared
 			}
 		}
 
+		private int miRunningOnThread;
 		/// <summary>
 		/// To Know the Threads which are running 
 		/// </summary>
@@ -321,6 +365,7 @@ namespace Shared
 			get { return miRunningOnThread; }
 			set { miRunningOnThread = value; }
 		}
+		private int miMainWindowHandle;
 		public int MainWindowHandle
 		{
 			get { return miMainWindowHandle; }
@@ -328,6 +373,7 @@ namespace Shared
 		}
 
 
+		private string msLogin_ID = "";
 		/// <summary>
 		/// Login_ID
 		/// </summary>
@@ -336,6 +382,7 @@ namespace Shared
 			get { return msLogin_ID; }
 			set { msLogin_ID = value; }
 		}
+		private int iIISAuthenticationMode = -1;
 		/// <summary>
 		/// IIS Authentication
 		/// </summary>
@@ -344,6 +391,7 @@ namespace Shared
 			get { return iIISAuthenticationMode; }
 			set { iIISAuthenticationMode = value; }
 		}
+		private string msURLPath;
 		/// <summary>
 		/// Sets or Gets the URL Servicing the Current Prod 
 		/// Read / Write
@@ -351,8 +399,13 @@ namespace Shared
 		public string URL
 		{
 			get { return msURLPath; }
-			set { msURLPath = value; }
+			set
+			{
+				msURLPath = value;
+				oTools.Url = value;
+			}
 		}
+		private int miLoginSessionExpired;
 		/// <summary>
 		/// Returns true if there is a login success due to session expire or else false 
 		/// if bLoginSessionExpired is true this indicates that a user has logged in due to session expired 
@@ -363,6 +416,7 @@ namespace Shared
 			set { miLoginSessionExpired = value; }
 		}
 
+		private string msLoginName = "";
 		/// <summary>
 		/// Gets the users loginName for active user  after login 
 		/// </summary>
@@ -372,6 +426,7 @@ namespace Shared
 			set { msLoginName = value; }
 		}
 
+		private string msUserId;
 		/// <summary>
 		/// Gets the userId of the active user  after login 
 		/// </summary>
@@ -380,16 +435,19 @@ namespace Shared
 			get { return msUserId; }
 			set { msUserId = value; }
 		}
+		private string msUserOriginCode;
 		public string UserOriginCode
 		{
 			get { return msUserOriginCode; }
 			set { msUserOriginCode = value; }
 		}
+		private DateTime mdNextIdleTime;
 		public DateTime NextIdleTime
 		{
 			get { return mdNextIdleTime; }
 			set { mdNextIdleTime = value; }
 		}
+		private string msUserName;
 		/// <summary>
 		/// Gets or sets the Useer Name after login 
 		/// Read / Write
@@ -399,6 +457,7 @@ namespace Shared
 			get { return msUserName; }
 			set { msUserName = value; }
 		}
+		private string msApplicationPath;
 		/// <summary>
 		/// Gets the path of the Application 
 		/// </summary>
@@ -407,6 +466,7 @@ namespace Shared
 			get { return msApplicationPath; }
 			set { msApplicationPath = value; }
 		}
+		private string msLocalUserAppDataPath;
 		/// <summary>
 		/// Gets Local User Path
 		/// </summary>
@@ -415,6 +475,7 @@ namespace Shared
 			get { return msLocalUserAppDataPath; }
 			set { msLocalUserAppDataPath = value; }
 		}
+		private string msApplicationName;
 		/// <summary>
 		/// Gets the Application Name 
 		/// </summary>
@@ -423,6 +484,7 @@ namespace Shared
 			get { return msApplicationName; }
 			set { msApplicationName = value; }
 		}
+		private string msNative;
 		/// <summary>
 		/// returns the CNC DbName only Native
 		/// Read Only
@@ -431,10 +493,12 @@ namespace Shared
 		{
 			get { return msNative; }
 		}
+		private string msLogedOnURL;
 		public string LogedOnURL
 		{
 			get { return msLogedOnURL; }
 		}
+		private int iOrderID;
 		/// <summary>
 		/// Sets or gets the menu item selected from the Custom menu 
 		/// 
@@ -444,6 +508,7 @@ namespace Shared
 			get { return iOrderID; }
 			set { iOrderID = value; }
 		}
+		private int iDocGenChacheDirty;
 		/// <summary>
 		/// DocGen Changes automatically for the 1st time  Till ON /OFF for the first time  
 		/// </summary>
@@ -461,6 +526,7 @@ namespace Shared
 		{
 			get { return oDtLastAccessed; }
 		}
+		private int iProjSecurity;
 		/// <summary>
 		/// Read / Write 
 		/// Returns the Security type for the PRojet for the specific user 
@@ -471,12 +537,14 @@ namespace Shared
 			get { return iProjSecurity; }
 			set { iProjSecurity = value; }
 		}
+		private int iTaskSecurity;
 		public int TaskSecurity
 		{
 			get { return iTaskSecurity; }
 			set { iTaskSecurity = value; }
 		}
 
+		private int iShowProjIndependentDocs;
 		/// <summary>
 		/// ShowProjIndependentDocs null = no value 
 		/// 0 = dont show documents Not in Projects 
@@ -490,6 +558,7 @@ namespace Shared
 
 
 
+		private string msValtURL;
 		/// <summary>
 		/// Read/Wriet Public VaultURL  property added To replace Public_Server_URL properrty  
 		/// Public VaultURL
@@ -514,6 +583,7 @@ namespace Shared
 			}
 		}
 
+		private long iLogID;
 		/// <summary>
 		/// Log ID 
 		/// </summary>
@@ -523,17 +593,20 @@ namespace Shared
 			set { iLogID = value; }
 		}
 
+		private int iDocumentPublishing;
 		public int DocumentPublishing
 		{
 			get { return iDocumentPublishing; }
 			set { iDocumentPublishing = value; }
 		}
+		private int iEnableEditDuration;
 		public int GetTimeLogSetting
 		{
 			get { return iEnableEditDuration; }
 			set { iEnableEditDuration = value; }
 		}
 
+		private int iDefaultNoOfSearchResults;
 		/// <summary>
 		/// Read/Write returns default no of search results 
 		/// </summary>
@@ -560,6 +633,7 @@ namespace Shared
 			set { oStatusStrip = value; }
 		}
 
+		private string sServerURL;
 		/// <summary>
 		/// Gets or sets the server URL of the WrenchNet Application
 		/// Read/Write
@@ -569,6 +643,7 @@ namespace Shared
 			set { sServerURL = value;}
 		}
 
+		private string sWebAPIURL;
 		/// <summary>
 		/// Gets or sets the Web API URL for internal Usage.
 		/// Read/Write
@@ -579,6 +654,7 @@ namespace Shared
 			set { sWebAPIURL = value;}
 		}
 		
+		private string sInternalAtomUrl;
 		/// <summary>
 		/// Gets or sets the Atom Feed URL
 		/// Read/Write
@@ -589,6 +665,7 @@ namespace Shared
 			set { sInternalAtomUrl = value;}
 		}
 			
+		private string sExternalAtomUrl;
 		/// <summary>
 		/// Gets or sets the External Atom Feed URL
 		/// Read/Write
@@ -599,6 +676,7 @@ namespace Shared
 			set { sExternalAtomUrl = value;}
 		}
 
+		private int iPublic_Server_URL;
 		/// <summary>
 		/// Read/ Write Public Server_URL property
 		/// Public Server URL
@@ -608,6 +686,7 @@ namespace Shared
 			get { return iPublic_Server_URL; }
 			set { iPublic_Server_URL = value; }
 		}
+		private string sProxyURL;
 		/// <summary>
 		/// Gets or sets the Proxy server URL of the WrenchNet Application
 		/// Read/Write
@@ -616,6 +695,7 @@ namespace Shared
 			get { return sProxyURL; }
 			set { sProxyURL = value;}
 		}
+		private string sProxyUserName;
 		/// <summary>
 		/// Gets or sets the Proxy server User Name of the WrenchNet Application
 		/// Read/Write
@@ -624,6 +704,7 @@ namespace Shared
 			get { return sProxyUserName; }
 			set { sProxyUserName = value;}
 		}
+		private string sProxyPassword;
 		/// <summary>
 		/// Gets or sets the Proxy server Password of the WrenchNet Application
 		/// Read/Write
@@ -632,6 +713,7 @@ namespace Shared
 			get { return sProxyPassword; }
 			set { sProxyPassword = value;}
 		}
+		private Enumerators.ControlData.DatabaseType mDB_Type;
 		/// <summary>
 		/// Sets or gets the Databse Type  DB_TYPE enum
 		/// </summary>
@@ -640,6 +722,7 @@ namespace Shared
 			get { return mDB_Type; }
 			set { mDB_Type = value; }
 		}
+		private int iLogOnServerID;
 		/// <summary>
 		/// Sets or gets the current ServerID being Logged on 
 		/// </summary>
@@ -654,6 +737,7 @@ namespace Shared
 				iLogOnServerID = value;
 			}
 		}
+		private int iMainServerID;
 		/// <summary>
 		/// Sets or gets the MainServerID
 		/// </summary>
@@ -668,6 +752,7 @@ namespace Shared
 				iMainServerID = value;
 			}
 		}
+		private int iTransactionTimeOut;
 		/// <summary>
 		/// Property added to track dead locks in Service Classes
 		/// </summary>
@@ -679,6 +764,7 @@ namespace Shared
 			}
 		}
 
+		private string sLogOnServerName;
 		/// <summary>
 		/// Sets or gets the current ServerName being Logged on 
 		/// </summary>
@@ -688,6 +774,7 @@ namespace Shared
 			set { sLogOnServerName = value; }
 		}
 
+		private int iLocalServerID = -1;
 		/// <summary>
 		/// Sets or gets the current Local ServerID
 		/// </summary>
@@ -703,6 +790,7 @@ namespace Shared
 			}
 		}
 
+		private string msPassword;
 		/// <summary>
 		/// Gets or sets the password of the WrenchNet Application
 		/// Read/Write
@@ -712,6 +800,7 @@ namespace Shared
 			get { return msPassword; }
 			set { msPassword = value; }
 		}
+		private string msLDAPUser;
 		/// <summary>
 		/// Gets or sets the LDAP User Name of the WrenchNet Application
 		/// Read/Write
@@ -726,6 +815,7 @@ namespace Shared
 
 		#region Document Generation
 
+		private int iDocGenoKey;
 		/// <summary>
 		/// Document Generation Change to See if he user is doing Copy 
 		/// 0=Nothing
@@ -737,6 +827,7 @@ namespace Shared
 			set { iDocGenoKey = value; }
 		}
 
+		private int iDocIdCPY;
 		/// <summary>
 		/// To copy documents from one db to another Doc_id to Copy 
 		/// </summary>
@@ -746,6 +837,7 @@ namespace Shared
 			set { iDocIdCPY = value; }
 		}
 
+		private string sDocOPeration;
 		/// <summary>
 		/// To copy documents from one db to another Documetn operation i.e. checkin/new/revise 
 		/// </summary>
@@ -758,6 +850,7 @@ namespace Shared
 		#endregion
 
 		#region TRANSACTION LOGGING CHANGES
+		private bool bisLoggErrs;
 		/// <summary>
 		/// Attribute indicating if ERROR are to be written to trasaction logging
 		/// </summary>
@@ -766,6 +859,7 @@ namespace Shared
 			get { return bisLoggErrs; }
 			set { bisLoggErrs = value; }
 		}
+		private string sTransactionMessage = "";
 		/// <summary>
 		/// Error message to be logged to trasaction logging
 		/// </summary>
@@ -773,6 +867,7 @@ namespace Shared
 		{
 			set { sTransactionMessage = value; }
 		}
+		private int miTransaction = -1;
 		/// <summary>
 		/// Gets or sets the Transaction Started Status 
 		/// </summary>
@@ -788,6 +883,7 @@ namespace Shared
 		{
 			get { return miTransaction; }
 		}
+		private int miForceClose;
 		public int ForceCloseWIndow
 		{
 			get { return miForceClose; }
@@ -795,6 +891,7 @@ namespace Shared
 		}
 
 		#endregion
+		private int iIntegratePart;
 		/// <summary>
 		/// Read / Write 
 		/// Returns the Interface Authorization for Part Integration 1-Auth , 2-Unauth
@@ -810,6 +907,7 @@ namespace Shared
 				iIntegratePart = value;
 			}
 		}
+		private int iIntegrateBOM;
 		/// <summary>
 		/// Read / Write 
 		/// Returns the Interface Authorization for Bom Integration 1-Auth , 2-Unauth
@@ -826,6 +924,7 @@ namespace Shared
 			}
 		}
 	
+		private int iIntegrateCertification;
 		/// <summary>
 		/// Read / Write 
 		/// Returns the Interface Authorization for Certification 1-Auth , 2-Unauth
@@ -842,6 +941,7 @@ namespace Shared
 			}
 		}
 
+		private int iIntegrateContentSearch;
 		/// <summary>
 		/// Read / Write 
 		/// Returns the Interface Authorization for Content Search 1-Auth , 2-Unauth
@@ -858,6 +958,7 @@ namespace Shared
 			}
 		}
 
+		private int iIntegrateWrenchDrive;
 		/// <summary>
 		/// Read / Write 
 		/// Returns the Interface Authorization for Wrench Drive 1-Auth , 2-Unauth
@@ -874,6 +975,7 @@ namespace Shared
 			}
 		}
 
+		private int iIntegrateProcessStrucure;
 		/// <summary>
 		/// Read / Write 
 		/// Returns the Interface Authorization for Process Structure 1-Auth , 2-Unauth
@@ -890,6 +992,7 @@ namespace Shared
 			}
 		}
 
+        private int iIntegrateBlog;
         /// <summary>
         /// Read / Write 
         /// Returns the Interface Authorization for Blog 1-Auth , 2-Unauth
@@ -906,6 +1009,7 @@ namespace Shared
             }
         }
 
+		private int iIntegrateDashboard;
 		/// <summary>
 		/// Read / Write 
 		/// Returns the Interface Authorization for Dashboard 1-Auth , 2-Unauth
@@ -922,6 +1026,7 @@ namespace Shared
 			}
 		}
 
+		private int iIntegrateFactoryOrder;
 		/// <summary>
 		/// Read / Write 
 		/// Returns the Interface Authorization for Factory Order 1-Auth , 2-Unauth
@@ -938,6 +1043,7 @@ namespace Shared
 			}
 		}
 
+		private int iIntegratePDFViewer;
 		/// <summary>
 		/// Read / Write 
 		/// Returns the Interface Authorization for PDF VIeer 1-Auth , 2-Unauth
@@ -954,6 +1060,7 @@ namespace Shared
 			}
 		}
 
+		private int isGenoKey;
 		/// <summary>
 		/// Checks if Geno key Value is found 
 		/// -1= User has doic key while generating the document , so under normal scenaiso do not prompt for access of the Document 
@@ -965,6 +1072,7 @@ namespace Shared
 			set { isGenoKey = value; }
 		}
 
+		private object oFrmMain;
 		/// <summary>
 		/// Object for the form and its control ... usefull when we need data that is avaiable only on this form 
 		/// </summary>
@@ -980,17 +1088,20 @@ namespace Shared
 			}
 		}
 
+		private int iImportStatus;
 		public int ImportStatus
 		{
 			get { return iImportStatus; }
 			set { iImportStatus = value; }
 		}
+		private int iUpdateWBSPercentOnLoad;
 		public int IUpdateWBSPercentOnLoad
 		{
 			get { return iUpdateWBSPercentOnLoad; }
 			set { iUpdateWBSPercentOnLoad = value; }
 		}
 
+		private string sCheckoutPath;
 		/// <summary>
 		/// Change to maintain custome checkout path
 		/// </summary>
@@ -999,6 +1110,7 @@ namespace Shared
 			get { return sCheckoutPath; }
 			set { sCheckoutPath = value; }
 		}
+		private int isCheckToOriginal;
 		/// <summary>
 		///property added to maintain user selecetd checkout 
 		/// options
@@ -1009,6 +1121,7 @@ namespace Shared
 			set { isCheckToOriginal = value; }
 		}
 
+		private bool iPropertyValue;
 		/// <summary>
 		/// To show progress bar
 		/// </summary>
@@ -1057,6 +1170,7 @@ namespace Shared
 			}
 		}
 
+		private bool bIsShowProgressBar;
 		public bool ShowFileUploadPrgressBar
 		{
 			get
@@ -1069,6 +1183,7 @@ namespace Shared
 			}
 		}
 		
+		private int miOrganisationKey;
 		/// <summary>
 		/// Property for organization key 
 		/// Organisation Hierearchy   
@@ -1103,6 +1218,7 @@ namespace Shared
 			set { iMinutes = value; }
 		}
 
+		private int iUpgradeId;
 		public int CurrentUpgradeId
 		{
 			get
@@ -1114,6 +1230,7 @@ namespace Shared
 				iUpgradeId = value;
 			}
 		}
+		private int iServerConnectionMode;
 		public int ServerConnectionMode
 		{
 			get
@@ -1125,6 +1242,7 @@ namespace Shared
 				iServerConnectionMode = value;
 			}
 		}
+		private int iAuthenticationType;
 		public int AuthenticationType
 		{
 			get
@@ -1136,6 +1254,7 @@ namespace Shared
 				iAuthenticationType = value;
 			}
 		}
+		private bool isLDAPAuthentication;
 		public bool LDAPAuthentication
 		{
 			get
@@ -1147,18 +1266,21 @@ namespace Shared
 				isLDAPAuthentication = value;
 			}
 		}
+		private int iWSActiveForm;
 		public int WSActiveForm
 		{
 			get { return iWSActiveForm; }
 			set { iWSActiveForm = value; }
 		}
 
+        private int iWFZoomLevel;
         public int WFZoomLevel
 		{
 			get { return iWFZoomLevel; }
 			set { iWFZoomLevel = value; }
 		}
 
+		private string mLogOnServerURL;
 		/// <summary>
 		/// Gets or sets the Custom Server URL of the WrenchNet Application
 		/// Read/Write
@@ -1169,6 +1291,7 @@ namespace Shared
 			set { mLogOnServerURL = value; }
 		}
 
+		private string mLogOnServerExternalURL;
 		/// <summary>
 		/// Gets or sets the Custom Server URL External of the WrenchNet Application
 		/// Read/Write
@@ -1179,6 +1302,7 @@ namespace Shared
 			set { mLogOnServerExternalURL = value; }
 		}
 
+		private int iGlobalDecimalPlacePercentageVal;
 		public int DecimalPlaceForPercentage
 		{
 			get
@@ -1190,6 +1314,7 @@ namespace Shared
 				iGlobalDecimalPlacePercentageVal = value;
 			}
 		}
+		private int iGlobalDecimalPlacePercentageProjectVal;
 		public int DecimalPlaceForPercentageProject
 		{
 			get
@@ -1202,6 +1327,7 @@ namespace Shared
 			}
 		}
 
+		private int iGlobalUseCommaNumericValues;
 		public int UseCommaNumericValuesGlobal
 		{
 			get
@@ -1214,6 +1340,7 @@ namespace Shared
 			}
 		}
 
+		private int iUserUseCommaNumericValues;
 		public int UseCommaNumericValuesUser
 		{
 			get
@@ -1330,6 +1457,7 @@ namespace Shared
 		#region DotMailer Communication
 
 		//Suppresses mails while updating a batch of data
+		private int miSuppressMails;
 		public int SuppressMails
 		{
 			get { return miSuppressMails; }

@@ -17,6 +17,16 @@ namespace Shared
 {
     public partial class Tools : object
     {  
+        /// <summary>
+        /// Return codes of the server's viewer and replication calls: 1 OK, 0 Failed/Warning, -1 Error
+        /// </summary>
+        private enum eReturnCode : int
+        {
+            Error = -1,
+            Failure = 0,
+            Success = 1,
+        }
+
         public int CopyBetweenServers(int iFile_ID, int iTargetServerID, string sDestinationFileName, int iFileEncrypted, ref string sErr)
         {
             int functionReturnValue = -1;

@@ -5,8 +5,6 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using System.Drawing;
-using WmsgClient = WMsg.Client;
-using WMsg.Client;
 using Shared.talmerex;
 using System.Management;
 using System.Diagnostics;
@@ -81,6 +79,21 @@ namespace Shared
         #endregion
 
         #region ------------------ Save Recent Item  ---------------------
+        /// <summary>
+        /// Returns the SYS_CONFIG setting named by the enumerator (NumberOfRecentListItems: column NUMBER_OF_RECENT_LIST_ITEMS)
+        /// </summary>
+        public object get_SysConfigData(SysConfig_FieldName eFieldName)
+        {
+            string sValue = string.Empty;
+            string sErr = string.Empty;
+            Tools oToolsRef = this;
+            string sColumn = System.Text.RegularExpressions.Regex.Replace(eFieldName.ToString(), "(?<=[a-z])(?=[A-Z])", "_").ToUpper();
+
+            if (new Config(ref oToolsRef).GetValue(sColumn, ref sValue, ref sErr) != 1)
+                throw new Exception(sErr);
+            return sValue;
+        }
+
         public int saveRecentItems(int iObjectId, int iType, int iGroupType, string sObjectName, string sIconType, string sLoginName, ref string sErr)
         {
             int iRet = -1;

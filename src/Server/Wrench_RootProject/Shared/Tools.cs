@@ -666,7 +666,7 @@ namespace Shared
                 //copy checked-out file to temp folder
                 if (File.Exists(Path.GetTempPath() + sChkOutFileName))
                 {
-                    File.SetAttributes(Path.GetTempPath() + sChkOutFileName, FileAttributes.Normal);
+                    File.SetAttributes(Path.GetTempPath() + sChkOutFileName, System.IO.FileAttributes.Normal);
                     File.Delete(Path.GetTempPath() + sChkOutFileName);
                     File.Copy(sChkOutFilePath, Path.GetTempPath() + sChkOutFileName);
                 }
@@ -1139,6 +1139,18 @@ namespace Shared
                 return sTxt;
             }
         }
+        #endregion
+
+        #region CompileSQL
+
+        /// <summary>
+        /// Makes a value safe to place inside an SQL string literal (N'...')
+        /// </summary>
+        public string CompileSQL(string vsInput)
+        {
+            return vsInput.Replace("|", "").Replace("'", "''").Trim();
+        }
+
         #endregion
 
         #region CreateLocalVersionOfFile

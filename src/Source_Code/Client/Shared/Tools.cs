@@ -10,12 +10,8 @@ using Microsoft.Win32;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
-using DevExpress.XtraEditors.TextEditController;
-using DevExpress.XtraEditors.DXErrorProvider;
 using DevExpress.XtraEditors.Repository;
-using DevExpress.XtraEditors.Registrator;
 using DevExpress.XtraGrid.Views.Grid;
-using DevExpress.XtraGrid.Views.Band;
 using DevExpress.XtraGrid;
 using System.Net;
 using WMsg;
@@ -221,6 +217,8 @@ namespace Shared
         {
             Data = 0,
             File = 1,
+            HTTP = 2,
+            IIS = 3,
         }
         /// <summary>
         /// User defined enumerator for determining the mode of information transport viz a viz web request or raw socket connection.
@@ -306,7 +304,6 @@ namespace Shared
         public delegate void SavePartCustomProperty(int iPartId, int iPartRevNo);
 
         public delegate void delegateStartExplorer();
-        private delegate void dlgRelogin();
 
         public delegate void DelegateCallLights(object Sender, ToolsArgs ToolsArguments);
 

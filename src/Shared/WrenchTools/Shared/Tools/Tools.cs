@@ -12,7 +12,6 @@ using DevExpress.XtraTreeList;
 using DevExpress.XtraTreeList.Nodes;
 using DevExpress.XtraNavBar;
 using DevExpress.XtraEditors.Repository;
-using DevExpress.Accessibility;
 using System.Reflection;
 using System.Globalization;
 
@@ -24,6 +23,23 @@ namespace Shared
 {
     public partial class Tools
     {
+        #region Member Variables
+
+        private long iMaximumFileSizeAllowed = -1;
+        private int iCustomLOVDisplayStyle = -1;
+        private string sLocalDateTimeFormat = "yyyy/MM/dd HH:mm:ss";
+
+        /// <summary>
+        /// PDF server licence modes stored (encrypted) in PDF_CONFIG.PDF_SERVER_LICENSE_MODE
+        /// </summary>
+        private enum eLicense : int
+        {
+            DEMO = 1,
+            TRIAL = 2,
+        }
+
+        #endregion
+
         public void PrintDiagResult(string sMessage, TimeSpan pmdtDiaStrt, String sFilePath)
         {
             try

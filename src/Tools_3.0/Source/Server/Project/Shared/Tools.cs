@@ -8,6 +8,12 @@ namespace Shared
 {
     public partial class Tools
     {
+        #region Member Variables
+
+        private DataSet oDsDocTransportInfo;
+
+        #endregion
+
         #region Connectivity Related Methods
 
         /// <summary>
@@ -502,6 +508,20 @@ namespace Shared
         }
 
         #region localization
+        private DataSet LocalStrings;
+        private int iSharedUserInterfaceId;
+        private const string Column_UIID = "FORM_ID";
+        private const string Column_ControlName = "CTRL_NAME";
+        private const string Column_ControlText = "CTRL_TEXT";
+        private const string Colum_Visible = "CTRL_VISIBLE";
+        private const string Colum_Enable = "CTRL_ENABLE";
+        private const string CheckBox_Checked = "CTRL_CHECKED";
+
+        private string XMLFileName
+        {
+            get { return Application.StartupPath + "\\Localization.XML"; }
+        }
+
         public void Localize(Form UserInterfaceToLocalize, Enumerators.FormID UserInterfaceID)
         {
             try
