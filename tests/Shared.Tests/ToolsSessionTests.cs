@@ -1,0 +1,73 @@
+using System;
+using System.Data;
+using Shared;
+using Xunit;
+
+namespace Shared.Tests
+{
+    // J1, J16: log-in, log-out and GetData through Tools (oIShowObj) against the server stand-in.
+    [Collection("TalmeRexServer")]
+    public class ToolsSessionTests
+    {
+        private readonly TalmeRexServerFixture moServer;
+
+        public ToolsSessionTests(TalmeRexServerFixture voServer)
+        {
+            moServer = voServer;
+        }
+
+        private Tools NewTools()
+        {
+            Tools oTools = new Tools();
+            oTools.URL = moServer.Url;
+            return oTools;
+        }
+
+        private static string StoredPassword(string sPlain)
+        {
+            string sCipher = string.Empty, sErr = string.Empty;
+            Cryptography.Encrypt_String(sPlain, ref sCipher, ref sErr);
+            return sCipher;
+        }
+
+        [Fact]
+        public void LoginAsAdminThenLogOut()
+        {
+            Tools oTools = NewTools();
+            string sErr = string.Empty;
+
+            Assert.Equal(1, oTools.Login("ADMIN", StoredPassword("wrench"), "1", ref sErr));
+            Assert.True(oTools.LogID > 0);
+            Assert.Equal(oTools.LogID.ToString(), oTools.SloginID);
+            Assert.Equal(1, moServer.Query("SELECT LOGIN_ID FROM LOGIN_DETAILS WHERE LOGIN_ID = " + oTools.LogID).Rows.Count);
+
+            Assert.Equal(1, oTools.LogOut(ref sErr));
+            Assert.Equal("", oTools.sLogin_ID);
+            Assert.Equal(0, moServer.Query("SELECT LOGIN_ID FROM LOGIN_DETAILS WHERE LOGIN_ID = " + oTools.LogID).Rows.Count);
+        }
+
+        [Fact]
+        public void LoginWithAWrongPasswordIsRefused()
+        {
+            string sErr = string.Empty;
+            Assert.Equal(-1, NewTools().Login("ADMIN", StoredPassword("wrong"), "1", ref sErr));
+            Assert.Equal("Invalid login name or password.", sErr);
+        }
+
+        [Fact]
+        public void GetDataAfterLoginFillsBothTables()
+        {
+            Tools oTools = NewTools();
+            DataSet oDs = null;
+            string sErr = string.Empty;
+            Assert.Equal(1, oTools.Login("ADMIN", StoredPassword("wrench"), "1", ref sErr));
+            oTools.LoginName = "ADMIN";
+            oTools.NextIdleTime = DateTime.Now.AddMinutes(10);
+
+            Assert.Equal(1, oTools.GetData(oTools.Native, new[] { "*,SELECT 1 AS X", "T,SELECT 2 AS Y" }, ref oDs, ref sErr));
+            Assert.Equal(1, Convert.ToInt32(oDs.Tables["TS_Table0"].Rows[0]["X"]));
+            Assert.Equal(2, Convert.ToInt32(oDs.Tables["T"].Rows[0]["Y"]));
+            oTools.LogOut(ref sErr);
+        }
+    }
+}
