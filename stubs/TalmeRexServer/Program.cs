@@ -28,6 +28,7 @@ namespace TalmeRexServer
             oBuilder.Services.AddSoapCore();
             oBuilder.Services.AddHttpContextAccessor();
             oBuilder.Services.AddSingleton(oDb);
+            oBuilder.Services.AddSingleton(new Vault(sVaultDir, sUrl));
             oBuilder.Services.AddScoped<TalmeRexService>();
             WebApplication oApp = oBuilder.Build();
             ((IApplicationBuilder)oApp).UseSoapEndpoint<TalmeRexService>(oOptions =>

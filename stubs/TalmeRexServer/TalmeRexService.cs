@@ -23,11 +23,13 @@ namespace TalmeRexServer
 
         private readonly WrenchDb moDb;
         private readonly IHttpContextAccessor moHttp;
+        private readonly Vault moVault;
 
-        public TalmeRexService(WrenchDb voDb, IHttpContextAccessor voHttp)
+        public TalmeRexService(WrenchDb voDb, IHttpContextAccessor voHttp, Vault voVault)
         {
             moDb = voDb;
             moHttp = voHttp;
+            moVault = voVault;
         }
 
         private static string Now()

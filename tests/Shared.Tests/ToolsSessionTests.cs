@@ -57,12 +57,9 @@ namespace Shared.Tests
         [Fact]
         public void GetDataAfterLoginFillsBothTables()
         {
-            Tools oTools = NewTools();
+            Tools oTools = moServer.LoggedInTools();
             DataSet oDs = null;
             string sErr = string.Empty;
-            Assert.Equal(1, oTools.Login("ADMIN", StoredPassword("wrench"), "1", ref sErr));
-            oTools.LoginName = "ADMIN";
-            oTools.NextIdleTime = DateTime.Now.AddMinutes(10);
 
             Assert.Equal(1, oTools.GetData(oTools.Native, new[] { "*,SELECT 1 AS X", "T,SELECT 2 AS Y" }, ref oDs, ref sErr));
             Assert.Equal(1, Convert.ToInt32(oDs.Tables["TS_Table0"].Rows[0]["X"]));
