@@ -5,7 +5,7 @@ using Xunit;
 
 namespace Shared.Tests
 {
-    // J1, J16: log-in, log-out and GetData through Tools (oIShowObj) against the server stand-in.
+    // J1 (all three Login overloads), J16: log-in, log-out and GetData through Tools (oIShowObj) against the server stand-in.
     [Collection("TalmeRexServer")]
     public class ToolsSessionTests
     {
@@ -44,6 +44,21 @@ namespace Shared.Tests
             Assert.Equal(1, oTools.LogOut(ref sErr));
             Assert.Equal("", oTools.sLogin_ID);
             Assert.Equal(0, moServer.Query("SELECT LOGIN_ID FROM LOGIN_DETAILS WHERE LOGIN_ID = " + oTools.LogID).Rows.Count);
+        }
+
+        [Fact]
+        public void LoginWithOneTimePasswordOverloads()
+        {
+            Tools oTools = NewTools();
+            string sErr = string.Empty;
+
+            Assert.Equal(1, oTools.Login("ADMIN", StoredPassword("wrench"), 1, "1", "123456", ref sErr));
+            Assert.Equal(oTools.LogID.ToString(), oTools.SloginID);
+            Assert.Equal(1, oTools.LogOut(ref sErr));
+
+            Assert.Equal(1, oTools.Login("1", "123456", "ADMIN", "en-US", ref sErr));
+            Assert.Equal(1, moServer.Query("SELECT LOGIN_ID FROM LOGIN_DETAILS WHERE LOGIN_ID = " + oTools.SloginID).Rows.Count);
+            Assert.Equal(1, oTools.LogOut(ref sErr));
         }
 
         [Fact]
