@@ -70,7 +70,7 @@ namespace Shared
         }
 
         /// <summary>
-        /// Sends the LOGIN row to the server; on success keeps the session token and fills the Tools' server token (LOGIN_ID|MAC_ID|DateTime)
+        /// Sends the LOGIN row to the server; on success keeps the session token (LOGIN_ID|MAC_ID|DateTime) and fills the Tools' server token with the user (the login name), MAC_ID and DateTime
         /// </summary>
         private int ServerLogin(int iMode, int viServerID, string vsLoginName, string vsPassword, string vsOTP, int viUserID, string vsIPAddress, string vsMachineName, string vsLanguage, ref string rsToken, ref string rsLoginID, ref string rsErr)
         {
@@ -92,7 +92,7 @@ namespace Shared
                     return -1;
 
                 string[] saToken = sPlainToken.Split('|');
-                oTools.sServerToken_UserID = saToken[0];
+                oTools.sServerToken_UserID = vsLoginName;
                 oTools.sServerToken_MACID = saToken[1];
                 oTools.sServerToken_DateTime = saToken[2];
                 msToken = sToken;

@@ -44,11 +44,8 @@ namespace TalmeRexServer
 
         #region Session
 
-        /// <summary>
-        /// The LOGIN_ID of a token (part 0 of the decrypted "LOGIN_ID|…"), or -1 with "Invalid token"
-        /// (not decryptable) or "YOUR SESSION IS EXPIRED" (no LOGIN_DETAILS row).
-        /// </summary>
-        private long CheckToken(string vsToken, ref string rsErr)
+        /// <summary>The LOGIN_ID of a token (part 0 of the decrypted "LOGIN_ID|…"), or -1 with "Invalid token".</summary>
+        private static long TokenLoginId(string vsToken, ref string rsErr)
         {
             string sPlain = string.Empty;
             string sErr = string.Empty;
@@ -58,13 +55,30 @@ namespace TalmeRexServer
                 rsErr = INVALID_TOKEN;
                 return -1;
             }
+            return lLoginId;
+        }
+
+        /// <summary>
+        /// Checks that a token names a live session: part 0 of the decrypted token is the LOGIN_ID (the
+        /// login's own token) or the login name (the library's CreateToken: "UserID|MACID|DateTime|…"),
+        /// which stays valid when the user logs in again. 1, or -1 with "Invalid token" or
+        /// "YOUR SESSION IS EXPIRED" (no LOGIN_DETAILS row).
+        /// </summary>
+        private int CheckToken(string vsToken, ref string rsErr)
+        {
+            string sPlain = string.Empty;
+            if (Cryptography.Decrypt_String(vsToken, ref sPlain, ref rsErr) != 1)
+            {
+                rsErr = INVALID_TOKEN;
+                return -1;
+            }
             try
             {
                 using (SqliteConnection oConn = moDb.Open())
                 using (SqliteCommand oCmd = oConn.CreateCommand())
                 {
-                    oCmd.CommandText = "SELECT COUNT(*) FROM LOGIN_DETAILS WHERE LOGIN_ID = $id";
-                    oCmd.Parameters.AddWithValue("$id", lLoginId);
+                    oCmd.CommandText = "SELECT COUNT(*) FROM LOGIN_DETAILS WHERE CAST(LOGIN_ID AS TEXT) = $user OR LOGIN_NAME = $user";
+                    oCmd.Parameters.AddWithValue("$user", sPlain.Split('|')[0]);
                     if (Convert.ToInt64(oCmd.ExecuteScalar()) == 0)
                     {
                         rsErr = SESSION_EXPIRED;
@@ -77,7 +91,7 @@ namespace TalmeRexServer
                 rsErr = oEx.Message;
                 return -1;
             }
-            return lLoginId;
+            return 1;
         }
 
         /// <summary>
@@ -154,27 +168,27 @@ namespace TalmeRexServer
         /// <summary>Ends the token's session: deletes its LOGIN_DETAILS row and USER_LOG rows.</summary>
         public int LogOut(string vsToken, ref string rsErr)
         {
-            return ChangeLogin(vsToken, "DELETE FROM USER_LOG WHERE SRV_LOGIN_ID = $id; DELETE FROM LOGIN_DETAILS WHERE LOGIN_ID = $id", ref rsErr);
+            // a session that has already ended logs out too: the library logs out an expired session before it logs in again
+            return ChangeLogin(TokenLoginId(vsToken, ref rsErr), "DELETE FROM USER_LOG WHERE SRV_LOGIN_ID = $id; DELETE FROM LOGIN_DETAILS WHERE LOGIN_ID = $id", ref rsErr);
         }
 
         /// <summary>Sets the token's LAST_ACCESS_TIME to now.</summary>
         public int UpdateLastAccess(string vsToken, ref string rsErr)
         {
-            return ChangeLogin(vsToken, "UPDATE LOGIN_DETAILS SET LAST_ACCESS_TIME = $now WHERE LOGIN_ID = $id", ref rsErr);
+            return ChangeLogin(CheckToken(vsToken, ref rsErr) < 0 ? -1 : TokenLoginId(vsToken, ref rsErr), "UPDATE LOGIN_DETAILS SET LAST_ACCESS_TIME = $now WHERE LOGIN_ID = $id", ref rsErr);
         }
 
-        private int ChangeLogin(string vsToken, string vsSql, ref string rsErr)
+        private int ChangeLogin(long vlLoginId, string vsSql, ref string rsErr)
         {
             try
             {
-                long lLoginId = CheckToken(vsToken, ref rsErr);
-                if (lLoginId < 0)
+                if (vlLoginId < 0)
                     return -1;
                 using (SqliteConnection oConn = moDb.Open())
                 using (SqliteCommand oCmd = oConn.CreateCommand())
                 {
                     oCmd.CommandText = vsSql;
-                    oCmd.Parameters.AddWithValue("$id", lLoginId);
+                    oCmd.Parameters.AddWithValue("$id", vlLoginId);
                     oCmd.Parameters.AddWithValue("$now", Now());
                     oCmd.ExecuteNonQuery();
                 }

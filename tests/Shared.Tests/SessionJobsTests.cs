@@ -106,6 +106,35 @@ namespace Shared.Tests
         }
 
         [Fact]
+        public void J3_ExpiredSession_LogsInAgainAndRetries()
+        {
+            Tools oTools = NewTools();
+            DataSet oDs = null;
+            string sErr = string.Empty, sPassword = string.Empty;
+            Cryptography.Encrypt_String("pw", ref sPassword, ref sErr);
+            moServer.Execute("INSERT INTO USER_MSTR (LOGIN_NAME, PASSWORD) VALUES (N'U603', N'" + sPassword + "')");
+            try
+            {
+                Assert.Equal(1, oTools.Login("U603", sPassword, "1", ref sErr));
+                oTools.LoginName = "U603";
+                oTools.Password = sPassword;
+                oTools.NextIdleTime = DateTime.Now.AddHours(1);
+                string sLoginId = oTools.SloginID;
+                Assert.Equal(1, oTools.GetData(oTools.Native, new[] { "*,SELECT 1 AS X" }, ref oDs, ref sErr));
+                moServer.Execute("DELETE FROM LOGIN_DETAILS WHERE LOGIN_ID = " + sLoginId);
+
+                Assert.Equal(1, oTools.GetData(oTools.Native, new[] { "*,SELECT 1 AS X" }, ref oDs, ref sErr));
+                Assert.Equal(1, oDs.Tables["TS_Table0"].Rows.Count);
+                Assert.NotEqual(sLoginId, oTools.SloginID);
+                oTools.LogOut(ref sErr);
+            }
+            finally
+            {
+                moServer.Execute("DELETE FROM USER_MSTR WHERE LOGIN_NAME = N'U603'");
+            }
+        }
+
+        [Fact]
         public void J3_NoLoginName_SkipsTheIdleCheck()
         {
             Tools oTools = moServer.LoggedInTools();
