@@ -1,7 +1,8 @@
 -- Stands in for the Wrench server's SQL Server database schema: every table and column the library's
 -- SQL names (GAPS.md §7.3), for the TalmeRex stand-in's SQLite file. Types are SQLite's: whole numbers
 -- INTEGER, the rest TEXT (dates too, as "yyyy/MM/dd HH:mm:ss"); text compares without case, as under
--- SQL Server's default collation. VERSION_INDEX is what the stand-in's GET_VERSION_INDEX lists.
+-- SQL Server's default collation. VERSION_INDEX is what the stand-in's GET_VERSION_INDEX lists;
+-- CUSTOM_OBJECT_CHAR_DETAILS and OBJECT_SECURITY keep what SaveCustomChar and SaveSecurity store.
 PRAGMA journal_mode = WAL;
 
 CREATE TABLE APPLICATION_CONFIGURATION (
@@ -49,6 +50,13 @@ CREATE TABLE CUSTOM_CHAR_MSTR (
 CREATE TABLE CUSTOM_CLASS_CHAR_MSTR (
     CHAR_ID INTEGER,
     MULTIPLE_LOV INTEGER
+);
+CREATE TABLE CUSTOM_OBJECT_CHAR_DETAILS (
+    OBJECT_ID INTEGER,
+    OBJECT_TYPE INTEGER,
+    REV_NO INTEGER,
+    CHAR_ID INTEGER,
+    CHAR_VALUE TEXT COLLATE NOCASE
 );
 CREATE TABLE CUSTOM_OBJECT_TYPE_CHAR_LINK (
     FIELD_NAME TEXT COLLATE NOCASE,
@@ -124,6 +132,16 @@ CREATE TABLE MAPPING_MASTER (
 CREATE TABLE MASTER_MST (
     MASTER_ID INTEGER PRIMARY KEY,
     NEXT_ID INTEGER
+);
+CREATE TABLE OBJECT_SECURITY (
+    OBJECT_TYPE INTEGER,
+    SECURITY_RES_TYPE INTEGER,
+    GROUP_CODE TEXT COLLATE NOCASE,
+    LOGIN_NAME TEXT COLLATE NOCASE,
+    CAN_VIEW INTEGER,
+    CAN_EDIT INTEGER,
+    CAN_DELETE INTEGER,
+    CAN_CONVERTTO_PDF INTEGER
 );
 CREATE TABLE OPERATION_LOG (
     OPERATION_TYPE INTEGER,

@@ -984,7 +984,7 @@ namespace Shared
                     }
                     for (int cnt = 0; cnt < vsSQLs.Length; cnt++)
                     {
-                        if (vsSQLs.Contains("\r"))
+                        if (vsSQLs[cnt] != null && vsSQLs[cnt].Contains("\r"))
                         {
                             vsSQLs[cnt] = vsSQLs[cnt].Replace("\r", "*_WRENCH_NEW_ROW_*");
                         }

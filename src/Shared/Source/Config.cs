@@ -75,10 +75,10 @@ namespace Shared
 
 				CacheManager cacheMgr = new CacheManager(ref oTools);
 
-				iRet = cacheMgr.GetFromCache("SYS_CONFIG", ref oDsSysConfig, ref rsErr);
+				iRet = cacheMgr.GetFromCache("SYS_CONFIG", ref oDsSysConfig, ref sErr);
 				if (iRet == -1)
 				{
-					rsErr = MsgManager.GetMessage("M_5673") + PropertyName;
+					sErr = MsgManager.GetMessage("M_5673") + PropertyName;
 					goto CloseAndExit;
 				}
 
@@ -88,7 +88,7 @@ namespace Shared
 			}
 			catch(Exception err)
 			{
-				rsErr = err.Message;
+				sErr = err.Message;
 			}
 
 			CloseAndExit:
@@ -107,10 +107,10 @@ namespace Shared
 
 				CacheManager cacheMgr = new CacheManager(ref oTools);
 
-				iRet = cacheMgr.GetFromCache("SYS_CONFIG", ref oDsSysConfig, ref rsErr);
+				iRet = cacheMgr.GetFromCache("SYS_CONFIG", ref oDsSysConfig, ref sErr);
 				if (iRet == -1)
 				{
-					rsErr = MsgManager.GetMessage("M_5673") + PropertyName;
+					sErr = MsgManager.GetMessage("M_5673") + PropertyName;
 					goto CloseAndExit;
 				}
 
@@ -120,7 +120,7 @@ namespace Shared
 			}
 			catch(Exception err)
 			{
-				rsErr = err.Message;
+				sErr = err.Message;
 			}
 
 			CloseAndExit:
