@@ -36,6 +36,7 @@ namespace TalmeRexServer
                 oOptions.Path = "/TalmeRex.asmx";
                 oOptions.SoapSerializer = SoapSerializer.XmlSerializer;
             });
+            TalmeRexService.MapFileTransport(oApp);
             oApp.Run();
         }
 

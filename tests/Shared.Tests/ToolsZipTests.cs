@@ -43,5 +43,22 @@ namespace Shared.Tests
             Assert.Equal(-1, new Tools().ZipFolder(Folder("empty"), Path.Combine(msRoot, "e.zip"), ref sErr));
             Assert.Equal(MsgManager.GetMessage("M_7495"), sErr);
         }
+
+        [Fact]
+        public void UnZipFolderRefusesAnEntryOutsideTheDestination()
+        {
+            string sZip = Path.Combine(msRoot, "bad.zip"), sTarget = Directory.CreateDirectory(Path.Combine(Folder("out"), "in")).FullName, sErr = "";
+            java.io.FileOutputStream oFileOut = new java.io.FileOutputStream(sZip);
+            java.util.zip.ZipOutputStream oZipOut = new java.util.zip.ZipOutputStream(oFileOut);
+            oZipOut.putNextEntry(new java.util.zip.ZipEntry(@"..\x"));
+            oZipOut.write(new sbyte[] { 1 }, 0, 1);
+            oZipOut.closeEntry();
+            oZipOut.close();
+            oFileOut.close();
+
+            Assert.Equal(-1, new Tools().UnZipFolder(sZip, sTarget, ref sErr));
+            Assert.EndsWith("is outside the destination folder", sErr);
+            Assert.Empty(Directory.GetFiles(Path.Combine(msRoot, "out")));
+        }
     }
 }
