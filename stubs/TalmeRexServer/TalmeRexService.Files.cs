@@ -55,7 +55,9 @@ namespace TalmeRexServer
         [OperationContract(Action = "http://VelveLix/RaiseReplicationRequest")]
         int RaiseReplicationRequest(string vsToken, int viFileID, int viserverId, string vLoginname, string sLoginID, bool bisForecReplicate, ref string rsErr);
 
-        [OperationContract(Name = "RaiseReplicationRequest with destination path", Action = "http://VelveLix/RaiseReplicationRequest with destination path")]
+        // The wire name has spaces: its request element comes XmlConvert-encoded, its result element is named as the proxy names it.
+        [OperationContract(Name = "RaiseReplicationRequest_x0020_with_x0020_destination_x0020_path", Action = "http://VelveLix/RaiseReplicationRequest with destination path")]
+        [return: XmlElement("RaiseReplicationRequest with destination pathResult")]
         int RaiseReplicationRequest_PDF(string vsToken, int viFileID, int viserverId, string sFileDestinationPath, string vLoginname, string sLoginID, bool bisForecReplicate, ref string rsErr);
 
         // The file rows carry the client's TN_TEMP_FILE_PATH column of type System.Drawing.Image, which a DataSet

@@ -116,6 +116,8 @@ namespace Shared.Tests
             Assert.Equal(-1, oTools.DownloadThumbnails(ref oDt, ref sErr));
             Assert.Equal(new Size(75, 75), ((Image)oDt.Rows[0]["TN_TEMP_FILE_PATH"]).Size);
             Assert.Equal(new Size(75, 75), ((Image)oDt.Rows[1]["TN_TEMP_FILE_PATH"]).Size);
+            foreach (string sZip in Directory.GetFiles(Path.Combine(Path.GetTempPath(), "ThumbNail"), "*_thumbnails.zip"))
+                File.Delete(sZip);
 
             oDt.Columns.Remove("TN_STATUS");
             Assert.Equal(-1, oTools.DownloadThumbnails(ref oDt, ref sErr));

@@ -67,7 +67,10 @@ namespace Shared.Tests
             return sPath;
         }
 
-        /// <summary>A logged-in Tools on the log-on server 1, the stand-in (transfer chunks of 100 × 1000 bytes).</summary>
+        /// <summary>
+        /// A logged-in Tools whose log-on and local server are server 1, the stand-in: GetFileUploadDetails then gives
+        /// chunks of 100 × 1000 bytes without reading USER_MSTR.FILE_UPLOAD_MODE (ADMIN has none).
+        /// </summary>
         private Tools LoggedInTools()
         {
             Tools oTools = moServer.LoggedInTools();
