@@ -1,12 +1,14 @@
 // Stands in for the Wrench server that hosts the TalmeRex SOAP service (TalmeRex.asmx).
 // Start: dotnet TalmeRexServer.dll --urls http://127.0.0.1:<port> --data <dir>
 // Makes <dir>/wrench.db from schema.sql with a small seed (user ADMIN, password "wrench"; SYS_CONFIG;
-// CONFIG_TRANSPORT; SERVER_MST row 1 = this server) and <dir>/vault, then answers on /TalmeRex.asmx.
+// CONFIG_TRANSPORT; SERVER_MST row 1 = this server) and <dir>/vault, then answers on /TalmeRex.asmx;
+// the viewer's cache folder <dir>/cache is served at /Cache/.
 using System;
 using System.IO;
 using Microsoft.AspNetCore.Builder;
 using Microsoft.Data.Sqlite;
 using Microsoft.Extensions.DependencyInjection;
+using Microsoft.Extensions.FileProviders;
 using SoapCore;
 
 namespace TalmeRexServer
@@ -21,6 +23,8 @@ namespace TalmeRexServer
             string sUrl = (oBuilder.Configuration["urls"] ?? "http://localhost:5000").Split(';')[0].TrimEnd('/') + "/TalmeRex.asmx";
             string sDbPath = Path.Combine(sDataDir, "wrench.db");
             Directory.CreateDirectory(sVaultDir);
+            string sCacheDir = Path.Combine(sDataDir, TalmeRexService.CACHE_FOLDER);
+            Directory.CreateDirectory(sCacheDir);
             WrenchDb oDb = new WrenchDb(sDbPath);
             if (!File.Exists(sDbPath))
                 CreateDatabase(oDb, sUrl, sVaultDir);
@@ -31,6 +35,7 @@ namespace TalmeRexServer
             oBuilder.Services.AddSingleton(new Vault(sVaultDir, sUrl));
             oBuilder.Services.AddScoped<TalmeRexService>();
             WebApplication oApp = oBuilder.Build();
+            oApp.UseStaticFiles(new StaticFileOptions { FileProvider = new PhysicalFileProvider(sCacheDir), RequestPath = "/Cache", ServeUnknownFileTypes = true });
             ((IApplicationBuilder)oApp).UseSoapEndpoint<TalmeRexService>(oOptions =>
             {
                 oOptions.Path = "/TalmeRex.asmx";

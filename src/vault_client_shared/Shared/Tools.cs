@@ -906,7 +906,7 @@ namespace Shared
                 if (!(ServerURL.GetType().Equals(typeof(System.String))))
                 {
                     //Calling Local Server Webservice 
-                    oTools.ClearCache_ViewerAsync(sMacId, iserveriD, LoginName, SloginID, isLogoff, rsErr);
+                    oTools.ClearCache_ViewerAsync(sMacId, iserveriD, Loginname, SloginID, isLogoff, rsErr);
                     m_iRetValue = Convert.ToInt32(eReturnCode.Success);
                     return m_iRetValue;
                 }
@@ -914,7 +914,7 @@ namespace Shared
                 {
                     //Calling other webservice
                     Shared.talmerex.TalmeRex oSatServer = GetSatelliteServer(ServerURL.ToString());
-                    oSatServer.ClearCache_ViewerAsync(sMacId, iserveriD, LoginName, SloginID, isLogoff, rsErr);
+                    oSatServer.ClearCache_ViewerAsync(sMacId, iserveriD, Loginname, SloginID, isLogoff, rsErr);
                     m_iRetValue = Convert.ToInt32(eReturnCode.Success);
                     return m_iRetValue;
                 }
