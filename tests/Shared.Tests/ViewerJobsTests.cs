@@ -11,6 +11,7 @@ namespace Shared.Tests
 {
     // J58–J66: viewer, markup and PDF requests through Tools against the server stand-in's renderer.
     // Rows of ids 900–999: documents 905 (revision 0, version 1) and 906, associated file 903.
+    // A string ServerURL sends the call to that (satellite) server: J62 names the stand-in's own URL.
     [Collection("TalmeRexServer")]
     public class ViewerJobsTests
     {
@@ -120,6 +121,9 @@ namespace Shared.Tests
         {
             string sMac = "", sPath = "", sUrl = "", sErr = "";
             Assert.Equal(1, moTools.PrintDocuments(905, "ADMIN", 1, ref sMac, ref sPath, Missing.Value, ref sUrl, ref sErr));
+            AssertCached("a905.dwg", sPath, sUrl);
+            sPath = sUrl = "";
+            Assert.Equal(1, moTools.PrintDocuments(905, "ADMIN", 1, ref sMac, ref sPath, moServer.Url, ref sUrl, ref sErr));
             AssertCached("a905.dwg", sPath, sUrl);
 
             Assert.Equal(-1, moNoLogin.PrintDocuments(905, "ADMIN", 1, ref sMac, ref sPath, Missing.Value, ref sUrl, ref sErr));
