@@ -457,7 +457,7 @@ namespace Shared
             if (GotoEvent != null)
             {
                 GotoObjectEventArgs l_gotoobj_args = new GotoObjectEventArgs(iObj, iObjId, iFromWS);
-                GotoEvents(sender, l_gotoobj_args);
+                GotoEvent(sender, l_gotoobj_args);
             }
         }
 
@@ -1094,7 +1094,7 @@ namespace Shared
                     if (!oDsServer.Tables[sTableName].Columns.Contains("REQUIRED"))
                         oDsServer.Tables[sTableName].Columns.Add("REQUIRED", typeof(int));
 
-                    foreach (DataRow dr in oDsServer.Tables[0].Rows)
+                    foreach (DataRow dr in oDsServer.Tables[sTableName].Rows)
                     {
                         dr["REQUIRED"] = 1;
                     }
