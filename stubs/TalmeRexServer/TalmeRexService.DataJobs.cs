@@ -184,7 +184,7 @@ namespace TalmeRexServer
             {
                 moDb.ExecuteNonQuery(oConn, oTran, "DELETE FROM CUSTOM_OBJECT_CHAR_DETAILS WHERE " + sKey);
                 foreach (DataRow oRow in oDt == null ? new DataRow[0] : oDt.Select())
-                    InsertValues(oConn, oTran, "CUSTOM_OBJECT_CHAR_DETAILS", "OBJECT_ID, OBJECT_TYPE, REV_NO, CHAR_ID, CHAR_VALUE",
+                    Insert(oConn, oTran, "CUSTOM_OBJECT_CHAR_DETAILS (OBJECT_ID, OBJECT_TYPE, REV_NO, CHAR_ID, CHAR_VALUE)",
                         ObjID, ObjType, iRev_NO, oRow["CHAR_ID"], oRow["CHAR_VALUE"]);
             }, ref sErr) != 1)
             {
@@ -264,7 +264,7 @@ namespace TalmeRexServer
                     foreach (DataRow oRow in oDs == null || oDs.Tables.Count == 0 ? new DataRow[0] : oDs.Tables[0].Select())
                     {
                         string sWho = oDs == oDsGroupSecurity ? "GROUP_CODE" : "LOGIN_NAME";
-                        InsertValues(oConn, oTran, "OBJECT_SECURITY", "OBJECT_TYPE, SECURITY_RES_TYPE, " + sWho + ", " + SECURITY_RIGHTS,
+                        Insert(oConn, oTran, "OBJECT_SECURITY (OBJECT_TYPE, SECURITY_RES_TYPE, " + sWho + ", " + SECURITY_RIGHTS + ")",
                             oRow["OBJECT_TYPE"], oRow["SECURITY_RES_TYPE"], oRow[sWho], Right(oRow, "CAN_VIEW"), Right(oRow, "CAN_EDIT"),
                             Right(oRow, "CAN_DELETE"), Right(oRow, "CAN_CONVERTTO_PDF"));
                     }
@@ -292,22 +292,5 @@ namespace TalmeRexServer
         }
 
         #endregion
-
-        /// <summary>INSERT INTO vsTable (vsColumns) VALUES (the values, as parameters).</summary>
-        private static void InsertValues(SqliteConnection oConn, SqliteTransaction oTran, string vsTable, string vsColumns, params object[] voValues)
-        {
-            using (SqliteCommand oCmd = oConn.CreateCommand())
-            {
-                StringBuilder oParams = new StringBuilder();
-                oCmd.Transaction = oTran;
-                for (int i = 0; i < voValues.Length; i++)
-                {
-                    oParams.Append(i == 0 ? "$p0" : ", $p" + i);
-                    oCmd.Parameters.AddWithValue("$p" + i, voValues[i] ?? DBNull.Value);
-                }
-                oCmd.CommandText = "INSERT INTO " + vsTable + " (" + vsColumns + ") VALUES (" + oParams + ")";
-                oCmd.ExecuteNonQuery();
-            }
-        }
     }
 }

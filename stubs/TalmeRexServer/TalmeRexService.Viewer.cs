@@ -123,23 +123,6 @@ namespace TalmeRexServer
             }
         }
 
-        /// <summary>Inserts one row of voValues into vsTable's listed columns; gives its rowid.</summary>
-        private static long Insert(SqliteConnection oConn, SqliteTransaction oTran, string vsTableColumns, params object[] voValues)
-        {
-            using (SqliteCommand oCmd = oConn.CreateCommand())
-            {
-                oCmd.Transaction = oTran;
-                string[] sNames = new string[voValues.Length];
-                for (int i = 0; i < voValues.Length; i++)
-                {
-                    sNames[i] = "$p" + i.ToString();
-                    oCmd.Parameters.AddWithValue(sNames[i], voValues[i]);
-                }
-                oCmd.CommandText = "INSERT INTO " + vsTableColumns + " VALUES (" + string.Join(", ", sNames) + "); SELECT last_insert_rowid()";
-                return Convert.ToInt64(oCmd.ExecuteScalar());
-            }
-        }
-
         public int ViewDocuments(int iDocID, int iRevNo, int iVerNo, string LoginName, string sLoginID, int iserveriD, ref string sMacID, ref string scachedUrl, ref DataSet oDsErr, ref string surl, ref string rsErr)
         {
             return Render(DOC_FILE_SQL, iDocID, iRevNo, iVerNo, LoginName, ref scachedUrl, ref surl, ref rsErr);

@@ -32,6 +32,23 @@ namespace TalmeRexServer
             moVault = voVault;
         }
 
+        /// <summary>Inserts one row of voValues into vsTable's listed columns; gives its rowid.</summary>
+        private static long Insert(SqliteConnection oConn, SqliteTransaction oTran, string vsTableColumns, params object[] voValues)
+        {
+            using (SqliteCommand oCmd = oConn.CreateCommand())
+            {
+                oCmd.Transaction = oTran;
+                string[] sNames = new string[voValues.Length];
+                for (int i = 0; i < voValues.Length; i++)
+                {
+                    sNames[i] = "$p" + i.ToString();
+                    oCmd.Parameters.AddWithValue(sNames[i], voValues[i] ?? DBNull.Value);
+                }
+                oCmd.CommandText = "INSERT INTO " + vsTableColumns + " VALUES (" + string.Join(", ", sNames) + "); SELECT last_insert_rowid()";
+                return Convert.ToInt64(oCmd.ExecuteScalar());
+            }
+        }
+
         private static string Now()
         {
             return DateTime.Now.ToString("yyyy/MM/dd HH:mm:ss", CultureInfo.InvariantCulture);
