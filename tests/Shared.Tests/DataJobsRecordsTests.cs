@@ -179,7 +179,7 @@ namespace Shared.Tests
         public void J27_SaveRecentItems_BeforeLogin_NeedsTheToken()
         {
             string sErr = "";
-            Assert.Equal(-1, NotLoggedIn().saveRecentItems(742, 1, 1, "x", ".PDF", "ADMIN", ref sErr));
+            Assert.Equal(-1, moServer.NewTools().saveRecentItems(742, 1, 1, "x", ".PDF", "ADMIN", ref sErr));
             Assert.Equal(NOT_LOGGED_IN, sErr);
         }
 

@@ -108,7 +108,7 @@ namespace Shared.Tests
         [Fact]
         public void J32_CustomLov_BeforeLogin_Fails()
         {
-            Tools oTools = NotLoggedIn();
+            Tools oTools = moServer.NewTools();
             DataSet oDs = null;
             string sErr = "";
 
@@ -149,7 +149,7 @@ namespace Shared.Tests
         {
             DataSet oDs = new DataSet();
             string[] sErr = new string[1];
-            Assert.Equal(-1, NotLoggedIn().SaveCustomChar(700, 5, 1, ref oDs, ref sErr));
+            Assert.Equal(-1, moServer.NewTools().SaveCustomChar(700, 5, 1, ref oDs, ref sErr));
             Assert.Equal(NOT_LOGGED_IN, sErr[0]);
         }
 
@@ -172,7 +172,7 @@ namespace Shared.Tests
         [Fact]
         public void J34_DefaultShareType_BeforeLogin_IsBusinessPartner()
         {
-            Assert.Equal((int)Enumerators.eShareType.BUSINESS_PARTNER, NotLoggedIn().GetDefaultCommentShareType((int)Enumerators.eShareType.SUPPLIER));
+            Assert.Equal((int)Enumerators.eShareType.BUSINESS_PARTNER, moServer.NewTools().GetDefaultCommentShareType((int)Enumerators.eShareType.SUPPLIER));
         }
 
         [Fact]
@@ -200,7 +200,7 @@ namespace Shared.Tests
         [Fact]
         public void J35_FileSizeLimit_BeforeLogin_IsUnlimited()
         {
-            Tools oTools = NotLoggedIn();
+            Tools oTools = moServer.NewTools();
             string sErr = "";
             oTools.UserOriginCode = "E";
             Assert.Equal(1, oTools.CheckFileSizeExceedsAllowedSize(20000000, false, ref sErr));
@@ -320,7 +320,7 @@ namespace Shared.Tests
         [Fact]
         public void J38_SecurityAndGenealogy_BeforeLogin_NeedTheToken()
         {
-            Tools oTools = NotLoggedIn();
+            Tools oTools = moServer.NewTools();
             DataSet oDs = null;
             string[] sMsg = new string[1], sErr = new string[1];
             int iNeeded = 0;
@@ -359,7 +359,7 @@ namespace Shared.Tests
         {
             DataSet oDs = null;
             string sErr = "";
-            Tools oTools = NotLoggedIn();
+            Tools oTools = moServer.NewTools();
 
             Assert.Equal(-1, oTools.ContentSearch("", 0, 10, ref oDs, ref sErr));
             Assert.Equal(MsgManager.GetMessage("M_6492"), sErr);
@@ -377,7 +377,7 @@ namespace Shared.Tests
                 oDt.Columns.Add(sColumn);
             oDt.Rows.Add("jdoe@example.com", "Mail 700", "Hello");
 
-            Assert.Equal(1, NotLoggedIn().SendExternalMails(oDs, ref sErr));
+            Assert.Equal(1, moServer.NewTools().SendExternalMails(oDs, ref sErr));
             string[] sMails = Directory.GetFiles(Path.Combine(moServer.DataDir, "outbox")).Where(s => File.ReadAllText(s).Contains("Subject: Mail 700")).ToArray();
             Assert.Single(sMails);
             Assert.Contains("To: jdoe@example.com", File.ReadAllText(sMails[0]));

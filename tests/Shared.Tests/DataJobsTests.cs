@@ -7,7 +7,7 @@ using Xunit;
 
 namespace Shared.Tests
 {
-    /// <summary>The server stand-in, the token text of a Tools not logged in, and such a Tools.</summary>
+    /// <summary>The server stand-in and the token text of a Tools not logged in.</summary>
     public abstract class DataJobsTestBase
     {
         protected const string NOT_LOGGED_IN = "Token is not yet received from server";
@@ -16,13 +16,6 @@ namespace Shared.Tests
         protected DataJobsTestBase(TalmeRexServerFixture voServer)
         {
             moServer = voServer;
-        }
-
-        protected Tools NotLoggedIn()
-        {
-            Tools oTools = new Tools();
-            oTools.URL = moServer.Url;
-            return oTools;
         }
     }
 
@@ -160,7 +153,7 @@ namespace Shared.Tests
             DataSet oDs = new DataSet();
             string sErr = "";
 
-            Assert.Equal(-1, NotLoggedIn().ExecSQLOutOfTrans("*,SELECT 1 AS X", ref oDs, ref sErr));
+            Assert.Equal(-1, moServer.NewTools().ExecSQLOutOfTrans("*,SELECT 1 AS X", ref oDs, ref sErr));
             Assert.Equal(NOT_LOGGED_IN, sErr);
         }
 

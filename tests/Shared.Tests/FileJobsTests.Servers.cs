@@ -149,7 +149,7 @@ namespace Shared.Tests
             Assert.Equal(1, LoggedInTools().CreateDirectoryInServer(VaultPath("new"), ref sErr));
             Assert.True(Directory.Exists(Stored(VaultPath("new"))));
 
-            Assert.Equal(-1, new Tools { URL = moServer.Url }.CreateDirectoryInServer(VaultPath("old"), ref sErr));
+            Assert.Equal(-1, moServer.NewTools().CreateDirectoryInServer(VaultPath("old"), ref sErr));
             Assert.Equal("Token is not yet received from server", sErr);
         }
 
@@ -164,7 +164,7 @@ namespace Shared.Tests
             Assert.Equal(1, oTools.ApplyWindowsSecurityToDirectory(VaultPath(""), 0, AccessControlType.Allow, ref sErr));
             Assert.Equal(-1, oTools.ApplyWindowsSecurityToDirectory(VaultPath("none"), 0, AccessControlType.Allow, ref sErr));
 
-            Tools oNotLoggedIn = new Tools { URL = moServer.Url };
+            Tools oNotLoggedIn = moServer.NewTools();
             Assert.Equal(-1, oNotLoggedIn.ChangeFileAttributes(sVault, System.IO.FileAttributes.Normal, ref sErr));
             Assert.Throws<Exception>(() => oNotLoggedIn.ApplyWindowsSecurityToDirectory(VaultPath(""), 0, AccessControlType.Allow, ref sErr));
         }

@@ -208,7 +208,7 @@ namespace Shared.Tests
             ImageList oImages = new ImageList();
             for (int i = 0; i < 37; i++)
                 oImages.Images.Add(new Bitmap(16, 16));
-            Tools oNotLoggedIn = new Tools { URL = moServer.Url };
+            Tools oNotLoggedIn = moServer.NewTools();
             oNotLoggedIn.LoadFilesIcons(oImages);                              // no rows: returns at once
             Assert.Empty(oNotLoggedIn.objAListIcon);
             Assert.Null(oNotLoggedIn.oDsReadConfiguration);
@@ -278,7 +278,7 @@ namespace Shared.Tests
         {
             string sErr = "";
             DataSet oDs = null;
-            Assert.Equal(-1, new Tools { URL = moServer.Url }.GetVersionIndex(ref oDs, ref sErr));   // before login
+            Assert.Equal(-1, moServer.NewTools().GetVersionIndex(ref oDs, ref sErr));   // before login
             Assert.StartsWith(MsgManager.GetMessage("M_5767"), sErr);
 
             moServer.Execute("INSERT INTO VERSION_INDEX (FILE_TYPE, FILE_VERSION, VI_TARGET_PATH, VI_COMPONENT, VI_VAULT_PATH, VI_REGISTER) " +

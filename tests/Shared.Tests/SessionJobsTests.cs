@@ -29,11 +29,6 @@ namespace Shared.Tests
             return sCipher;
         }
 
-        private Tools NewTools()
-        {
-            return new Tools { URL = moServer.Url };
-        }
-
         /// <summary>A Tools pointed at a port where no server listens (the stand-in stopped).</summary>
         private static Tools ServerDownTools()
         {
@@ -108,7 +103,7 @@ namespace Shared.Tests
         [Fact]
         public void J3_ExpiredSession_LogsInAgainAndRetries()
         {
-            Tools oTools = NewTools();
+            Tools oTools = moServer.NewTools();
             DataSet oDs = null;
             string sErr = string.Empty, sPassword = string.Empty;
             Cryptography.Encrypt_String("pw", ref sPassword, ref sErr);
@@ -158,7 +153,7 @@ namespace Shared.Tests
             DataSet oDs = null;
             string sErr = string.Empty;
 
-            Assert.Equal(-1, NewTools().GetData(null, new[] { "*,SELECT 1 AS X" }, ref oDs, ref sErr));
+            Assert.Equal(-1, moServer.NewTools().GetData(null, new[] { "*,SELECT 1 AS X" }, ref oDs, ref sErr));
             Assert.Equal(MsgManager.GetMessage("M_5767") + TOKEN_TEXT, sErr);
         }
 
@@ -210,7 +205,7 @@ namespace Shared.Tests
         [Fact]
         public void J6_ServerDateAndTimeZone()
         {
-            Tools oTools = NewTools();
+            Tools oTools = moServer.NewTools();
             string sDate = string.Empty, sErr = string.Empty, sTime = string.Empty, sZone = string.Empty;
 
             Assert.Equal(1, oTools.GetDate(ref sDate, ref sErr));
@@ -243,7 +238,7 @@ namespace Shared.Tests
             Directory.CreateDirectory(sDir);
             try
             {
-                Tools oTools = NewTools();
+                Tools oTools = moServer.NewTools();
                 oTools.ApplicationPath = sDir;
                 Assert.Equal(-1, oTools.TestConnection(null, ref sErr));
 
@@ -290,7 +285,7 @@ namespace Shared.Tests
         [Fact]
         public void J9_WindowsLogin_SendsDomainUserAndPassword()
         {
-            Tools oTools = NewTools();
+            Tools oTools = moServer.NewTools();
             string sErr = string.Empty;
             moServer.Execute("INSERT INTO USER_AUTHENTICATION_DETAILS (LOGIN_NAME, WINDOWS_USER_NAME, DOMAIN_MACID) VALUES (N'JDOE', N'jdoe', N'CORP')");
             try
@@ -316,7 +311,7 @@ namespace Shared.Tests
             string sUser = "u", sDomain = "d", sErr = "e";
             List<string> lstGroups = null;
 
-            NewTools().GetUserInformations(ref sUser, ref sDomain, ref lstGroups, ref sErr);
+            moServer.NewTools().GetUserInformations(ref sUser, ref sDomain, ref lstGroups, ref sErr);
             Assert.Equal(new[] { "u", "d", "e" }, new[] { sUser, sDomain, sErr });
             Assert.Null(lstGroups);
         }
@@ -328,7 +323,7 @@ namespace Shared.Tests
         [Fact]
         public void J11_LicenceIsExpiredAndDemo()
         {
-            Tools oTools = NewTools();
+            Tools oTools = moServer.NewTools();
             bool bExpired = false, bDemo = false;
             string sErr = string.Empty;
 
@@ -402,7 +397,7 @@ namespace Shared.Tests
             DataSet oDs = null;
             string sErr = string.Empty;
 
-            Assert.Equal(-1, NewTools().GetLicenseTable(ref oDs, ref sErr));
+            Assert.Equal(-1, moServer.NewTools().GetLicenseTable(ref oDs, ref sErr));
             Assert.EndsWith(TOKEN_TEXT, sErr);
         }
 
@@ -422,7 +417,7 @@ namespace Shared.Tests
                 Assert.Equal(MsgManager.GetMessage("M_7001"), sErr);
                 Assert.Equal(1, oTools.CheckMaintenanceProgress(ref sErr, true, "admin"));
                 Assert.Equal(1, oTools.CheckMaintenanceProgress(ref sErr, false, oTools.SloginID));
-                Assert.Equal(1, NewTools().CheckMaintenanceProgress(ref sErr, true, "jdoe"));
+                Assert.Equal(1, moServer.NewTools().CheckMaintenanceProgress(ref sErr, true, "jdoe"));
             }
             finally
             {
@@ -447,7 +442,7 @@ namespace Shared.Tests
                 Assert.Equal(0, oTools.CheckUpgradeIsInProgress(ref iId, ref sErr));
                 Assert.Equal(607, iId);
 
-                Assert.Equal(-1, NewTools().CheckUpgradeIsInProgress(ref iId, ref sErr));
+                Assert.Equal(-1, moServer.NewTools().CheckUpgradeIsInProgress(ref iId, ref sErr));
             }
             finally
             {

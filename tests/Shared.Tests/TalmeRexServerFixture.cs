@@ -99,12 +99,17 @@ namespace Shared.Tests
             return new TalmeRex { Url = Url }.Login(oDs, 1, ref bAvailable, ref rsToken, ref rsErr);
         }
 
+        /// <summary>A Tools pointed at the stand-in, not logged in.</summary>
+        public Tools NewTools()
+        {
+            return new Tools { URL = Url };
+        }
+
         /// <summary>A Tools pointed at the stand-in and logged in as ADMIN, its idle check an hour away.</summary>
         public Tools LoggedInTools()
         {
-            Tools oTools = new Tools();
+            Tools oTools = NewTools();
             string sPassword = string.Empty, sErr = string.Empty;
-            oTools.URL = Url;
             Cryptography.Encrypt_String("wrench", ref sPassword, ref sErr);
             if (oTools.Login("ADMIN", sPassword, "1", ref sErr) != 1)
                 throw new InvalidOperationException(sErr);

@@ -16,13 +16,6 @@ namespace Shared.Tests
             moServer = voServer;
         }
 
-        private Tools NewTools()
-        {
-            Tools oTools = new Tools();
-            oTools.URL = moServer.Url;
-            return oTools;
-        }
-
         private static string StoredPassword(string sPlain)
         {
             string sCipher = string.Empty, sErr = string.Empty;
@@ -33,7 +26,7 @@ namespace Shared.Tests
         [Fact]
         public void LoginAsAdminThenLogOut()
         {
-            Tools oTools = NewTools();
+            Tools oTools = moServer.NewTools();
             string sErr = string.Empty;
 
             Assert.Equal(1, oTools.Login("ADMIN", StoredPassword("wrench"), "1", ref sErr));
@@ -49,7 +42,7 @@ namespace Shared.Tests
         [Fact]
         public void LoginWithOneTimePasswordOverloads()
         {
-            Tools oTools = NewTools();
+            Tools oTools = moServer.NewTools();
             string sErr = string.Empty;
 
             Assert.Equal(1, oTools.Login("ADMIN", StoredPassword("wrench"), 1, "1", "123456", ref sErr));
@@ -65,7 +58,7 @@ namespace Shared.Tests
         public void LoginWithAWrongPasswordIsRefused()
         {
             string sErr = string.Empty;
-            Assert.Equal(-1, NewTools().Login("ADMIN", StoredPassword("wrong"), "1", ref sErr));
+            Assert.Equal(-1, moServer.NewTools().Login("ADMIN", StoredPassword("wrong"), "1", ref sErr));
             Assert.Equal("Invalid login name or password.", sErr);
         }
 

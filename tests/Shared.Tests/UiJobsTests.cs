@@ -456,7 +456,7 @@ namespace Shared.Tests
         [Fact]
         public void ShowProgressBarBeforeLoginStartsNoThread()
         {
-            Tools oTools = new Tools { URL = moServer.Url };
+            Tools oTools = moServer.NewTools();
             oTools.ShowProgressBar = true;
             Assert.Null(ProgressThread(oTools));
             oTools.ShowProgressBar = false;
