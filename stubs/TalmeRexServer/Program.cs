@@ -55,8 +55,8 @@ namespace TalmeRexServer
             using (SqliteCommand oCmd = oConn.CreateCommand())
             {
                 oCmd.CommandText = File.ReadAllText(Path.Combine(AppContext.BaseDirectory, "schema.sql")) +
-                    "INSERT INTO USER_MSTR (LOGIN_NAME, PASSWORD, DEFAULT_SERVER_ID) VALUES ('ADMIN', $password, 1);" +
-                    "INSERT INTO SYS_CONFIG (USERS_RESTRICTED, FILE_CHUNK_SIZE, AUTHENTICATION_TYPE, DB_TYPE, NATIVE_SERVER_ID) VALUES (0, 100, 0, 'SQL_SERVER', 1);" +
+                    "INSERT INTO USER_MSTR (LOGIN_NAME, PASSWORD, DEFAULT_SERVER_ID, FILE_UPLOAD_MODE) VALUES ('ADMIN', $password, 1, 0);" +
+                    "INSERT INTO SYS_CONFIG (USERS_RESTRICTED, FILE_CHUNK_SIZE, AUTHENTICATION_TYPE, DB_TYPE, NATIVE_SERVER_ID, NUMBER_OF_RECENT_LIST_ITEMS) VALUES (0, 100, 0, 'SQL_SERVER', 1, 5);" +
                     "INSERT INTO CONFIG_TRANSPORT (DATA_ZIP, FILE_TRANSPORT) VALUES (1, 1);" +
                     "INSERT INTO SERVER_MST (SERVER_ID, SERVER_DESC, SERVER_URL, SERVER_VAULT_PATH) VALUES (1, 'TalmeRex stand-in', $url, $vault);";
                 oCmd.Parameters.AddWithValue("$password", sPassword);

@@ -388,11 +388,14 @@ namespace TalmeRexServer
             }
         }
 
-        /// <summary>ExecSQLOutOfTransDirectly: one "Name,SQL" item ("*" → TS_Table1) into roDS, outside any transaction.</summary>
+        /// <summary>
+        /// ExecSQLOutOfTransDirectly: one "Name,SQL" item ("*" → TS_Table1) into roDS, outside any transaction; while the
+        /// caller's own transaction is open, on its connection (SQLite's one write lock is that transaction's).
+        /// </summary>
         public int ExecSQLOutOfTrans(string vsSQL, ref DataSet roDS, ref string rsErr)
         {
             roDS = roDS ?? new DataSet();
-            return FillItem(null, 0, vsSQL ?? string.Empty, roDS, "TS_Table1", ref rsErr);
+            return FillItem(SessionId(), 1, vsSQL ?? string.Empty, roDS, "TS_Table1", ref rsErr);
         }
 
         /// <summary>DBTransactionDirect on the cookie session: "B" begins (setting the cookie), "C" commits, "R" rolls back.</summary>

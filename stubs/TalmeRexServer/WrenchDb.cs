@@ -1,7 +1,8 @@
 // Stands in for the Wrench server's SQL Server database: a SQLite file (<data>/wrench.db) that runs
-// the library's SQL Server statements after a small adaptation (N'…', TOP n, ISNULL, GETDATE(), LEN,
-// CHAR(n), IF EXISTS(…) stmt ELSE stmt, the procedures GET_NEXT_ID, GET_MASTER_NEXT_ID,
-// GET_VERSION_INDEX), and keeps one open transaction per cookie session (DBTransaction "B"/"C"/"R").
+// the library's SQL Server statements one by one after a small adaptation (N'…', TOP n, ISNULL,
+// GETDATE(), LEN, CHAR(n), IF EXISTS(…) stmt ELSE stmt, SELECT … INTO #name, #name, CROSS APPLY (…)
+// alias, the procedures GET_NEXT_ID, GET_MASTER_NEXT_ID, GET_VERSION_INDEX), and keeps one open
+// transaction per cookie session (DBTransaction "B"/"C"/"R").
 using System;
 using System.Collections.Concurrent;
 using System.Collections.Generic;
@@ -141,11 +142,20 @@ namespace TalmeRexServer
             }
         }
 
-        /// <summary>Runs one DML item and gives the rows it changed (ExecuteNonQuery); 0 for a skipped IF branch.</summary>
+        /// <summary>Runs one DML item, statement by statement, and gives the rows they changed (ExecuteNonQuery); 0 for a skipped IF branch.</summary>
         public int ExecuteNonQuery(SqliteConnection oConn, SqliteTransaction oTran, string vsSql)
         {
-            using (SqliteCommand oCmd = Prepare(oConn, oTran, vsSql))
-                return oCmd == null ? 0 : oCmd.ExecuteNonQuery();
+            int iRows = -1;
+            foreach (string sStatement in Statements(vsSql))
+            {
+                using (SqliteCommand oCmd = Prepare(oConn, oTran, sStatement))
+                {
+                    int iChanged = oCmd == null ? 0 : oCmd.ExecuteNonQuery();
+                    if (iChanged >= 0)
+                        iRows = Math.Max(iRows, 0) + iChanged;
+                }
+            }
+            return iRows;
         }
 
         /// <summary>
@@ -154,13 +164,14 @@ namespace TalmeRexServer
         /// </summary>
         public void Fill(SqliteConnection oConn, SqliteTransaction oTran, string vsSql, DataSet roDS, string vsTableName)
         {
-            using (SqliteCommand oCmd = Prepare(oConn, oTran, vsSql))
+            int iResult = 0;
+            foreach (string sStatement in Statements(vsSql))
+            using (SqliteCommand oCmd = Prepare(oConn, oTran, sStatement))
             {
                 if (oCmd == null)
-                    return;
+                    continue;
                 using (SqliteDataReader oReader = oCmd.ExecuteReader())
                 {
-                    int iResult = 0;
                     do
                     {
                         if (oReader.FieldCount == 0)
@@ -251,6 +262,34 @@ namespace TalmeRexServer
         private static readonly Regex moGetDate = new Regex(@"\bGETDATE\s*\(\s*\)", RegexOptions.IgnoreCase);
         private static readonly Regex moLen = new Regex(@"\bLEN\s*\(", RegexOptions.IgnoreCase);
         private static readonly Regex moCaseEndElse = new Regex(@"\b(CASE|END|ELSE)\b", RegexOptions.IgnoreCase);
+        private static readonly Regex moSelectInto = new Regex(@"^(\s*)SELECT\b(.*?)\bINTO\s+(#\w+)", RegexOptions.IgnoreCase | RegexOptions.Singleline);
+        private static readonly Regex moTempTable = new Regex(@"(?<![""\w])#\w+");
+        private static readonly Regex moCrossApply = new Regex(@"\bCROSS\s+APPLY\s*\(", RegexOptions.IgnoreCase);
+        private static readonly Regex moFrom = new Regex(@"\bFROM\b", RegexOptions.IgnoreCase);
+        private static readonly Regex moAlias = new Regex(@"\G\s*(?:AS\s+)?(\w+)", RegexOptions.IgnoreCase);
+
+        /// <summary>The item's statements, split at each ';' outside brackets and literals; an IF EXISTS item stays whole.</summary>
+        private static List<string> Statements(string vsSql)
+        {
+            List<string> lLiterals = new List<string>();
+            string sMasked = Mask(vsSql, lLiterals);
+            List<string> lStatements = new List<string>();
+            if (moIfExists.IsMatch(sMasked))
+            {
+                lStatements.Add(vsSql);
+                return lStatements;
+            }
+            int iStart = 0;
+            for (int i = 0; i <= sMasked.Length; i++)
+            {
+                if (i < sMasked.Length && (sMasked[i] != ';' || Depth(sMasked, i) != 0))
+                    continue;
+                if (sMasked.Substring(iStart, i - iStart).Trim().Length > 0)
+                    lStatements.Add(Unmask(sMasked.Substring(iStart, i - iStart), lLiterals));
+                iStart = i + 1;
+            }
+            return lStatements;
+        }
 
         /// <summary>
         /// The command for one item: IF EXISTS(…) is decided here (null when the chosen branch is empty),
@@ -279,7 +318,82 @@ namespace TalmeRexServer
             Match oProc = moProcedure.Match(sMasked);
             if (oProc.Success)
                 return NewCommand(oConn, oTran, Procedure(oProc.Groups[1].Value.ToUpperInvariant(), Unmask(oProc.Groups[2].Value, lLiterals)));
+            Match oApply = moCrossApply.Match(sMasked);
+            if (oApply.Success)
+                return NewCommand(oConn, oTran, CrossApply(oConn, oTran, sMasked, oApply, lLiterals));
             return NewCommand(oConn, oTran, Adapt(sMasked, lLiterals));
+        }
+
+        /// <summary>
+        /// left L CROSS APPLY (sub) R: runs sub once for each row of the left side, with L's columns as values (so its
+        /// TOP n counts per row), into the temporary tables "#apply_right" and, the left row once for each of its rows,
+        /// "#apply_left"; the statement then joins the two row by row and drops them at its end.
+        /// </summary>
+        private string CrossApply(SqliteConnection oConn, SqliteTransaction oTran, string vsMasked, Match voApply, List<string> vlLiterals)
+        {
+            int iClose = FindClose(vsMasked, voApply.Index + voApply.Length - 1);
+            Match oAlias = moAlias.Match(vsMasked, iClose + 1);
+            string sHead = vsMasked.Substring(0, voApply.Index);
+            Match oFrom = null;
+            foreach (Match oWord in moFrom.Matches(sHead))
+                if (Depth(sHead, oWord.Index) == 0)
+                    oFrom = oWord;
+            string sLeft = sHead.Substring(oFrom.Index + oFrom.Length).Trim();
+            string sLeftAlias = Regex.Match(sLeft, @"\w+$").Value;
+            List<string> lOuter = new List<string>();
+            string sSub = Regex.Replace(vsMasked.Substring(voApply.Index + voApply.Length, iClose - voApply.Index - voApply.Length),
+                @"(?<![\w.])" + sLeftAlias + @"\.(\w+)", m => { if (!lOuter.Contains(m.Groups[1].Value)) lOuter.Add(m.Groups[1].Value); return "$outer_" + m.Groups[1].Value; }, RegexOptions.IgnoreCase);
+            sSub = "SELECT * FROM (" + Adapt(sSub, vlLiterals) + ")";
+            sLeft = "SELECT " + sLeftAlias + ".* FROM " + Adapt(sLeft, vlLiterals);
+
+            List<object[]> lLeftRows = new List<object[]>();
+            List<string> lLeftColumns = new List<string>();
+            using (SqliteCommand oCmd = NewCommand(oConn, oTran, sLeft))
+            using (SqliteDataReader oReader = oCmd.ExecuteReader())
+            {
+                for (int i = 0; i < oReader.FieldCount; i++)
+                    lLeftColumns.Add(oReader.GetName(i).ToUpperInvariant());
+                while (oReader.Read())
+                {
+                    object[] oValues = new object[oReader.FieldCount];
+                    oReader.GetValues(oValues);
+                    lLeftRows.Add(oValues);
+                }
+            }
+            using (SqliteCommand oCmd = NewCommand(oConn, oTran, "DROP TABLE IF EXISTS temp.\"#apply_left\"; DROP TABLE IF EXISTS temp.\"#apply_right\"; " +
+                "CREATE TEMP TABLE \"#apply_left\" AS " + sLeft + " LIMIT 0; CREATE TEMP TABLE \"#apply_right\" AS " + sSub + " LIMIT 0"))
+            {
+                foreach (string sColumn in lOuter)
+                    oCmd.Parameters.AddWithValue("$outer_" + sColumn, DBNull.Value);
+                oCmd.ExecuteNonQuery();
+            }
+            foreach (object[] oLeftRow in lLeftRows)
+            {
+                int iRows;
+                using (SqliteCommand oCmd = NewCommand(oConn, oTran, "INSERT INTO \"#apply_right\" " + sSub))
+                {
+                    foreach (string sColumn in lOuter)
+                    {
+                        if (!lLeftColumns.Contains(sColumn.ToUpperInvariant()))
+                            throw new Exception("The multi-part identifier \"" + sLeftAlias + "." + sColumn + "\" could not be bound.");
+                        oCmd.Parameters.AddWithValue("$outer_" + sColumn, oLeftRow[lLeftColumns.IndexOf(sColumn.ToUpperInvariant())]);
+                    }
+                    iRows = oCmd.ExecuteNonQuery();
+                }
+                string[] sNames = new string[oLeftRow.Length];
+                using (SqliteCommand oCmd = NewCommand(oConn, oTran, string.Empty))
+                {
+                    for (int i = 0; i < oLeftRow.Length; i++)
+                        oCmd.Parameters.AddWithValue(sNames[i] = "$p" + i.ToString(), oLeftRow[i]);
+                    oCmd.CommandText = "INSERT INTO \"#apply_left\" VALUES (" + string.Join(", ", sNames) + ")";
+                    for (int k = 0; k < iRows; k++)
+                        oCmd.ExecuteNonQuery();
+                }
+            }
+            string sRight = oAlias.Groups[1].Value;
+            return Adapt(sHead.Substring(0, oFrom.Index + oFrom.Length) + " \"#apply_left\" " + sLeftAlias + " JOIN \"#apply_right\" " + sRight +
+                " ON " + sRight + ".rowid = " + sLeftAlias + ".rowid" + vsMasked.Substring(oAlias.Index + oAlias.Length), vlLiterals) +
+                "; DROP TABLE temp.\"#apply_left\"; DROP TABLE temp.\"#apply_right\"";
         }
 
         private static SqliteCommand NewCommand(SqliteConnection oConn, SqliteTransaction oTran, string vsSql)
@@ -340,10 +454,12 @@ namespace TalmeRexServer
             return Regex.Replace(vsMasked, LITERAL_MARK + @"(\d+)" + LITERAL_MARK, m => vlLiterals[int.Parse(m.Groups[1].Value)]);
         }
 
-        /// <summary>N'…' → '…', TOP n → LIMIT n, ISNULL → IFNULL, GETDATE() → local time text, LEN(x) → LENGTH(RTRIM(x)).</summary>
+        /// <summary>N'…' → '…', SELECT … INTO #t → CREATE TEMP TABLE "#t" AS SELECT …, #t → "#t", TOP n → LIMIT n, ISNULL → IFNULL, GETDATE() → local time text, LEN(x) → LENGTH(RTRIM(x)).</summary>
         private static string Adapt(string vsMasked, List<string> vlLiterals)
         {
             string sSql = moNPrefix.Replace(vsMasked, string.Empty);
+            sSql = moSelectInto.Replace(sSql, "$1CREATE TEMP TABLE $3 AS SELECT$2");
+            sSql = moTempTable.Replace(sSql, "\"$0\"");
             sSql = moIsNull.Replace(sSql, "IFNULL(");
             sSql = moGetDate.Replace(sSql, "strftime('%Y/%m/%d %H:%M:%S', 'now', 'localtime')");
             Match oMatch;
@@ -360,6 +476,15 @@ namespace TalmeRexServer
             }
             // CHAR(n) needs nothing: SQLite's char() gives the character of that code.
             return Unmask(sSql, vlLiterals);
+        }
+
+        /// <summary>How many brackets are open at iIndex.</summary>
+        private static int Depth(string vsText, int iIndex)
+        {
+            int iDepth = 0;
+            for (int i = 0; i < iIndex; i++)
+                iDepth += vsText[i] == '(' ? 1 : vsText[i] == ')' ? -1 : 0;
+            return iDepth;
         }
 
         private static Match LastMatch(Regex voRegex, string vsText)
@@ -399,10 +524,7 @@ namespace TalmeRexServer
             int iCase = 0;
             foreach (Match oWord in moCaseEndElse.Matches(vsText))
             {
-                int iDepth = 0;
-                for (int i = 0; i < oWord.Index; i++)
-                    iDepth += vsText[i] == '(' ? 1 : vsText[i] == ')' ? -1 : 0;
-                if (iDepth != 0)
+                if (Depth(vsText, oWord.Index) != 0)
                     continue;
                 string sWord = oWord.Value.ToUpperInvariant();
                 if (sWord == "CASE") iCase++;

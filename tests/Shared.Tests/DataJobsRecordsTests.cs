@@ -107,6 +107,32 @@ namespace Shared.Tests
         }
 
         [Fact]
+        public void J25_NextId_InsideAnOpenTransaction()
+        {
+            Tools oTools = moServer.LoggedInTools();
+            oTools.ServerURL = moServer.Url;
+            string[] sStatus = null;
+            int iId = 0;
+            string sErr = "";
+            moServer.Execute("INSERT INTO MASTER_MST (MASTER_ID, NEXT_ID) VALUES (702, 40)");
+            try
+            {
+                Assert.Equal(1, oTools.DBTransaction("B", ref sErr));
+                Assert.Equal(1, oTools.ExecuteSQL(oTools.Native, new[] { "INSERT INTO CR_MST (CR_ID, CR_REF_NO) VALUES (703, N'CR-703')" }, ref sStatus, ref sErr));
+                Assert.Equal(1, oTools.GetNextID("NEXT_ID", "MASTER_MST", ref iId, "MASTER_ID", "702", ref sErr));
+                Assert.Equal(1040, iId);
+                Assert.Equal(1, oTools.DBTransaction("C", ref sErr));
+                Assert.Equal(1, moServer.Query("SELECT CR_ID FROM CR_MST WHERE CR_ID = 703").Rows.Count);
+                Assert.Equal(41, Convert.ToInt32(moServer.Query("SELECT NEXT_ID FROM MASTER_MST WHERE MASTER_ID = 702").Rows[0][0]));
+            }
+            finally
+            {
+                oTools.DBTransaction("R", ref sErr);
+                moServer.Execute("DELETE FROM MASTER_MST WHERE MASTER_ID = 702", "DELETE FROM CR_MST WHERE CR_ID = 703");
+            }
+        }
+
+        [Fact]
         public void J25_NoServerId_GivesIdZeroYetSuccess()
         {
             Tools oTools = moServer.LoggedInTools();
@@ -165,14 +191,39 @@ namespace Shared.Tests
             }
         }
 
-        // The load batch (SELECT … INTO #temp, CROSS APPLY) is beyond the stand-in's SQL adaptation (README).
         [Fact]
-        public void J27_LoadRecentItems_GivesSQLitesError()
+        public void J27_LoadRecentItems_GivesTheLatestOfEachTypeUpToTheLimit()
         {
+            Tools oTools = moServer.LoggedInTools();
             DataSet oDs = null;
             string sErr = "";
-            Assert.Equal(-1, moServer.LoggedInTools().LoadRecentItems(ref oDs, "ADMIN", ref sErr));
-            Assert.Contains("near \"INTO\": syntax error", sErr);
+            moServer.Execute("INSERT INTO ORDER_MASTER (ORDER_ID, ORDER_NO) VALUES (760, N'ORD-760')",
+                "INSERT INTO WBS_HEADER (WBS_ID, ORDER_ID) VALUES (761, 760)", "INSERT INTO WBS_HEADER (WBS_ID, ORDER_ID) VALUES (762, 760)",
+                "INSERT INTO RESENT_LIST (OBJECT_ID, OBJECT_TYPE, LAST_USED_DATE, LOGIN_NAME, GROUP_TYPE) VALUES (761, 2, '2026/01/01 10:00:03', 'ADMIN', 1)",
+                "INSERT INTO RESENT_LIST (OBJECT_ID, OBJECT_TYPE, LAST_USED_DATE, LOGIN_NAME, GROUP_TYPE) VALUES (762, 2, '2026/01/01 10:00:19', 'ADMIN', 1)");
+            for (int i = 750; i < 757; i++)
+                moServer.Execute("INSERT INTO DOC_INFO (IDOC_ID, DOC_NO) VALUES (" + i + ", N'DWG-" + i + "')",
+                    "INSERT INTO RESENT_LIST (OBJECT_ID, OBJECT_TYPE, LAST_USED_DATE, LOGIN_NAME, GROUP_TYPE) VALUES (" + i + ", 1, '2026/01/01 10:00:" + (i - 740) + "', 'ADMIN', 1)");
+            try
+            {
+                Assert.Equal(1, oTools.LoadRecentItems(ref oDs, "ADMIN", ref sErr));
+                DataRow[] oRows = oDs.Tables[0].Select("OBJECT_ID >= 750 AND OBJECT_ID < 770");
+                Assert.Equal(new[] { 1, 1, 1, 1, 1, 2, 2 }, oRows.Select(r => (int)r["OBJECT_TYPE"]).OrderBy(i => i));
+                Assert.All(oRows, r => Assert.Equal((int)r["OBJECT_TYPE"] == 2 ? "ORD-760" : "DWG-" + r["OBJECT_ID"], r["OBJECT_NAME"]));
+
+                moServer.Execute("UPDATE SYS_CONFIG SET NUMBER_OF_RECENT_LIST_ITEMS = 3");
+                using (SoapSpy oSpy = new SoapSpy(moServer.Url))
+                {
+                    oTools.URL = oSpy.Url; // SYS_CONFIG is cached per server URL: a new one reads the limit afresh
+                    Assert.Equal(1, oTools.LoadRecentItems(ref oDs, "ADMIN", ref sErr));
+                    Assert.Equal(new[] { 1, 1, 1, 2, 2 }, oDs.Tables[0].Select("OBJECT_ID >= 750 AND OBJECT_ID < 770").Select(r => (int)r["OBJECT_TYPE"]).OrderBy(i => i));
+                }
+            }
+            finally
+            {
+                moServer.Execute("UPDATE SYS_CONFIG SET NUMBER_OF_RECENT_LIST_ITEMS = 5", "DELETE FROM RESENT_LIST WHERE OBJECT_ID BETWEEN 750 AND 769",
+                    "DELETE FROM DOC_INFO WHERE IDOC_ID BETWEEN 750 AND 769", "DELETE FROM WBS_HEADER WHERE WBS_ID BETWEEN 750 AND 769", "DELETE FROM ORDER_MASTER WHERE ORDER_ID = 760");
+            }
         }
 
         [Fact]

@@ -69,7 +69,7 @@ namespace Shared.Tests
 
         /// <summary>
         /// A logged-in Tools whose log-on and local server are server 1, the stand-in: GetFileUploadDetails then gives
-        /// chunks of 100 × 1000 bytes without reading USER_MSTR.FILE_UPLOAD_MODE (ADMIN has none).
+        /// chunks of 100 × 1000 bytes without reading USER_MSTR.FILE_UPLOAD_MODE.
         /// </summary>
         private Tools LoggedInTools()
         {
@@ -97,11 +97,12 @@ namespace Shared.Tests
 
         #region J41 Upload
 
+        // A caller that sets only URL and LoginName: the upload mode and chunk size come from the fresh seed.
         [Fact]
         public void PutFileInChunksSendsThreeChunksTheLastFlagged()
         {
             string sLocal = LocalFile("a.dwg", 250000), sErr = string.Empty;
-            Tools oTools = LoggedInTools();
+            Tools oTools = moServer.LoggedInTools();
             using (SoapSpy oSpy = new SoapSpy(moServer.Url))
             {
                 oTools.URL = oSpy.Url;
