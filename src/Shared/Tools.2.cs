@@ -25,7 +25,6 @@ namespace Shared
         #region Member Variables
 
         private int miFileTransportMode = 0;
-        private bool NoNeedToShowProgress;
 
         #endregion
 

@@ -542,7 +542,7 @@ ReturnData:
                 if (oTools.Credentials == null && oCredentials != null)
                     oTools.Credentials = oCredentials;
                 
-                if (this.GetProxyDetails(ref sProxyServerIP, ref sUserID, ref sPassword, ref sMsg) == 1)
+                if (this.GetProxyDetails(ref sProxyServerIP, ref sUserID, ref sPassword, ref sMsg) == 1 && !sProxyServerIP.Trim().Equals(string.Empty))
                 {
                     System.Net.NetworkCredential ProxyCredentials = new System.Net.NetworkCredential(sUserID,sPassword);
                     System.Net.WebProxy webproxy = new System.Net.WebProxy(sProxyServerIP, true);

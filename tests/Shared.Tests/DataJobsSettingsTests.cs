@@ -2,7 +2,6 @@ using System;
 using System.Data;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using Shared;
 using WMsg;
@@ -77,11 +76,6 @@ namespace Shared.Tests
             }
         }
 
-        private static int CustomLovDisplayStyle(Tools oTools)
-        {
-            return (int)typeof(Tools).GetField("iCustomLOVDisplayStyle", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(oTools);
-        }
-
         [Fact]
         public void J32_CustomLov_NumericCharacteristicAndDisplayStyle()
         {
@@ -96,7 +90,7 @@ namespace Shared.Tests
                 Assert.Equal(1, oTools.GetCustomNumericValueWithoutMultipleLOV(ref oDs, ref sErr));
                 Assert.Single(oDs.Tables[0].Select("CHAR_ID = 700 AND FIELD_NAME = 'F700'"));
                 oTools.GetCustomLovDisplayStyle(ref sErr);
-                Assert.Equal(2, CustomLovDisplayStyle(oTools));
+                Assert.Equal(2, oTools.CustomLOVDisplayStyle);
             }
             finally
             {
@@ -114,7 +108,7 @@ namespace Shared.Tests
 
             Assert.Equal(-1, oTools.GetCustomNumericValueWithoutMultipleLOV(ref oDs, ref sErr));
             oTools.GetCustomLovDisplayStyle(ref sErr);
-            Assert.Equal(-1, CustomLovDisplayStyle(oTools));
+            Assert.Equal(-1, oTools.CustomLOVDisplayStyle);
         }
 
         [Fact]

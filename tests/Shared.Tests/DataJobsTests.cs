@@ -80,20 +80,23 @@ namespace Shared.Tests
         }
 
         [Fact]
-        public void J17_GetDataAsync_FillsTheTaskWorkspace()
+        public void J17_GetDataAsync_FillsTheTaskWorkspaceOncePerCall()
         {
             Tools oTools = moServer.LoggedInTools();
-            TaskWorkSpace oWorkSpace = new TaskWorkSpace();
-            oTools.oTaskWKSpace = oWorkSpace;
-            string sToken = "", sErr = "";
+            string sErr = "";
             DataSet oDs = null;
-            moServer.Login("ADMIN", "wrench", ref sToken, ref sErr);
+            for (int i = 1; i <= 2; i++)
+            {
+                TaskWorkSpace oWorkSpace = new TaskWorkSpace();
+                oTools.oTaskWKSpace = oWorkSpace;
 
-            oTools.GetDataAsync(sToken, new[] { "*,SELECT 1 AS X" }, ref oDs, ref sErr, Enumerators.AsyncDataLoad.TaskWorkspace);
+                oTools.GetDataAsync(oTools.Token, new[] { "*,SELECT " + i + " AS X" }, ref oDs, ref sErr, Enumerators.AsyncDataLoad.TaskWorkspace);
 
-            Assert.True(oWorkSpace.oFilled.WaitOne(30000));
-            Assert.Equal(1, oWorkSpace.iCalls);
-            Assert.Equal(1, Convert.ToInt32(oWorkSpace.oDs.Tables["TS_Table0"].Rows[0]["X"]));
+                Assert.True(oWorkSpace.oFilled.WaitOne(30000));
+                Thread.Sleep(500);
+                Assert.Equal(1, oWorkSpace.iCalls);
+                Assert.Equal(i, Convert.ToInt32(oWorkSpace.oDs.Tables["TS_Table0"].Rows[0]["X"]));
+            }
         }
 
         [Fact]

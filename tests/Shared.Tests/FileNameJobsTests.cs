@@ -57,14 +57,17 @@ namespace Shared.Tests
             Assert.Equal(26, oDt.Columns.Count);
             Assert.Equal(0, oDt.Columns["TO_BE_WATCHED"].DefaultValue);
 
-            // The transfer list is private: the host sees only that no call fails, Completed before AddToList included.
             DataRow oRow = oDt.Rows.Add();
             oRow["IDOC_ID"] = 1;
             oRow["FILE_OPERATION_TYPE"] = 2;
             oTools.Update_FileOperationDataset(Enumerators.DownloadStatus.Completed, oRow);
+            Assert.Null(oTools.DocTransportInfo);
             oTools.Update_FileOperationDataset(Enumerators.DownloadStatus.AddToList, oRow);
+            Assert.Equal(new object[] { 1, 2, 0 }, oTools.DocTransportInfo.Tables[0].Rows[0].ItemArray);
             oTools.Update_FileOperationDataset(Enumerators.DownloadStatus.Completed, oRow);
+            Assert.Equal(1, oTools.DocTransportInfo.Tables[0].Rows[0]["OPERATION_STATUS"]);
             oTools.Update_FileOperationDataset(Enumerators.DownloadStatus.ClearList, null);
+            Assert.Empty(oTools.DocTransportInfo.Tables[0].Rows);
         }
     }
 }

@@ -41,6 +41,10 @@ namespace Shared.Tests
                 string sDate = "2024-03-05 10:00", sErr = "";
                 Assert.Equal(1, oTools.ValidateDate(ref sDate, "Due date", ref sErr));
                 Assert.Equal("2024/03/05 10:00:00", sDate);
+                oTools.LocalDateTimeFormat = "dd-MMM-yyyy HH:mm";
+                sDate = "2024-03-05 10:00";
+                Assert.Equal(1, oTools.ValidateDate(ref sDate, "Due date", ref sErr));
+                Assert.Equal("05-Mar-2024 10:00", sDate);
 
                 sDate = "1700-01-01";
                 Assert.Equal(-1, oTools.ValidateDate(ref sDate, "Due date", ref sErr));

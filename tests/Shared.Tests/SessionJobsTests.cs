@@ -231,7 +231,7 @@ namespace Shared.Tests
         #region J7 Test connection
 
         [Fact]
-        public void J7_TestConnection_ReadsTheProxyFromWrenchIni()
+        public void J7_TestConnection_WithAndWithoutAProxyInWrenchIni()
         {
             string sDir = Path.Combine(Path.GetTempPath(), "J7_" + Guid.NewGuid().ToString("N"));
             string sErr = string.Empty;
@@ -240,7 +240,7 @@ namespace Shared.Tests
             {
                 Tools oTools = moServer.NewTools();
                 oTools.ApplicationPath = sDir;
-                Assert.Equal(-1, oTools.TestConnection(null, ref sErr));
+                Assert.Equal(1, oTools.TestConnection(null, ref sErr));
 
                 File.WriteAllText(Path.Combine(sDir, "Wrench.ini"), "[PROXY]\r\nPROXYURL=http://127.0.0.1:3128\r\nPROXYUSER=proxyuser\r\nPROXYPASSWORD=secret\r\n");
                 Assert.Equal(1, oTools.TestConnection(null, ref sErr));

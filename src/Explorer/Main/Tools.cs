@@ -296,6 +296,7 @@ namespace Shared
                 if (oTools.Credentials == null && oCredentials != null)
                     oTools.Credentials = oCredentials;
                 oTools.CancelAsync((int)eAsync);
+                oTools.GetDataCompleted -= new GetDataCompletedEventHandler(oTools_GetDataCompleted);
                 oTools.GetDataCompleted += new GetDataCompletedEventHandler(oTools_GetDataCompleted);
                 oTools.GetDataAsync(sToken, vsSQL, miTransaction, roDs, rsErr, (int)eAsync);
 

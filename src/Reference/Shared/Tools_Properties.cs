@@ -28,7 +28,6 @@ namespace Shared
 		internal Shared.talmerex.TalmeRex oTools;
 		private System.Net.ICredentials oCredentials;
 		private IShowObj oIShowObj;
-		private string sToken = "";
 		private int iActionFlag = 0;
 		private string sIpAddress = "";
 		private string sErr = "";
@@ -788,6 +787,54 @@ namespace Shared
 			{
 				iLocalServerID = value;
 			}
+		}
+
+		private string sToken = "";
+		/// <summary>
+		/// Gets the session token that Login received (for GetDataAsync)
+		/// </summary>
+		public string Token
+		{
+			get { return sToken; }
+		}
+
+		private int iCustomLOVDisplayStyle = -1;
+		/// <summary>
+		/// Gets SYS_CONFIG.FORMAT_CUST_LOV as GetCustomLovDisplayStyle read it; -1 when it could not be read
+		/// </summary>
+		public int CustomLOVDisplayStyle
+		{
+			get { return iCustomLOVDisplayStyle; }
+		}
+
+		private string sLocalDateTimeFormat = "yyyy/MM/dd HH:mm:ss";
+		/// <summary>
+		/// Sets or gets the user's local date and time format, in which ValidateDate writes a date back
+		/// </summary>
+		public string LocalDateTimeFormat
+		{
+			get { return sLocalDateTimeFormat; }
+			set { sLocalDateTimeFormat = value; }
+		}
+
+		private bool bNoNeedToShowProgress;
+		/// <summary>
+		/// Sets or gets whether PutFile runs without its progress thread (for a caller on a background thread)
+		/// </summary>
+		public bool NoNeedToShowProgress
+		{
+			get { return bNoNeedToShowProgress; }
+			set { bNoNeedToShowProgress = value; }
+		}
+
+		private DataSet oDsDocTransportInfo;
+		/// <summary>
+		/// Gets the list Update_FileOperationDataset keeps (IDOC_ID, FILE_OPERATION_TYPE, OPERATION_STATUS 0 = added, 1 = completed),
+		/// to avoid multiple file downloading
+		/// </summary>
+		public DataSet DocTransportInfo
+		{
+			get { return oDsDocTransportInfo; }
 		}
 
 		private string msPassword;

@@ -26,8 +26,6 @@ namespace Shared
         #region Member Variables
 
         private long iMaximumFileSizeAllowed = -1;
-        private int iCustomLOVDisplayStyle = -1;
-        private string sLocalDateTimeFormat = "yyyy/MM/dd HH:mm:ss";
 
         /// <summary>
         /// PDF server licence modes stored (encrypted) in PDF_CONFIG.PDF_SERVER_LICENSE_MODE

@@ -8,12 +8,6 @@ namespace Shared
 {
     public partial class Tools
     {
-        #region Member Variables
-
-        private DataSet oDsDocTransportInfo;
-
-        #endregion
-
         #region Connectivity Related Methods
 
         /// <summary>
