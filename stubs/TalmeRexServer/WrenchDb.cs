@@ -374,9 +374,10 @@ namespace TalmeRexServer
                 {
                     foreach (string sColumn in lOuter)
                     {
-                        if (!lLeftColumns.Contains(sColumn.ToUpperInvariant()))
+                        int iColumn = lLeftColumns.IndexOf(sColumn.ToUpperInvariant());
+                        if (iColumn < 0)
                             throw new Exception("The multi-part identifier \"" + sLeftAlias + "." + sColumn + "\" could not be bound.");
-                        oCmd.Parameters.AddWithValue("$outer_" + sColumn, oLeftRow[lLeftColumns.IndexOf(sColumn.ToUpperInvariant())]);
+                        oCmd.Parameters.AddWithValue("$outer_" + sColumn, oLeftRow[iColumn]);
                     }
                     iRows = oCmd.ExecuteNonQuery();
                 }
