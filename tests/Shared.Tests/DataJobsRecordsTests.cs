@@ -162,6 +162,12 @@ namespace Shared.Tests
             Assert.Equal(1, oTools.ValidateExecuteSQL("DELETE FROM USER_PREF WHERE ID=1", ref sErr));
             Assert.Equal(-1, oTools.ValidateGetDataSQL("DELETE FROM USER_PREF WHERE ID=1", ref sErr));
             Assert.Equal(1, oTools.ValidateGetDataSQL("SELECT * FROM USER_PREF", ref sErr));
+
+            Assert.Equal(-1, oTools.ValidateExecuteSQL("UPDATE DOC_INFO SET TITLE = 'x' WHERE IDOC_ID=1", ref sErr));
+            Assert.Equal(-1, oTools.ValidateExecuteSQL("DELETE FROM DOC_INFO", ref sErr));
+            Assert.Equal(-1, oTools.ValidateGetDataSQL("delete from USER_PREF where ID=1", ref sErr));
+            Assert.Equal(-1, oTools.ValidateGetDataSQL("INSERT INTO USER_PREF (ID) VALUES (1)", ref sErr));
+            Assert.Equal(-1, oTools.ValidateGetDataSQL("DELETE\r\nFROM  USER_PREF", ref sErr));
         }
 
         [Fact]

@@ -217,11 +217,11 @@ namespace Shared.Tests
         }
 
         [Fact]
-        public void J6_ServerDown_GetDateStillAnswersOne()
+        public void J6_ServerDown_GetDateAnswersMinusOne()
         {
             string sDate = string.Empty, sErr = string.Empty;
 
-            Assert.Equal(1, ServerDownTools().GetDate(ref sDate, ref sErr));
+            Assert.Equal(-1, ServerDownTools().GetDate(ref sDate, ref sErr));
             Assert.Equal("", sDate);
             Assert.Equal(MsgManager.GetMessage("M_5993"), sErr);
         }

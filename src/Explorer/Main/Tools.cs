@@ -278,7 +278,6 @@ namespace Shared
                 return iRetVal;
             }
 
-            iRetVal = 1;
             return iRetVal;
         }
 
@@ -478,14 +477,14 @@ namespace Shared
             {
                 sTemp = sQueryString.TrimStart();
                 sTemp = System.Text.RegularExpressions.Regex.Replace(sTemp, @"\s+", " ").ToUpper();
-                if (!sQueryString.Contains("INSERT") && !sQueryString.Contains("UPDATE") && !sQueryString.Contains("DELETE"))
+                if (!sTemp.Contains("INSERT") && !sTemp.Contains("UPDATE") && !sTemp.Contains("DELETE"))
                 {
                     return 1;
                 }
-                sArray = sQueryString.Split(' ', ';');
+                sArray = sTemp.Split(' ', ';');
                 for (int i = 0; i < (sArray.Length - 2); i++)
                 {
-                    if ((sArray[i] == " " && sArray[i + 1] == "INTO") || (sArray[i] == "UPDATE" && sArray[i + 2] == "SET") || (sArray[i] == "DELETE" && sArray[i + 1] == "FROM"))
+                    if ((sArray[i] == "INSERT" && sArray[i + 1] == "INTO") || (sArray[i] == "UPDATE" && sArray[i + 2] == "SET") || (sArray[i] == "DELETE" && sArray[i + 1] == "FROM"))
                     {
                         sErr = "Query for fetching data cannot contains 'INSERT'/'UPDATE'/'DELETE' statement.";
                         bRetValue = false;
@@ -524,7 +523,7 @@ namespace Shared
                 sTemp = System.Text.RegularExpressions.Regex.Replace(sTemp, @"\s+", " ").ToUpper();
                 sArray = sTemp.Split(' ', ';','(');
                 idifferenceQuery = new System.Collections.Generic.List<string>();
-                for (int i = 0; i < (sArray.Length - 3); i++)
+                for (int i = 0; i < (sArray.Length - 2); i++)
                 {
                     if (sArray[i] == "INSERT" && sArray[i + 1] == "INTO")
                     {
@@ -533,7 +532,7 @@ namespace Shared
 
                     if (sArray[i] == "UPDATE" && sArray[i + 2] == "SET")
                     {
-                        idifferenceQuery.Add(sArray[i + 3].ToString());
+                        idifferenceQuery.Add(sArray[i + 1].ToString());
                     }
 
                     if (sArray[i] == "DELETE" && sArray[i + 1] == "FROM")
