@@ -32,6 +32,9 @@ namespace Shared
 
 			string sDblCol="System.Double";
 			string sByteCol="System.Byte";
+			string sLongCol="System.Int64";
+			string sShortCol="System.Int16";
+			string sBoolCol="System.Boolean";
 
             try
             {
@@ -80,14 +83,14 @@ namespace Shared
                                 if (dc.DataType.ToString() == sNum || dc.DataType.ToString() == sDecCol || dc.DataType.ToString() == sDblCol || dc.DataType.ToString() == sByteCol)
                                 {
                                     rsSql[riRowCount] = rsSql[riRowCount] + dc.ColumnName + " = " +
-                                                        (dr[dc.ColumnName].ToString().Trim() == "" ? "null" : dr[dc.ColumnName].ToString().Trim()) + ", ";
+                                                        (dr[dc.ColumnName].ToString().Trim() == "" ? "null" : Convert.ToString(dr[dc.ColumnName], CultureInfo.InvariantCulture).Trim()) + ", ";
                                 }
 
                                 if (dc.DataType.ToString() == sStr)
                                 {
                                     if (dc.ColumnName == "TASK_NAME")
                                     {
-                                        if (dr[dc.ColumnName].ToString() != "'" && dr[dc.ColumnName].ToString().Length > 254)
+                                        if (dr[dc.ColumnName].ToString() != "'" && dr[dc.ColumnName].ToString().Trim().Length > 254)
                                         {
                                             rsSql[riRowCount] = rsSql[riRowCount] + dc.ColumnName + " = " + (CompileSQL(dr[dc.ColumnName].ToString().Trim()) == ""
                                                     ? "null" : "N'" + CompileSQL(dr[dc.ColumnName].ToString().Trim().Substring(0, 254)) + "'") + ", ";
@@ -119,11 +122,11 @@ namespace Shared
                         {
                             rsSql[riRowCount] = rsSql[riRowCount] + " " + rsKeyCols[I] + " = ";
 
-                            if (rsKeyColDataType[I] == sNum )
+                            if (rsKeyColDataType[I] == sNum || rsKeyColDataType[I] == sDecCol || rsKeyColDataType[I] == sDblCol)
                             {
                                 if (rsKeyColValues[I] == "")
                                 {
-                                    rsSql[riRowCount] = rsSql[riRowCount] + NumericLiteral(dr[rsKeyCols[I]].ToString().Trim()) + " and ";
+                                    rsSql[riRowCount] = rsSql[riRowCount] + NumericLiteral(Convert.ToString(dr[rsKeyCols[I]], CultureInfo.InvariantCulture).Trim()) + " and ";
                                 }
                                 if (rsKeyColValues[I] != "")
                                 {
@@ -211,7 +214,7 @@ namespace Shared
 
                                             if (rsKeyColValues[I] == "")
                                             {
-                                                rsSql[riRowCount] = rsSql[riRowCount] + NumericLiteral(dr[rsKeyCols[I]].ToString().Trim()) + ", ";
+                                                rsSql[riRowCount] = rsSql[riRowCount] + NumericLiteral(Convert.ToString(dr[rsKeyCols[I]], CultureInfo.InvariantCulture).Trim()) + ", ";
                                             }
                                             if (rsKeyColValues[I] != "")
                                             {
@@ -242,16 +245,22 @@ namespace Shared
 
                             if (!blnExists)
                             {
-                                if (dc.DataType.ToString() == sNum || dc.DataType.ToString() == sDecCol || dc.DataType.ToString() == sDblCol || dc.DataType.ToString() == sByteCol)
+                                if (dc.DataType.ToString() == sNum || dc.DataType.ToString() == sDecCol || dc.DataType.ToString() == sDblCol || dc.DataType.ToString() == sByteCol
+                                    || dc.DataType.ToString() == sLongCol || dc.DataType.ToString() == sShortCol)
                                 {
-                                    rsSql[riRowCount] = rsSql[riRowCount] + (dr[dc.ColumnName].ToString().Trim() == "" ? "null" : dr[dc.ColumnName].ToString().Trim()) + ", ";
+                                    rsSql[riRowCount] = rsSql[riRowCount] + (dr[dc.ColumnName].ToString().Trim() == "" ? "null" : Convert.ToString(dr[dc.ColumnName], CultureInfo.InvariantCulture).Trim()) + ", ";
+                                }
+
+                                if (dc.DataType.ToString() == sBoolCol)
+                                {
+                                    rsSql[riRowCount] = rsSql[riRowCount] + (dr[dc.ColumnName].ToString() == "" ? "null" : (Convert.ToBoolean(dr[dc.ColumnName]) ? "1" : "0")) + ", ";
                                 }
 
                                 if (dc.DataType.ToString() == sStr)
                                 {
                                     if (dc.ColumnName == "TASK_NAME")
                                     {
-                                        if (dr[dc.ColumnName].ToString() != "N'" && dr[dc.ColumnName].ToString().Length > 254)
+                                        if (dr[dc.ColumnName].ToString() != "N'" && dr[dc.ColumnName].ToString().Trim().Length > 254)
                                         {
                                             rsSql[riRowCount] = rsSql[riRowCount] + (CompileSQL(dr[dc.ColumnName].ToString().Trim()) == ""
                                                     ? "null" : "N'" + CompileSQL(dr[dc.ColumnName].ToString().Trim().Substring(0, 254)) + "'") + ", ";
@@ -297,7 +306,7 @@ namespace Shared
                                 {
                                     if (rsKeyColValues[I] == "")
                                     {
-                                        rsSql[riRowCount] = rsSql[riRowCount] + NumericLiteral(dr[rsKeyCols[I]].ToString().Trim()) + " and ";
+                                        rsSql[riRowCount] = rsSql[riRowCount] + NumericLiteral(Convert.ToString(dr[rsKeyCols[I]], CultureInfo.InvariantCulture).Trim()) + " and ";
                                     }
                                     if (rsKeyColValues[I] != "")
                                     {

@@ -74,6 +74,36 @@ namespace Shared.Tests
         }
 
         [Fact]
+        public void MakeSqlWritesDecimalKeysLongsAndFlagsUnderADecimalComma()
+        {
+            CultureInfo oCulture = Thread.CurrentThread.CurrentCulture;
+            Thread.CurrentThread.CurrentCulture = new CultureInfo("de-DE");
+            try
+            {
+                DataTable oDt = new DataTable();
+                oDt.Columns.Add("ID", typeof(decimal));
+                oDt.Columns.Add("QTY", typeof(double));
+                oDt.Columns.Add("BIG", typeof(long));
+                oDt.Columns.Add("SMALL", typeof(short));
+                oDt.Columns.Add("FLAG", typeof(bool));
+                oDt.Columns.Add("ROW_STATUS", typeof(string));
+                oDt.Rows.Add(1.5m, 2.25, 5L, (short)2, false, "U");
+                oDt.Rows.Add(2.5m, 3.5, 6L, (short)3, true, "A");
+                string[] sSql = new string[2];
+                int iCount = 0;
+                string sErr = "";
+                Assert.Equal(1, SqlTools.MakeSql(oDt, "T", ref sSql, ref iCount, new[] { "ID" }, new[] { "System.Decimal" }, new[] { "" }, null, ref sErr));
+                Assert.StartsWith("Update T set QTY = 2.25", sSql[0]);
+                Assert.EndsWith(" where  ID = 1.5", sSql[0]);
+                Assert.Equal("Insert into T(ID, QTY, BIG, SMALL, FLAG) values (2.5, 3.5, 6, 3, 1)", sSql[1]);
+            }
+            finally
+            {
+                Thread.CurrentThread.CurrentCulture = oCulture;
+            }
+        }
+
+        [Fact]
         public void MakeSqlRefusesKeyArraysOfDifferentLengths()
         {
             string[] sSql = new string[1];
