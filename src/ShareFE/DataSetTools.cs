@@ -39,9 +39,10 @@ namespace Shared
                 oDataTable.Columns[FieldName].DataType != typeof(decimal))
                 throw new Exception("Given field is not an integer");
 
-            if (!sRowFilter.Equals(string.Empty)) oDataTable.DefaultView.RowFilter = sRowFilter;
+            DataView oView = new DataView(oDataTable);
+            if (!sRowFilter.Equals(string.Empty)) oView.RowFilter = sRowFilter;
 
-            DataTable WorkingTable = oDataTable.DefaultView.ToTable();
+            DataTable WorkingTable = oView.ToTable();
 
             sFunction = "MIN";
             switch (eExpression)
@@ -285,7 +286,7 @@ namespace Shared
             iMaxKeyField1 = ExecuteExpressions(TreeTable, KeyField1, Expression.Maximum, string.Empty);
             iMaxKeyField2 = ExecuteExpressions(TreeTable, KeyField2, Expression.Maximum, string.Empty);
             iMaxParentField1 = ExecuteExpressions(TreeTable, ParentField1, Expression.Maximum, string.Empty);
-            iMaxParentField2 = ExecuteExpressions(TreeTable, ParentField1, Expression.Maximum, string.Empty);
+            iMaxParentField2 = ExecuteExpressions(TreeTable, ParentField2, Expression.Maximum, string.Empty);
 
             //Find out the greatest number.
             iGreatestMax = iMaxKeyField1;
@@ -306,10 +307,10 @@ namespace Shared
             }
 
 
-            sKey = KeyField1 + " + (" + (iGreatestMax + 1).ToString() + " * ("
+            sKey = KeyField1 + " + (" + (iDummyParent + 1).ToString() + " * ("
                     + KeyField2 + " + 1))";
 
-            sParent = ParentField1 + " + (" + (iGreatestMax + 1).ToString() + " * ("
+            sParent = ParentField1 + " + (" + (iDummyParent + 1).ToString() + " * ("
                      + ParentField2 + " + 1))";
 
             TreeTable.Columns.Add("KEY_FIELD", typeof(int), sKey);
@@ -386,9 +387,12 @@ namespace Shared
             if (KeyValue == null || KeyValue.ToString().Trim().Equals(string.Empty))
                 throw new Exception("Key value should be supplied");
 
-            return structTreeData.SourceData.Select(structTreeData.IDField + " = '" +
-                    structTreeData.SourceData.Select(structTreeData.IDField + " = '" +
-                                KeyValue.ToString() + "'")[0][structTreeData.ParentIDField] + "'")[0];
+            object oParentID = structTreeData.SourceData.Select(structTreeData.IDField + " = '" +
+                                KeyValue.ToString() + "'")[0][structTreeData.ParentIDField];
+            if (oParentID == DBNull.Value) return null;
+
+            DataRow[] oParents = structTreeData.SourceData.Select(structTreeData.IDField + " = '" + oParentID + "'");
+            return oParents.Length > 0 ? oParents[0] : null;
         }
 
         public static DataTable Get_Siblings(TreeData structTreeData, object KeyValue)

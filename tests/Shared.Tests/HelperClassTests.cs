@@ -131,6 +131,8 @@ namespace Shared.Tests
             foreach (int i in new[] { 1, 2, 3 })
                 oDt.Rows.Add(i, i.ToString());
             Assert.Equal(6, DataSetTools.ExecuteExpressions(oDt, "K", DataSetTools.Expression.Sum, ""));
+            Assert.Equal(5, DataSetTools.ExecuteExpressions(oDt, "K", DataSetTools.Expression.Sum, "K > 1"));
+            Assert.Equal(6, DataSetTools.ExecuteExpressions(oDt, "K", DataSetTools.Expression.Sum, ""));
             Exception oEx = Assert.Throws<Exception>(() => DataSetTools.ExecuteExpressions(oDt, "S", DataSetTools.Expression.Sum, ""));
             Assert.Equal("Given field is not an integer", oEx.Message);
         }
@@ -167,6 +169,22 @@ namespace Shared.Tests
             Assert.Equal(20, DataSetTools.Get_Siblings(oTree, 20).Rows[0]["ID"]);
             Exception oEx = Assert.Throws<Exception>(() => DataSetTools.Get_Parent(oTree, ""));
             Assert.Equal("Key value should be supplied", oEx.Message);
+            Assert.Null(DataSetTools.Get_Parent(oTree, 10));
+            oTree.SourceData.Rows.Add(40, 99);
+            Assert.Null(DataSetTools.Get_Parent(oTree, 40));
+        }
+
+        [Fact]
+        public void CreateKeyforTreeGivesEachRowItsOwnKey()
+        {
+            DataTable oDt = new DataTable();
+            foreach (string sName in new[] { "K1", "K2", "P1", "P2" })
+                oDt.Columns.Add(sName, typeof(int));
+            oDt.Rows.Add(1, 1, 1, 1);
+            oDt.Rows.Add(0, 0, 1, 1);
+            oDt.Rows.Add(0, 0, 1, 1);
+            DataSetTools.CreateKeyforTree(oDt, "K1", "K2", "P1", "P2");
+            Assert.Equal(3, DataSetTools.SelectDistinct(oDt, "KEY_FIELD").Rows.Count);
         }
 
         private static CDateTimeFormatter EnglishFormatter()
