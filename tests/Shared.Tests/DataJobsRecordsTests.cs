@@ -133,7 +133,7 @@ namespace Shared.Tests
         }
 
         [Fact]
-        public void J25_NoServerId_GivesIdZeroYetSuccess()
+        public void J25_NoServerId_FailsWithNoId()
         {
             Tools oTools = moServer.LoggedInTools();
             oTools.ServerURL = "http://elsewhere/TalmeRex.asmx";
@@ -142,8 +142,9 @@ namespace Shared.Tests
             moServer.Execute("INSERT INTO MASTER_MST (MASTER_ID, NEXT_ID) VALUES (701, 5)", "UPDATE SYS_CONFIG SET NATIVE_SERVER_ID = NULL");
             try
             {
-                Assert.Equal(1, oTools.GetNextMasterID(701, ref iId, ref sErr));
-                Assert.Equal(0, iId);
+                Assert.Equal(-1, oTools.GetNextMasterID(701, ref iId, ref sErr));
+                Assert.Equal("Failed to generate new object id, configuration settings are missing.", sErr);
+                Assert.Equal(-1, oTools.GenerateUniqueID(5));
             }
             finally
             {

@@ -37,7 +37,7 @@ namespace Shared
                 //Check existance of configuration settings
                 if (Result == null || Result.Tables.Count == 0 || Result.Tables[0].Rows.Count == 0) throw new Exception("Control data is missing, please contact your administrator");
                 if (Result.Tables[0].Rows[0]["DB_TYPE"].ToString().Trim().Equals(string.Empty) == true) throw new Exception("Database type is not defined, please contact your administrator");
-                if (Result.Tables.Count > 1)
+                if (Result.Tables.Count > 1 && Result.Tables[1].Rows.Count > 0)
                 {
                     if (Result.Tables[1].Rows[0]["INTEGRATE_PART"].ToString() != string.Empty) this.IntegratePart = Convert.ToInt32(Result.Tables[1].Rows[0]["INTEGRATE_PART"].ToString());
                     if (Result.Tables[1].Rows[0]["INTEGRATE_BOM"].ToString() != string.Empty) this.IntegrateBOM = Convert.ToInt32(Result.Tables[1].Rows[0]["INTEGRATE_BOM"].ToString());
@@ -247,6 +247,7 @@ namespace Shared
                 NextID = Convert.ToInt32(Recordset.Tables[0].Rows[0][0].ToString());
 
                 NextID = GenerateUniqueID(NextID);
+                if (NextID < 1) throw new Exception("Failed to generate new object id, configuration settings are missing.");
 
                 return 1;
             }
@@ -296,6 +297,7 @@ namespace Shared
                 NextID = Convert.ToInt32(Recordset.Tables[0].Rows[0][0].ToString());
 
                 NextID = GenerateUniqueID(NextID);
+                if (NextID < 1) throw new Exception("Failed to generate new object id, configuration settings are missing.");
 
                 return 1;
             }
@@ -334,6 +336,7 @@ namespace Shared
                 NextID = Convert.ToInt32(Recordset.Tables[0].Rows[0][0].ToString());
 
                 NextID = GenerateUniqueID(NextID);
+                if (NextID < 1) throw new Exception("Failed to generate new object id, configuration settings are missing.");
 
                 return 1;
             }
@@ -364,6 +367,7 @@ namespace Shared
                 iFirstNextID = Convert.ToInt32(Recordset.Tables[0].Rows[0][0].ToString());
 
                 iFirstNextID = GenerateUniqueID(iFirstNextID);
+                if (iFirstNextID < 1) throw new Exception("Failed to generate new object id, configuration settings are missing.");
 
                 return 1;
             }
@@ -388,7 +392,7 @@ namespace Shared
                     sUniqueID = string.Format("{0}0{1}", this.iServerIDOfLoginURL, iNextID);
                 }
 
-                int.TryParse(sUniqueID, out iNextID);
+                if (int.TryParse(sUniqueID, out iNextID) == false) return -1;
 
                 return iNextID;
             }
@@ -410,7 +414,7 @@ namespace Shared
                 lsSQL[0] = string.Format("*,SELECT SERVER_ID FROM SERVER_MST WHERE SERVER_URL = N'{0}' OR EXT_SERVER_URL=N'{0}' ", CompileSQL(ServerURL.TrimEnd()));
                 lsSQL[1] = string.Format("*,SELECT NATIVE_SERVER_ID SERVER_ID FROM SYS_CONFIG ");
 
-                GetData(this.Native, lsSQL, ref Recordset, ref sErr);
+                if (GetData(this.Native, lsSQL, ref Recordset, ref sErr) != 1) return -1;
 
 
                 if (Recordset != null && Recordset.Tables.Count > 0)
@@ -418,13 +422,14 @@ namespace Shared
                     if (Recordset.Tables[0].Rows.Count > 0
                         && Recordset.Tables[0].Rows[0]["SERVER_ID"].ToString().Trim().Length > 0)
                         int.TryParse(Recordset.Tables[0].Rows[0]["SERVER_ID"].ToString(), out this.iServerIDOfLoginURL);
-                    else if (Recordset.Tables[1].Rows.Count > 0
+                    else if (Recordset.Tables.Count > 1 && Recordset.Tables[1].Rows.Count > 0
                         && Recordset.Tables[1].Rows[0]["SERVER_ID"].ToString().Trim().Length > 0)
                         int.TryParse(Recordset.Tables[1].Rows[0]["SERVER_ID"].ToString(), out this.iServerIDOfLoginURL);
                 }
             }
             catch
             {
+                return -1;
             }
             finally
             {
