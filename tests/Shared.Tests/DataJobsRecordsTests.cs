@@ -133,7 +133,7 @@ namespace Shared.Tests
         }
 
         [Fact]
-        public void J25_NoServerId_GivesIdZeroYetSuccess()
+        public void J25_NoServerId_FailsWithNoId()
         {
             Tools oTools = moServer.LoggedInTools();
             oTools.ServerURL = "http://elsewhere/TalmeRex.asmx";
@@ -142,8 +142,9 @@ namespace Shared.Tests
             moServer.Execute("INSERT INTO MASTER_MST (MASTER_ID, NEXT_ID) VALUES (701, 5)", "UPDATE SYS_CONFIG SET NATIVE_SERVER_ID = NULL");
             try
             {
-                Assert.Equal(1, oTools.GetNextMasterID(701, ref iId, ref sErr));
-                Assert.Equal(0, iId);
+                Assert.Equal(-1, oTools.GetNextMasterID(701, ref iId, ref sErr));
+                Assert.Equal("Failed to generate new object id, configuration settings are missing.", sErr);
+                Assert.Equal(-1, oTools.GenerateUniqueID(5));
             }
             finally
             {
@@ -162,6 +163,12 @@ namespace Shared.Tests
             Assert.Equal(1, oTools.ValidateExecuteSQL("DELETE FROM USER_PREF WHERE ID=1", ref sErr));
             Assert.Equal(-1, oTools.ValidateGetDataSQL("DELETE FROM USER_PREF WHERE ID=1", ref sErr));
             Assert.Equal(1, oTools.ValidateGetDataSQL("SELECT * FROM USER_PREF", ref sErr));
+
+            Assert.Equal(-1, oTools.ValidateExecuteSQL("UPDATE DOC_INFO SET TITLE = 'x' WHERE IDOC_ID=1", ref sErr));
+            Assert.Equal(-1, oTools.ValidateExecuteSQL("DELETE FROM DOC_INFO", ref sErr));
+            Assert.Equal(-1, oTools.ValidateGetDataSQL("delete from USER_PREF where ID=1", ref sErr));
+            Assert.Equal(-1, oTools.ValidateGetDataSQL("INSERT INTO USER_PREF (ID) VALUES (1)", ref sErr));
+            Assert.Equal(-1, oTools.ValidateGetDataSQL("DELETE\r\nFROM  USER_PREF", ref sErr));
         }
 
         [Fact]

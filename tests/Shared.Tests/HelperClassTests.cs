@@ -74,6 +74,36 @@ namespace Shared.Tests
         }
 
         [Fact]
+        public void MakeSqlWritesDecimalKeysLongsAndFlagsUnderADecimalComma()
+        {
+            CultureInfo oCulture = Thread.CurrentThread.CurrentCulture;
+            Thread.CurrentThread.CurrentCulture = new CultureInfo("de-DE");
+            try
+            {
+                DataTable oDt = new DataTable();
+                oDt.Columns.Add("ID", typeof(decimal));
+                oDt.Columns.Add("QTY", typeof(double));
+                oDt.Columns.Add("BIG", typeof(long));
+                oDt.Columns.Add("SMALL", typeof(short));
+                oDt.Columns.Add("FLAG", typeof(bool));
+                oDt.Columns.Add("ROW_STATUS", typeof(string));
+                oDt.Rows.Add(1.5m, 2.25, 5L, (short)2, false, "U");
+                oDt.Rows.Add(2.5m, 3.5, 6L, (short)3, true, "A");
+                string[] sSql = new string[2];
+                int iCount = 0;
+                string sErr = "";
+                Assert.Equal(1, SqlTools.MakeSql(oDt, "T", ref sSql, ref iCount, new[] { "ID" }, new[] { "System.Decimal" }, new[] { "" }, null, ref sErr));
+                Assert.StartsWith("Update T set QTY = 2.25", sSql[0]);
+                Assert.EndsWith(" where  ID = 1.5", sSql[0]);
+                Assert.Equal("Insert into T(ID, QTY, BIG, SMALL, FLAG) values (2.5, 3.5, 6, 3, 1)", sSql[1]);
+            }
+            finally
+            {
+                Thread.CurrentThread.CurrentCulture = oCulture;
+            }
+        }
+
+        [Fact]
         public void MakeSqlRefusesKeyArraysOfDifferentLengths()
         {
             string[] sSql = new string[1];
@@ -100,6 +130,8 @@ namespace Shared.Tests
             oDt.Columns.Add("S", typeof(string));
             foreach (int i in new[] { 1, 2, 3 })
                 oDt.Rows.Add(i, i.ToString());
+            Assert.Equal(6, DataSetTools.ExecuteExpressions(oDt, "K", DataSetTools.Expression.Sum, ""));
+            Assert.Equal(5, DataSetTools.ExecuteExpressions(oDt, "K", DataSetTools.Expression.Sum, "K > 1"));
             Assert.Equal(6, DataSetTools.ExecuteExpressions(oDt, "K", DataSetTools.Expression.Sum, ""));
             Exception oEx = Assert.Throws<Exception>(() => DataSetTools.ExecuteExpressions(oDt, "S", DataSetTools.Expression.Sum, ""));
             Assert.Equal("Given field is not an integer", oEx.Message);
@@ -137,6 +169,22 @@ namespace Shared.Tests
             Assert.Equal(20, DataSetTools.Get_Siblings(oTree, 20).Rows[0]["ID"]);
             Exception oEx = Assert.Throws<Exception>(() => DataSetTools.Get_Parent(oTree, ""));
             Assert.Equal("Key value should be supplied", oEx.Message);
+            Assert.Null(DataSetTools.Get_Parent(oTree, 10));
+            oTree.SourceData.Rows.Add(40, 99);
+            Assert.Null(DataSetTools.Get_Parent(oTree, 40));
+        }
+
+        [Fact]
+        public void CreateKeyforTreeGivesEachRowItsOwnKey()
+        {
+            DataTable oDt = new DataTable();
+            foreach (string sName in new[] { "K1", "K2", "P1", "P2" })
+                oDt.Columns.Add(sName, typeof(int));
+            oDt.Rows.Add(1, 1, 1, 1);
+            oDt.Rows.Add(0, 0, 1, 1);
+            oDt.Rows.Add(0, 0, 1, 1);
+            DataSetTools.CreateKeyforTree(oDt, "K1", "K2", "P1", "P2");
+            Assert.Equal(3, DataSetTools.SelectDistinct(oDt, "KEY_FIELD").Rows.Count);
         }
 
         private static CDateTimeFormatter EnglishFormatter()
