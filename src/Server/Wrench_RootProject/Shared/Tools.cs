@@ -4,6 +4,7 @@ using System.Data;
 using System.Diagnostics;
 using System.Windows.Forms;
 using System.IO.Compression;
+using System.Runtime.Serialization;
 using System.Runtime.Serialization.Formatters.Binary;
 using Shared.talmerex;
 using WMsg;
@@ -158,6 +159,7 @@ namespace Shared
                     dsRes = new DataSet();
                     dsRes.RemotingFormat = SerializationFormat.Binary;
                     bf = new BinaryFormatter();
+                    bf.Binder = new DataSetBinder();
                     dsRes = (DataSet)bf.Deserialize(msUnzipped);
                 }
                 else
@@ -177,6 +179,26 @@ namespace Shared
                 bf = null;
             }
             return dsRes;
+        }
+
+        /// <summary>
+        /// Lets the formatter build only a DataSet and the types its serialised form carries (its format and
+        /// version, and in the binary form its properties, record lists, row bits and error tables, Guid and
+        /// DateTimeOffset values); any other type in the data is refused.
+        /// </summary>
+        private sealed class DataSetBinder : SerializationBinder
+        {
+            private static readonly Type[] maTypes = new Type[] { typeof(DataSet), typeof(SerializationFormat), typeof(SchemaSerializationMode),
+                typeof(PropertyCollection), typeof(Version), typeof(System.Collections.ArrayList), typeof(System.Collections.BitArray),
+                typeof(System.Collections.Hashtable), typeof(Guid), typeof(DateTimeOffset), typeof(DBNull) };
+
+            public override Type BindToType(string assemblyName, string typeName)
+            {
+                foreach (Type oType in maTypes)
+                    if (oType.FullName == typeName)
+                        return oType;
+                throw new SerializationException(typeName);
+            }
         }
 
         private int ReadFullStream(Stream voStream, ref MemoryStream roMSUnzipped)
