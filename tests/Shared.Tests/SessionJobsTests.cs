@@ -30,7 +30,7 @@ namespace Shared.Tests
         }
 
         /// <summary>A Tools pointed at a port where no server listens (the stand-in stopped).</summary>
-        private static Tools ServerDownTools()
+        internal static Tools ServerDownTools()
         {
             TcpListener oListener = new TcpListener(IPAddress.Loopback, 0);
             oListener.Start();

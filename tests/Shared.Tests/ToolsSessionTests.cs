@@ -63,6 +63,16 @@ namespace Shared.Tests
         }
 
         [Fact]
+        public void LoginWithTheServerDownIsRefused()
+        {
+            string sErr = string.Empty;
+            Tools oTools = SessionJobsTests.ServerDownTools();
+            Assert.Equal(-1, oTools.Login("ADMIN", StoredPassword("wrench"), "1", ref sErr));
+            Assert.Equal(-1, oTools.Login("ADMIN", StoredPassword("wrench"), 1, "1", "123456", ref sErr));
+            Assert.Equal(-1, oTools.Login("1", "123456", "ADMIN", "en-US", ref sErr));
+        }
+
+        [Fact]
         public void GetDataAfterLoginFillsBothTables()
         {
             Tools oTools = moServer.LoggedInTools();

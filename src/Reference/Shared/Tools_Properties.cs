@@ -1618,8 +1618,8 @@ namespace Shared
 				iReturnValue = GetDate(ref svrDate, ref sDateErr);
 				if (sDateErr.Length > 0)
 				{
-					sErr = sDateErr;
-					return iReturnValue;
+					rsErr = sDateErr;
+					return -1;
 				}
 				#endregion
 
@@ -1636,7 +1636,7 @@ namespace Shared
 					iReturnValue = iActionFlag;
 					return iReturnValue;
 				}
-				else if (iReturnValue == -1)
+				else if (iReturnValue != 1)
 					return iReturnValue;
 
 				long.TryParse(msLogin_ID, out iLogID);
@@ -1697,8 +1697,8 @@ namespace Shared
 				iReturnValue = GetDate(ref svrDate, ref sDateErr);
 				if (sDateErr.Length > 0)
 				{
-					sErr = sDateErr;
-					return iReturnValue;
+					rsErr = sDateErr;
+					return -1;
 				}
 				#endregion
 
@@ -1715,7 +1715,7 @@ namespace Shared
 					iReturnValue = iActionFlag;
 					return iReturnValue;
 				}
-				else if (iReturnValue == -1)
+				else if (iReturnValue != 1)
 					return iReturnValue;
 
 				long.TryParse(msLogin_ID, out iLogID);
@@ -1775,15 +1775,16 @@ namespace Shared
 				iReturnValue = GetDate(ref svrDate, ref sDateErr);
 				if (sDateErr.Length > 0)
 				{
-					sErr = sDateErr;
-					return iReturnValue;
+					rsErr = sDateErr;
+					return -1;
 				}
 				#endregion
 
-				string sLanguage = "en-US";
+				string sLanguage = string.IsNullOrEmpty(vsLanguage) ? "en-US" : vsLanguage;
 
 				Int32.TryParse(ServerID, out ServerTempID);
 
+				iActionFlag = 0;
 				iReturnValue = oIShowObj.Login(ServerTempID, sOTP, vsLoginName, sIpAddress, machineName, ref sToken, ref msLogin_ID, ref sLanguage, ref rsErr);
 
 				//Currently for alert messages we are not saving login details in Shared , h ence no old data will be there , but still 
@@ -1793,7 +1794,7 @@ namespace Shared
 					iReturnValue = iActionFlag;
 					return iReturnValue;
 				}
-				else if (iReturnValue == -1)
+				else if (iReturnValue != 1)
 					return iReturnValue;
 
 				long.TryParse(msLogin_ID, out iLogID);
