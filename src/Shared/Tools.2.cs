@@ -102,6 +102,8 @@ namespace Shared
                 if (_RetVal == -1)
                 {
                     MessageBox.Show(sQryErr, ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    sErr = sQryErr;
+                    return iRetVal;
                 }
                 if ((dsQry != null) && (dsQry.Tables.Count > 0))
                 {
@@ -142,6 +144,8 @@ namespace Shared
                         if (_RetVal == -1)
                         {
                             MessageBox.Show(sQryErr, ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                            sErr = sQryErr;
+                            return iRetVal;
                         }
                         sPassWord = sDecrptPwd;
                     }
