@@ -51,6 +51,8 @@ namespace Shared
                         DisplayReloginWindow();
                         iReloginCount++;
                         iReturn = oFrmReloginShared.iLoginSucceeded;
+                        if (iReturn == 1)
+                            iReloginCount = 0;
                     }
                     else
                     {
@@ -418,6 +420,8 @@ namespace Shared
                         }
 
                         iRetVal = oTools.ExecSQLOutOfTrans(vsSQL, ref roDS, ref rsErr);
+                        if (iRetVal == 1)
+                            goto ExecSQL;
                     }
                 }
                 catch (Exception oEx1)
