@@ -818,8 +818,8 @@ ReturnData:
             try
             {
                 datSaveStatus = new int[vsSQLs.Length];
-                rsStatus = null;
-                rsStatus = new string[vsSQLs.Length];
+                if (rsStatus == null)
+                    rsStatus = new string[vsSQLs.Length];
                 if (oTools.Credentials == null && oCredentials != null)
                     oTools.Credentials = oCredentials;
 
@@ -864,6 +864,8 @@ ReturnData:
                     }
 
                     iRetVal = oTools.BulkCopy(sToken, vsSQLs, miTransaction, ref datSaveStatus, oDsBulkCopy, sDestinationTableName, ref rsErr);
+                    for (int ix = 0; datSaveStatus != null && ix < rsStatus.Length && ix < datSaveStatus.Length; ix++)
+                        rsStatus[ix] = datSaveStatus[ix].ToString();
                     if (iRetVal != 1)
                     {
                         goto ReturnData;
@@ -914,7 +916,8 @@ ReturnData:
                             }
                             moCMD.CommandText = vsSQLs[idx];
                             datSaveStatus[idx] = moCMD.ExecuteNonQuery();
-                            if (datSaveStatus[idx] < 0)
+                            // -1: a statement that counts no rows (TRUNCATE, DDL, SET NOCOUNT ON)
+                            if (datSaveStatus[idx] < -1)
                             {
                                 throw (new Exception("Error while executing statements prior to bulk copy. "));
                             }
@@ -938,7 +941,7 @@ ReturnData:
                         rsErr = oEx.Message;
                         iRetVal = -1;
                     }
-                    for (int ix = 0; ix < rsStatus.Length; ix++)
+                    for (int ix = 0; ix < rsStatus.Length && ix < datSaveStatus.Length; ix++)
                         rsStatus[ix] = datSaveStatus[ix].ToString();
                     if (iCount == 1)
                         moCMD.Transaction.Commit();
@@ -975,8 +978,8 @@ ReturnData:
             try
             {
                 datSaveStatus = new int[vsSQLs.Length];
-                rsStatus = null;
-                rsStatus = new string[vsSQLs.Length];
+                if (rsStatus == null)
+                    rsStatus = new string[vsSQLs.Length];
                 if (oTools.Credentials == null && oCredentials != null)
                     oTools.Credentials = oCredentials;
 
@@ -1023,6 +1026,8 @@ ReturnData:
                     DataSet ds = new DataSet();
                     ds.Tables.Add(oDtBulkCopy);
                     iRetVal = oTools.BulkCopy(sToken, vsSQLs, miTransaction, ref datSaveStatus, ds, oDtBulkCopy.TableName, ref rsErr);
+                    for (int ix = 0; datSaveStatus != null && ix < rsStatus.Length && ix < datSaveStatus.Length; ix++)
+                        rsStatus[ix] = datSaveStatus[ix].ToString();
                     if (iRetVal != 1)
                     {
                         goto ReturnData;
@@ -1074,7 +1079,8 @@ ReturnData:
                             }
                             moCMD.CommandText = vsSQLs[idx];
                             datSaveStatus[idx] = moCMD.ExecuteNonQuery();
-                            if (datSaveStatus[idx] < 0)
+                            // -1: a statement that counts no rows (TRUNCATE, DDL, SET NOCOUNT ON)
+                            if (datSaveStatus[idx] < -1)
                             {
                                 throw (new Exception("Error while executing statements prior to bulk copy. "));
                             }
@@ -1098,7 +1104,7 @@ ReturnData:
                         rsErr = oEx.Message;
                         iRetVal = -1;
                     }
-                    for (int ix = 0; ix < rsStatus.Length; ix++)
+                    for (int ix = 0; ix < rsStatus.Length && ix < datSaveStatus.Length; ix++)
                         rsStatus[ix] = datSaveStatus[ix].ToString();
                     if (iCount == 1)
                         moCMD.Transaction.Commit();

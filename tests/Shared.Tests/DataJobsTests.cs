@@ -200,8 +200,10 @@ namespace Shared.Tests
             moServer.Execute("INSERT INTO CR_MST (CR_ID, CR_REF_NO) VALUES (705, N'old')");
             try
             {
-                Assert.Equal(1, oTools.BulkCopy(oDs, new[] { "DELETE FROM CR_MST WHERE CR_ID BETWEEN 700 AND 799" }, null, "CR_MST", ref sErr));
-                Assert.Equal(1, oTools.BulkCopy(Rows("DCN_MST", 703, "c"), new[] { "DELETE FROM DCN_MST WHERE DCN_ID BETWEEN 700 AND 799" }, null, ref sErr));
+                string[] saStatus = new string[1], saDtStatus = new string[1];
+                Assert.Equal(1, oTools.BulkCopy(oDs, new[] { "DELETE FROM CR_MST WHERE CR_ID BETWEEN 700 AND 799" }, saStatus, "CR_MST", ref sErr));
+                Assert.Equal(1, oTools.BulkCopy(Rows("DCN_MST", 703, "c"), new[] { "DELETE FROM DCN_MST WHERE DCN_ID BETWEEN 700 AND 799" }, saDtStatus, ref sErr));
+                Assert.Equal(new[] { "1", "0" }, new[] { saStatus[0], saDtStatus[0] });
 
                 DataTable oCr = moServer.Query("SELECT CR_ID, CR_REF_NO FROM CR_MST WHERE CR_ID BETWEEN 700 AND 799 ORDER BY CR_ID");
                 Assert.Equal(new object[] { 703, "a", 704, "b" }, new[] { oCr.Rows[0][0], oCr.Rows[0][1], oCr.Rows[1][0], oCr.Rows[1][1] });
