@@ -540,21 +540,26 @@ ReturnData:
             string sProxyServerIP = "";
             string sUserID = "";
             string sPassword = "";
+            TalmeRex oTestTools = oTools;
             try
             {
-
-                if (oTools.Credentials == null && oCredentials != null)
-                    oTools.Credentials = oCredentials;
+                if (vsURL != null && vsURL.Trim().Length > 0)
+                {
+                    oTestTools = new TalmeRex();
+                    oTestTools.Url = vsURL;
+                }
+                if (oTestTools.Credentials == null && oCredentials != null)
+                    oTestTools.Credentials = oCredentials;
                 
                 if (this.GetProxyDetails(ref sProxyServerIP, ref sUserID, ref sPassword, ref sMsg) == 1 && !sProxyServerIP.Trim().Equals(string.Empty))
                 {
                     System.Net.NetworkCredential ProxyCredentials = new System.Net.NetworkCredential(sUserID,sPassword);
                     System.Net.WebProxy webproxy = new System.Net.WebProxy(sProxyServerIP, true);
                     webproxy.Credentials = ProxyCredentials;
-                    oTools.Proxy = webproxy;
+                    oTestTools.Proxy = webproxy;
                 }
                 
-                iRetVal = oTools.GetDate(ref sDateTime, ref sMsg);
+                iRetVal = oTestTools.GetDate(ref sDateTime, ref sMsg);
                 if (iRetVal != 1)
                 {
                     rsErr = WMsg.MsgManager.GetMessage("M_6348") + sMsg;

@@ -249,6 +249,10 @@ namespace Shared.Tests
                 oDown.ApplicationPath = sDir;
                 Assert.Equal(-1, oDown.TestConnection(null, ref sErr));
                 Assert.StartsWith(MsgManager.GetMessage("M_6348"), sErr);
+
+                // the address given is the one tested
+                Assert.Equal(1, oDown.TestConnection(moServer.Url, ref sErr));
+                Assert.Equal(-1, oTools.TestConnection(oDown.URL, ref sErr));
             }
             finally
             {
