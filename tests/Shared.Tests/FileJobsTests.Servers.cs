@@ -137,6 +137,7 @@ namespace Shared.Tests
             oTools.ServerID = 804;
 
             Assert.True(oTools.IsFilePathInSharedDrive(@"\\SRV\WRENCH\a.dwg"));
+            Assert.False(oTools.IsFilePathInSharedDrive(@"C:\Work\a.dwg"));
             Assert.Equal(@"\\srv\wrench", oTools.GetSharedDrivePath());
             Assert.True(oTools.IsFileSavedToSharedDrive(fileID: 815));
             Assert.False(oTools.IsFileSavedToSharedDrive());

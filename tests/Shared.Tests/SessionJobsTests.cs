@@ -298,6 +298,11 @@ namespace Shared.Tests
                 Assert.Equal(1, oTools.WindowsLogin(@"CORP\jdoe", "pw", ref sErr));
                 Assert.Equal(-1, oTools.WindowsLogin("jdoe", "pw", ref sErr));
                 Assert.Equal(-1, oTools.WindowsLogin("", "pw", ref sErr));
+
+                // no name: this Windows user; a name without a domain: in this user's domain
+                moServer.Execute("INSERT INTO USER_AUTHENTICATION_DETAILS (LOGIN_NAME, WINDOWS_USER_NAME, DOMAIN_MACID) VALUES (N'JDOE', N'" + Environment.UserName + "', N'" + Environment.UserDomainName + "')");
+                Assert.Equal(1, oTools.WindowsLogin("", "pw", ref sErr));
+                Assert.Equal(1, oTools.WindowsLogin(Environment.UserName, "pw", ref sErr));
             }
             finally
             {

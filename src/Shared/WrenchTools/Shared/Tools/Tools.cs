@@ -137,6 +137,8 @@ namespace Shared
             if (sLoginName == string.Empty)
             {
                 sLoginName = Environment.UserDomainName + "\\" + Environment.UserName;
+                sUserName = Environment.UserName;
+                sDomainName = Environment.UserDomainName;
             }
             else if (sLoginName.Trim().Contains("@"))
             {
@@ -150,6 +152,11 @@ namespace Shared
                 otIndexes = sLoginName.IndexOf('\\');
                 sUserName = sLoginName.Substring(otIndexes + 1);
                 sDomainName = sLoginName.Substring(0, otIndexes);
+            }
+            else
+            {
+                sUserName = sLoginName;
+                sDomainName = Environment.UserDomainName;
             }
 
 
@@ -706,7 +713,7 @@ namespace Shared
             try
             {
                 saSqlStmts[0] = string.Format(@"*,SELECT WRENCH_DRIVE_SHARED_PATH FROM SERVER_MST WHERE SERVER_ID = {0}",this.ServerID);
-                saSqlStmts[1] = string.Format(@"*,SELECT WRENCH_DRIVE_LETTER FROM SERVER_MST");
+                saSqlStmts[1] = string.Format(@"*,SELECT WRENCH_DRIVE_LETTER FROM SERVER_MST WHERE SERVER_ID = {0}", this.ServerID);
                 iRetVa = GetData(Native, saSqlStmts, ref oDsSharedPath, ref sErr);
                 if (oDsSharedPath != null && oDsSharedPath.Tables.Count > 0 && oDsSharedPath.Tables[0].Rows.Count > 0)
                 {
@@ -717,7 +724,7 @@ namespace Shared
                     {
                         return true;
                     }
-                    else if (oDsSharedPath.Tables.Count>1 && oDsSharedPath.Tables[1].Rows.Count > 0 && filePath.ToUpper().Contains(oDsSharedPath.Tables[1].Rows[0]["WRENCH_DRIVE_LETTER"].ToString().ToUpper()))
+                    else if (oDsSharedPath.Tables.Count>1 && oDsSharedPath.Tables[1].Rows.Count > 0 && oDsSharedPath.Tables[1].Rows[0]["WRENCH_DRIVE_LETTER"].ToString().Trim().Length > 0 && filePath.ToUpper().Contains(oDsSharedPath.Tables[1].Rows[0]["WRENCH_DRIVE_LETTER"].ToString().ToUpper()))
                     {
                         return true;
                     }
