@@ -748,7 +748,7 @@ ReturnData:
             Int32 iRetVal = -1;
             try
             {
-                if (!ServerURL.GetType().Equals(typeof(string)))
+                if (string.IsNullOrEmpty(ServerURL))
                     oOWrench = oTools;
                 else
                     oOWrench = GetSatelliteServer(ServerURL.ToString());

@@ -842,7 +842,7 @@ namespace Shared
                 }
                 catch
                 { }
-                return 1;
+                return -1;
             }
         }
         #endregion
@@ -864,7 +864,7 @@ namespace Shared
 
                 if (LogOnServerID != MainServerID)
                 {
-                    if (!sLogOnServerURL.GetType().Equals(typeof(String)))
+                    if (string.IsNullOrEmpty(sLogOnServerURL))
                     {
                         oAuxTools = oTools;
                     }

@@ -593,7 +593,7 @@ namespace Shared
             if (isMainserver == false)
             {
                 GetLogOnServerDetails(ref sservername, ref sWrenchPath, ref sRemoteDrive, ref sRemoteFolder);
-                if (!sWrenchPath.GetType().Equals(typeof(string)))
+                if (string.IsNullOrEmpty(sWrenchPath))
                     oTalmeRex = oTools;
                 else
                     oTalmeRex = GetSatelliteServer(sWrenchPath.ToString());
@@ -624,7 +624,7 @@ namespace Shared
             {
                 if (CreateToken(ref stool, ref sErr) != 1) throw new Exception(sErr);
                 GetLogOnServerDetails(ref sservername, ref sWrenchPath, ref sRemoteDrive, ref sRemoteFolder);
-                if (!sWrenchPath.GetType().Equals(typeof(string)))
+                if (string.IsNullOrEmpty(sWrenchPath))
                     oTalmeRex = oTools;
                 else
                     oTalmeRex = GetSatelliteServer(sWrenchPath.ToString());
@@ -920,7 +920,7 @@ namespace Shared
             catch (Exception oexp)
             {
                 this.iCustomLOVDisplayStyle = -1;
-                ssErr = oexp.Message;
+                sErr = oexp.Message;
                 try
                 {
                     ErrorLog(oexp.ToString(), oexp.Message, "",
