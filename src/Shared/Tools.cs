@@ -51,6 +51,8 @@ namespace Shared
                         DisplayReloginWindow();
                         iReloginCount++;
                         iReturn = oFrmReloginShared.iLoginSucceeded;
+                        if (iReturn == 1)
+                            iReloginCount = 0;
                     }
                     else
                     {
@@ -418,6 +420,8 @@ namespace Shared
                         }
 
                         iRetVal = oTools.ExecSQLOutOfTrans(vsSQL, ref roDS, ref rsErr);
+                        if (iRetVal == 1)
+                            goto ExecSQL;
                     }
                 }
                 catch (Exception oEx1)
@@ -536,21 +540,26 @@ ReturnData:
             string sProxyServerIP = "";
             string sUserID = "";
             string sPassword = "";
+            TalmeRex oTestTools = oTools;
             try
             {
-
-                if (oTools.Credentials == null && oCredentials != null)
-                    oTools.Credentials = oCredentials;
+                if (vsURL != null && vsURL.Trim().Length > 0)
+                {
+                    oTestTools = new TalmeRex();
+                    oTestTools.Url = vsURL;
+                }
+                if (oTestTools.Credentials == null && oCredentials != null)
+                    oTestTools.Credentials = oCredentials;
                 
                 if (this.GetProxyDetails(ref sProxyServerIP, ref sUserID, ref sPassword, ref sMsg) == 1 && !sProxyServerIP.Trim().Equals(string.Empty))
                 {
                     System.Net.NetworkCredential ProxyCredentials = new System.Net.NetworkCredential(sUserID,sPassword);
                     System.Net.WebProxy webproxy = new System.Net.WebProxy(sProxyServerIP, true);
                     webproxy.Credentials = ProxyCredentials;
-                    oTools.Proxy = webproxy;
+                    oTestTools.Proxy = webproxy;
                 }
                 
-                iRetVal = oTools.GetDate(ref sDateTime, ref sMsg);
+                iRetVal = oTestTools.GetDate(ref sDateTime, ref sMsg);
                 if (iRetVal != 1)
                 {
                     rsErr = WMsg.MsgManager.GetMessage("M_6348") + sMsg;
@@ -739,7 +748,7 @@ ReturnData:
             Int32 iRetVal = -1;
             try
             {
-                if (!ServerURL.GetType().Equals(typeof(string)))
+                if (string.IsNullOrEmpty(ServerURL))
                     oOWrench = oTools;
                 else
                     oOWrench = GetSatelliteServer(ServerURL.ToString());
@@ -814,8 +823,8 @@ ReturnData:
             try
             {
                 datSaveStatus = new int[vsSQLs.Length];
-                rsStatus = null;
-                rsStatus = new string[vsSQLs.Length];
+                if (rsStatus == null)
+                    rsStatus = new string[vsSQLs.Length];
                 if (oTools.Credentials == null && oCredentials != null)
                     oTools.Credentials = oCredentials;
 
@@ -860,6 +869,8 @@ ReturnData:
                     }
 
                     iRetVal = oTools.BulkCopy(sToken, vsSQLs, miTransaction, ref datSaveStatus, oDsBulkCopy, sDestinationTableName, ref rsErr);
+                    for (int ix = 0; datSaveStatus != null && ix < rsStatus.Length && ix < datSaveStatus.Length; ix++)
+                        rsStatus[ix] = datSaveStatus[ix].ToString();
                     if (iRetVal != 1)
                     {
                         goto ReturnData;
@@ -910,7 +921,8 @@ ReturnData:
                             }
                             moCMD.CommandText = vsSQLs[idx];
                             datSaveStatus[idx] = moCMD.ExecuteNonQuery();
-                            if (datSaveStatus[idx] < 0)
+                            // -1: a statement that counts no rows (TRUNCATE, DDL, SET NOCOUNT ON)
+                            if (datSaveStatus[idx] < -1)
                             {
                                 throw (new Exception("Error while executing statements prior to bulk copy. "));
                             }
@@ -934,7 +946,7 @@ ReturnData:
                         rsErr = oEx.Message;
                         iRetVal = -1;
                     }
-                    for (int ix = 0; ix < rsStatus.Length; ix++)
+                    for (int ix = 0; ix < rsStatus.Length && ix < datSaveStatus.Length; ix++)
                         rsStatus[ix] = datSaveStatus[ix].ToString();
                     if (iCount == 1)
                         moCMD.Transaction.Commit();
@@ -971,8 +983,8 @@ ReturnData:
             try
             {
                 datSaveStatus = new int[vsSQLs.Length];
-                rsStatus = null;
-                rsStatus = new string[vsSQLs.Length];
+                if (rsStatus == null)
+                    rsStatus = new string[vsSQLs.Length];
                 if (oTools.Credentials == null && oCredentials != null)
                     oTools.Credentials = oCredentials;
 
@@ -1019,6 +1031,8 @@ ReturnData:
                     DataSet ds = new DataSet();
                     ds.Tables.Add(oDtBulkCopy);
                     iRetVal = oTools.BulkCopy(sToken, vsSQLs, miTransaction, ref datSaveStatus, ds, oDtBulkCopy.TableName, ref rsErr);
+                    for (int ix = 0; datSaveStatus != null && ix < rsStatus.Length && ix < datSaveStatus.Length; ix++)
+                        rsStatus[ix] = datSaveStatus[ix].ToString();
                     if (iRetVal != 1)
                     {
                         goto ReturnData;
@@ -1070,7 +1084,8 @@ ReturnData:
                             }
                             moCMD.CommandText = vsSQLs[idx];
                             datSaveStatus[idx] = moCMD.ExecuteNonQuery();
-                            if (datSaveStatus[idx] < 0)
+                            // -1: a statement that counts no rows (TRUNCATE, DDL, SET NOCOUNT ON)
+                            if (datSaveStatus[idx] < -1)
                             {
                                 throw (new Exception("Error while executing statements prior to bulk copy. "));
                             }
@@ -1094,7 +1109,7 @@ ReturnData:
                         rsErr = oEx.Message;
                         iRetVal = -1;
                     }
-                    for (int ix = 0; ix < rsStatus.Length; ix++)
+                    for (int ix = 0; ix < rsStatus.Length && ix < datSaveStatus.Length; ix++)
                         rsStatus[ix] = datSaveStatus[ix].ToString();
                     if (iCount == 1)
                         moCMD.Transaction.Commit();

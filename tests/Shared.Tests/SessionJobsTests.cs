@@ -30,7 +30,7 @@ namespace Shared.Tests
         }
 
         /// <summary>A Tools pointed at a port where no server listens (the stand-in stopped).</summary>
-        private static Tools ServerDownTools()
+        internal static Tools ServerDownTools()
         {
             TcpListener oListener = new TcpListener(IPAddress.Loopback, 0);
             oListener.Start();
@@ -249,6 +249,10 @@ namespace Shared.Tests
                 oDown.ApplicationPath = sDir;
                 Assert.Equal(-1, oDown.TestConnection(null, ref sErr));
                 Assert.StartsWith(MsgManager.GetMessage("M_6348"), sErr);
+
+                // the address given is the one tested
+                Assert.Equal(1, oDown.TestConnection(moServer.Url, ref sErr));
+                Assert.Equal(-1, oTools.TestConnection(oDown.URL, ref sErr));
             }
             finally
             {
@@ -294,6 +298,11 @@ namespace Shared.Tests
                 Assert.Equal(1, oTools.WindowsLogin(@"CORP\jdoe", "pw", ref sErr));
                 Assert.Equal(-1, oTools.WindowsLogin("jdoe", "pw", ref sErr));
                 Assert.Equal(-1, oTools.WindowsLogin("", "pw", ref sErr));
+
+                // no name: this Windows user; a name without a domain: in this user's domain
+                moServer.Execute("INSERT INTO USER_AUTHENTICATION_DETAILS (LOGIN_NAME, WINDOWS_USER_NAME, DOMAIN_MACID) VALUES (N'JDOE', N'" + Environment.UserName + "', N'" + Environment.UserDomainName + "')");
+                Assert.Equal(1, oTools.WindowsLogin("", "pw", ref sErr));
+                Assert.Equal(1, oTools.WindowsLogin(Environment.UserName, "pw", ref sErr));
             }
             finally
             {
