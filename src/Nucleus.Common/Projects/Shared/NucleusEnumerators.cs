@@ -544,6 +544,8 @@ namespace Shared
                     szOperator = ">=";
                 else if (eOperator == Operator.LessthanorequalTo)
                     szOperator = "<=";
+                else if (eOperator == Operator.NotEqualTo)
+                    szOperator = "<>";
 
                 return szOperator;
             }
