@@ -34,7 +34,7 @@ namespace Shared
 				if(!sExtension.Equals(string.Empty))
 				{
 					_SaveFileDialog.FileName = FileName;
-					sFilter = sExtension + " (" +sExt + ")|"+sExt ;
+					sFilter = sExtension + " (" +sExt + ")|*"+sExt ;
 				}
 				else
 				{
@@ -71,7 +71,7 @@ namespace Shared
 				if(!sExtension.Equals(string.Empty))
 				{
 					_OpenFileDialog.FileName = FileName;
-					sFilter = sExtension + " (" +sExt + ")|"+sExt ;
+					sFilter = sExtension + " (" +sExt + ")|*"+sExt ;
 				}
 				else
 				{
@@ -100,8 +100,8 @@ namespace Shared
 			try
 			{
 				RegistryKey regKey =  Registry.ClassesRoot;
-				RegistryKey regFileTypKey = regKey.OpenSubKey(FileExtension + "\\");
-				return regFileTypKey.GetValue(string.Empty).ToString();
+				using (RegistryKey regFileTypKey = regKey.OpenSubKey(FileExtension + "\\"))
+					return regFileTypKey.GetValue(string.Empty).ToString();
 			}
 			catch
 			{

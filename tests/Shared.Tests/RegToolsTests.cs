@@ -1,13 +1,14 @@
 using System.Data;
 using System.Linq;
 using System.Windows.Forms;
+using Microsoft.Win32;
 using DevExpress.XtraEditors.Repository;
 using Shared;
 using Xunit;
 
 namespace Shared.Tests
 {
-    // J81: RegTools. Mono's registry holds no file types and shell32 is missing, so every icon is the blank Unknown16x.
+    // J81: RegTools. Mono's registry holds no file types (a test adds one for a while) and shell32 is missing, so every icon is the blank Unknown16x.
     public class RegToolsTests
     {
         [Fact]
@@ -38,6 +39,28 @@ namespace Shared.Tests
             RegTools.Set_FileExtension(ref oDialog, "drawing.zzq");
             Assert.Equal("All files (*.*)|*.*", oDialog.Filter);
             Assert.Equal("\"drawing.zzq\"", oDialog.FileName);
+        }
+
+        [Fact]
+        public void ARegisteredExtensionGivesItsTypeNameAndAWildcardFilter()
+        {
+            using (RegistryKey oKey = Registry.ClassesRoot.CreateSubKey(".zzt"))
+                oKey.SetValue(string.Empty, "ZZT drawing");
+            try
+            {
+                Assert.Equal("ZZT drawing", RegTools.GetFileTypeName(".zzt"));
+                SaveFileDialog oSave = new SaveFileDialog();
+                RegTools.Set_FileExtension(ref oSave, "drawing.zzt");
+                Assert.Equal("ZZT drawing (.zzt)|*.zzt", oSave.Filter);
+                OpenFileDialog oOpen = new OpenFileDialog();
+                RegTools.Set_FileExtension(ref oOpen, "drawing.zzt");
+                Assert.Equal("ZZT drawing (.zzt)|*.zzt", oOpen.Filter);
+                Assert.Equal("drawing.zzt", oOpen.FileName);
+            }
+            finally
+            {
+                Registry.ClassesRoot.DeleteSubKeyTree(".zzt");
+            }
         }
     }
 }
