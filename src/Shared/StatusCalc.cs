@@ -64,6 +64,7 @@ namespace Shared
 			ArrayList oArrParts = new ArrayList();
 
 			int iRelevantIndex = Convert.ToInt32(Math.Log(iData,2));
+			iData = 0;
 			
 			while(iData<=iLimit)
 			{

@@ -88,6 +88,7 @@ namespace Shared.Tests
         {
             Assert.Equal(new[] { 1, 4, 8 }, StatusCalc.GetParts(13));
             Assert.Equal(new[] { 5, 7, 13, 15 }, StatusCalc.GetPossibilities(5, 16));
+            Assert.Equal(new[] { 0, 1, 2, 3, 4, 6, 8 }, StatusCalc.GetNonPossibilities(5, 8));
             Assert.Equal(7, StatusCalc.GetMaximumPossibleValue(4));
             Assert.Throws<OverflowException>(() => StatusCalc.GetPossibilities(0, 16));
         }
