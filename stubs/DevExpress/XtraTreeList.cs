@@ -16,13 +16,20 @@ namespace DevExpress.XtraTreeList
 		public object DataSource { get; set; }
 		public List<TreeListColumn> Columns { get; } = new List<TreeListColumn>();
 
+		private int iUnboundLoads;
+
+		/// <summary>True between BeginUnboundLoad and its EndUnboundLoad.</summary>
+		public bool IsUnboundLoad { get { return iUnboundLoads > 0; } }
+
 		public void BeginUnboundLoad()
 		{
+			iUnboundLoads++;
 			SuspendLayout();
 		}
 
 		public void EndUnboundLoad()
 		{
+			iUnboundLoads--;
 			ResumeLayout();
 		}
 

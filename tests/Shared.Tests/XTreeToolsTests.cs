@@ -78,6 +78,27 @@ namespace Shared.Tests
 
             Assert.Equal(-1, XTreeTools.PopulateTreeList(ref oTree, oDt, new ImageList(), "REC_TYPE", ref sErr));
             Assert.StartsWith("Object reference not set to an instance of an object", sErr);
+            Assert.False(oTree.IsUnboundLoad);
+        }
+
+        [Fact]
+        public void AFailedLoadEndsTheUnboundLoad()
+        {
+            DataTable oDt = new DataTable();
+            oDt.Columns.Add("NAME");
+            oDt.Rows.Add("A");
+            TreeList oTree = Tree("NAME", "STATE");
+            TreeListNode oNoParent = null;
+            string sErr = "";
+
+            Assert.Equal(-1, XTreeTools.PopulateTreeList(ref oTree, null, ref sErr));          // no table
+            Assert.False(oTree.IsUnboundLoad);
+            Assert.Equal(-1, XTreeTools.InsertChild(ref oTree, ref oNoParent, oDt, ref sErr)); // no parent node
+            Assert.False(oTree.IsUnboundLoad);
+            Assert.Equal(-1, XTreeTools.PopulateTreeList2(ref oTree, oDt, ref sErr));          // STATE is not in the table
+            Assert.False(oTree.IsUnboundLoad);
+            Assert.Equal(-1, XTreeTools.InsertChild2(ref oTree, oTree.FindNodeByFieldValue("NAME", "A"), oDt, ref sErr));
+            Assert.False(oTree.IsUnboundLoad);
         }
 
         [Fact]

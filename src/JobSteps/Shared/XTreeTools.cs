@@ -43,6 +43,7 @@ namespace Shared
 			catch(Exception ex)
 			{
 				rsErr = ex.Message;
+				roTreeList.EndUnboundLoad();
 				goto breakpoint;
 			}
 			roTreeList.EndUnboundLoad();
@@ -65,6 +66,7 @@ namespace Shared
 			catch(Exception ex)
 			{
 				rsErr = ex.Message;
+				roTreeList.EndUnboundLoad();
 				goto breakpoint;
 			}
 			roTreeList.EndUnboundLoad();
@@ -100,6 +102,7 @@ namespace Shared
 			catch(Exception ex)
 			{
 				rsErr = ex.Message;
+				roTreeList.EndUnboundLoad();
 				goto breakpoint;
 			}
 
@@ -134,6 +137,7 @@ namespace Shared
 			catch(Exception ex)
 			{
 				rsErr = ex.Message;
+				roTreeList.EndUnboundLoad();
 				goto breakpoint;
 			}
 
@@ -178,6 +182,7 @@ namespace Shared
 			catch(Exception ex)
 			{
 				rsErr = ex.Message;
+				roTreeList.EndUnboundLoad();
 				goto breakpoint;
 			}
 
