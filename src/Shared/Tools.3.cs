@@ -27,9 +27,8 @@ namespace Shared
 
                                     if (Convert.ToInt32(LocalStrings.Tables[0].Select(Column_UIID + "=" + iSharedUserInterfaceId.ToString() + " AND " + Column_ControlName + "='" + ((ToolStripMenuItem)o).Name + "'")[0][Colum_Visible].ToString()) == 0)
                                         ((ToolStripMenuItem)o).Visible = false;
-
-                                    IterateMenuItem(((ToolStripMenuItem)o));
                                 }
+                                IterateMenuItem(((ToolStripMenuItem)o));
                             }
                         }
                     }            

@@ -282,7 +282,7 @@ namespace Shared
                         else if (vsToken.Length == 2)
                             rsDateStringCorrected = rsDateStringCorrected.Substring(0, rsDateStringCorrected.Length - 1) + voPrevMatch.Value + vsToken;   // Remove the last space which we padded during the prev match.
                         else
-                            rsDateStringCorrected = rsDateStringCorrected.Substring(0, rsDateStringCorrected.Length - 1) + voPrevMatch.Value + vsToken.Substring(vsToken.Length - 2); 
+                            rsDateStringCorrected = rsDateStringCorrected.Substring(0, rsDateStringCorrected.Length - 1) + voPrevMatch.Value + vsToken.Substring(0, 2); 
 
                         rsFormatBeingConstructed += " zz"; // The time zone offset is preceded by a space in the format.
                         reDateTokens = EDateTokens.Nothing_Found;

@@ -1275,17 +1275,17 @@ namespace Shared
                                             {
                                                 string sFieldsNameStrip = String.Join("", sToken1.Split((string[])null, StringSplitOptions.RemoveEmptyEntries));
                                                 sFieldsNameStrip = sFieldsNameStrip.Replace("<<", "").Replace(">>", "");
-                                                if (dssch.Tables[0].Select("FIELD_NAME_DISPLAY_NOSPACE='" + sFieldsNameStrip + "' and OBJECT_TYPE=" + iObjectType).Length > 0)
+                                                if (dssch.Tables[0].Select("FIELD_NAME_DISPLAY_NOSPACE='" + sFieldsNameStrip.Replace("'", "''") + "' and OBJECT_TYPE=" + iObjectType).Length > 0)
                                                 {
                                                     DataRow[] orows = dssch.Tables[0].Select("FIELD_NAME_DISPLAY_NOSPACE='" +
-                                                        sFieldsNameStrip.Replace("<<", "").Replace(">>", "") + "' and OBJECT_TYPE=" + iObjectType);
+                                                        sFieldsNameStrip.Replace("<<", "").Replace(">>", "").Replace("'", "''") + "' and OBJECT_TYPE=" + iObjectType);
                                                     sToken1 = sToken1.Replace(sToken1.Replace("<<", "").Replace(">>", ""), orows[0]["FIELD_NAME_DISPLAY"].ToString());
                                                     replrequire = 0;
                                                 }
                                                 else
                                                 {
                                                     //                                                Checking weather the control have double spaces in between the words    
-                                                    if (dssch.Tables[0].Select("FIELD_NAME_DISPLAY='" + sToken1.Replace("<<", "").Replace(">>", "").Replace(" ", "  ") + "' and OBJECT_TYPE=" + iObjectType).Length > 0)
+                                                    if (dssch.Tables[0].Select("FIELD_NAME_DISPLAY='" + sToken1.Replace("<<", "").Replace(">>", "").Replace(" ", "  ").Replace("'", "''") + "' and OBJECT_TYPE=" + iObjectType).Length > 0)
                                                     {
                                                         replrequire = 0;
                                                         sToken1 = sToken1.Replace(" ", "  ");
@@ -1322,7 +1322,7 @@ namespace Shared
                                         retValue = "";
                                 }
                             }
-                            else if (retValue.Contains("<BODY>") || retValue.Contains("</BODY>"))
+                            else if (retValue.Contains("<BODY>") && retValue.Contains("</BODY>"))
                             {
                                 iEnd = 0;
                                 iEnd = retValue.IndexOf("<BODY>", 0);

@@ -601,11 +601,11 @@ namespace Shared
                 string sToken = string.Empty;
                 bReplicationComplete = false;
 
-                oTools.RaiseReplicationRequest_PDFAsync(sToken, viFileID, viserverId, sDestinationPath,
-                    sLoginName, sLoginID, bisForecReplicate, sErr);
-
                 oTools.RaiseReplicationRequest_PDFCompleted -= new Shared.talmerex.RaiseReplicationRequest_PDFCompletedEventHandler(this.RaiseReplicationRequestCompletedPDF);
                 oTools.RaiseReplicationRequest_PDFCompleted += new Shared.talmerex.RaiseReplicationRequest_PDFCompletedEventHandler(this.RaiseReplicationRequestCompletedPDF);
+
+                oTools.RaiseReplicationRequest_PDFAsync(sToken, viFileID, viserverId, sDestinationPath,
+                    sLoginName, sLoginID, bisForecReplicate, sErr);
                 
             }
             catch (Exception Ex)
@@ -626,11 +626,11 @@ namespace Shared
                 string sToken = string.Empty;
                 bReplicationComplete = false;
 
-                oTools.RaiseReplicationRequestAsync(sToken, viFileID, viserverId, sLoginName,
-                    sLoginID, bisForecReplicate, sErr);
-
                 oTools.RaiseReplicationRequestCompleted -= new Shared.talmerex.RaiseReplicationRequestCompletedEventHandler(this.RaiseReplicationRequestCompleted);
                 oTools.RaiseReplicationRequestCompleted += new Shared.talmerex.RaiseReplicationRequestCompletedEventHandler(this.RaiseReplicationRequestCompleted);
+
+                oTools.RaiseReplicationRequestAsync(sToken, viFileID, viserverId, sLoginName,
+                    sLoginID, bisForecReplicate, sErr);
                 
             }
             catch (Exception Ex)
@@ -715,8 +715,7 @@ namespace Shared
         {
             try
             {
-                if (System.Environment.OSVersion.Version.Major > 4 &
-                    System.Environment.OSVersion.Version.Minor > 0
+                if (System.Environment.OSVersion.Version >= new System.Version(5, 1)
                     & System.IO.File.Exists(System.Windows.Forms.Application.ExecutablePath + ".manifest"))
                 {
                     // this simple loop will take care of all buttons on the form.
