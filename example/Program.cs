@@ -16,6 +16,7 @@ namespace SharedExample
             DataSet oDs = null;
             string sPassword = string.Empty;
             string sErr = string.Empty;
+            int iExitCode = 0;
 
             oTools.URL = args.Length > 0 ? args[0] : "http://127.0.0.1:5080/TalmeRex.asmx";
             // Login takes the password in its stored (encrypted) form.
@@ -28,7 +29,10 @@ namespace SharedExample
             Console.WriteLine("Logged in as ADMIN, login id " + oTools.SloginID);
 
             if (oTools.GetData(oTools.Native, new string[] { "SERVER_MST,SELECT SERVER_ID, SERVER_DESC, SERVER_URL FROM SERVER_MST" }, ref oDs, ref sErr) != 1)
+            {
                 Console.Error.WriteLine("GetData failed: " + sErr);
+                iExitCode = 1;
+            }
             else
             {
                 DataTable oDt = oDs.Tables["SERVER_MST"];
@@ -42,7 +46,7 @@ namespace SharedExample
 
             oTools.LogOut(ref sErr);
             Console.WriteLine("Logged out");
-            return 0;
+            return iExitCode;
         }
     }
 }
