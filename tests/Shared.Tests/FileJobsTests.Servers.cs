@@ -100,7 +100,7 @@ namespace Shared.Tests
         #region J50 Thumbnails
 
         [Fact]
-        public void DownloadThumbnailsDrawsEachFilesImageButAnswersMinusOne()
+        public void DownloadThumbnailsDrawsEachFilesImageAndAnswersOne()
         {
             Tools oTools = LoggedInTools();
             SeedFile(813, 1);
@@ -113,11 +113,18 @@ namespace Shared.Tests
             oDt.Rows.Add(814, 0, 0);
             string sErr = string.Empty;
 
-            Assert.Equal(-1, oTools.DownloadThumbnails(ref oDt, ref sErr));
+            Assert.Equal(1, oTools.DownloadThumbnails(ref oDt, ref sErr));
             Assert.Equal(new Size(75, 75), ((Image)oDt.Rows[0]["TN_TEMP_FILE_PATH"]).Size);
             Assert.Equal(new Size(75, 75), ((Image)oDt.Rows[1]["TN_TEMP_FILE_PATH"]).Size);
             foreach (string sZip in Directory.GetFiles(Path.Combine(Path.GetTempPath(), "ThumbNail"), "*_thumbnails.zip"))
                 File.Delete(sZip);
+            DataTable oDtAgain = oDt.Clone();
+            oDtAgain.Columns.Remove("TN_TEMP_FILE_PATH");
+            oDtAgain.Rows.Add(813, 0, 1);
+            oTools.ServerURL = "http://127.0.0.1:1/TalmeRex.asmx";                           // the zip is fetched from a server that is down
+            sErr = string.Empty;
+            Assert.Equal(-1, oTools.DownloadThumbnails(ref oDtAgain, ref sErr));
+            Assert.NotEqual("", sErr);
 
             oDt.Columns.Remove("TN_STATUS");
             Assert.Equal(-1, oTools.DownloadThumbnails(ref oDt, ref sErr));

@@ -179,6 +179,17 @@ namespace Shared.Tests
             Assert.Equal("http://wrench-logon/TalmeRex.asmx", sUrl);
             Assert.Equal("", sAlternate);
 
+            moServer.Execute("INSERT INTO SERVER_MST (SERVER_ID, SERVER_DESC, SERVER_URL, SERVER_VAULT_PATH) VALUES (698, N'Viewer', N'http://wrench-viewer/TalmeRex.asmx', N'V698')");
+            try
+            {
+                oTools.GetViewerServerDetails(698, ref sName, ref sUrl, ref sAlternate, ref sVault);
+                Assert.Equal(new[] { "Viewer", "http://wrench-viewer/TalmeRex.asmx", @"V698\" }, new[] { sName, sUrl, sVault });
+            }
+            finally
+            {
+                moServer.Execute("DELETE FROM SERVER_MST WHERE SERVER_ID = 698");
+            }
+
             string sMachine = string.Empty, sPluginPath = string.Empty;
             Assert.Equal(1, oTools.GetServerMachineName(ref sMachine, ref sPluginPath, ref sErr));
             Assert.Equal(Environment.MachineName, sMachine);

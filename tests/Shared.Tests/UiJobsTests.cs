@@ -146,7 +146,7 @@ namespace Shared.Tests
             Assert.Equal(new[] { cText, cText, cText, cText },
                 new[] { oDiagram.AxisX.Label.TextColor, oDiagram.AxisX.Title.TextColor, oDiagram.AxisY.Label.TextColor, oDiagram.AxisY.Title.TextColor });
 
-            Assert.Equal(1, new Tools().changeColour(null, null, ref sErr));    // slip: a null control still gives 1
+            Assert.Equal(-1, new Tools().changeColour(null, null, ref sErr));
             Assert.NotEqual("", sErr);
         }
 

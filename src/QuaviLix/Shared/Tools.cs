@@ -254,6 +254,7 @@ namespace Shared
                                     }
                                 }
                             }
+                            if (id != 1 || iRetVal != 1) throw new System.Exception(sErr);
                         }
                         #endregion
                     }
@@ -344,9 +345,11 @@ namespace Shared
                                 }
                             }
                         }
+                        if (id != 1 || iRetVal != 1) throw new System.Exception(sErr);
 
                         #endregion
                     }
+                    retIndex = 1;
                 }
             }
             catch (System.Exception oEx)
@@ -453,7 +456,7 @@ namespace Shared
 
                 if ((ods == null) || (ods.Tables.Count == 0) || (ods.Tables[0].Rows.Count == 0))
                     throw new System.Exception("Failed to retrieve the system configuration details");
-                rsServerURL = ServerURL;
+                rsServerURL = ods.Tables[0].Rows[0]["SERVER_URL"].ToString().Trim();
                 VaultPath = ods.Tables[0].Rows[0]["SERVER_VAULT_PATH"].ToString().Trim();
                 if (!VaultPath.Equals(string.Empty))
                     if (!VaultPath[VaultPath.Length - 1].ToString().Equals(@"\"))
@@ -809,7 +812,7 @@ namespace Shared
 
                     if (c.Controls.Count > 0)
                     {
-                        changeColour(c, gridView, ref rsErr);
+                        if (changeColour(c, gridView, ref rsErr) != 1) throw new System.Exception(rsErr);
                     }
                     else
                     {
@@ -890,7 +893,7 @@ namespace Shared
             catch (System.Exception Ex)
             {
                 rsErr = Ex.Message;
-                retVal = 1;
+                retVal = -1;
                 return retVal;
 
             }
