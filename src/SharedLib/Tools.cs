@@ -379,7 +379,7 @@ namespace Shared
                 if (oTools.Credentials == null && oCredentials != null) oTools.Credentials = oCredentials;
 
                 if (oTools.GetDate(ref sErr1, ref sErr) != 1) throw new System.Exception("Failed to get server date.");
-                start = System.Convert.ToDateTime(sErr1);
+                start = DateTime.Now;
 
                 liChunkSize = GetFileUploadDetails().ChunkSize * 1000;
                 if (!ServerURL.GetType().Equals(typeof(string))) loDownloadServer = oTools;
@@ -393,7 +393,7 @@ namespace Shared
                 double FileSize = lolocalFileLen / 1024;
                 while (!(lnRetVal == 1))
                 {
-                    dtChunkStart = System.Convert.ToDateTime(sErr1);
+                    dtChunkStart = DateTime.Now;
                     lnRetVal = loDownloadServer.GetFileNew(vsToken, sValutPath, ref loData, ref lnSentCount, liChunkSize, ref rsErr);
                     if (lnRetVal == -1) throw new System.Exception(rsErr);
                     using (FileStream fs = new FileStream(sLocalPath, FileMode.Append))
@@ -423,7 +423,7 @@ namespace Shared
                         }
                         iPercentComplete = System.Convert.ToInt32((double)xTransferedBytes / (double)lolocalFileLen * 100);// Percent of bytes read
 
-                        now = System.Convert.ToDateTime(sErr1);
+                        now = DateTime.Now;
                         if (now.Second - start.Second != 0)
                         {
                             loESP = now - start;
@@ -485,7 +485,7 @@ namespace Shared
             Byte[] readBytes = null;
             UploadDetails UploadD;
             bool IsShownTransportPopup = false;
-            DateTime startburst = default(DateTime);
+            DateTime startburst = DateTime.Now;
             DateTime now;
             string ssErr = string.Empty;
             #endregion
@@ -533,8 +533,8 @@ namespace Shared
                                 {
                                     loLocalStream.Write(readBytes, 0, bytesReadCount);
                                     bytesWritten += bytesReadCount;
-                                    now = System.Convert.ToDateTime(sServerDate);
-                                    if (now.Second - startburst.Second >= 2 && IsShownTransportPopup == false)
+                                    now = DateTime.Now;
+                                    if ((now - startburst).TotalSeconds >= 2 && IsShownTransportPopup == false)
                                     {
                                         if ((float)bytesWritten / (float)lolocalFileLen <= 0.25)
                                         {
@@ -648,8 +648,8 @@ namespace Shared
 
                 if (oTools.GetDate(ref sErr, ref this.sErr) != 1) throw new System.Exception("Failed to get server date.");
 
-                start = System.Convert.ToDateTime(sErr);
-                startburst = System.Convert.ToDateTime(sErr);
+                start = DateTime.Now;
+                startburst = DateTime.Now;
 
                 if (loDownloadServer.GetTempFilePath(vsToken, 2, string.Empty, ref sAppServerLocalTempPath, ref rsErr) == 1)
                 {                    
@@ -687,7 +687,7 @@ namespace Shared
                                     loLocalStream.Write(readBytes, 0, bytesReadCount);
                                     bytesWritten += bytesReadCount;
                                     ESP1 = DateTime.Now - start;
-                                    iSpeed = System.Convert.ToInt32(bytesReadCount / 1000 / ((ESP1.TotalMilliseconds == 0 ? 1 : ESP1.TotalMilliseconds) / 1000));
+                                    iSpeed = System.Convert.ToInt32(bytesWritten / 1000 / ((ESP1.TotalMilliseconds == 0 ? 1 : ESP1.TotalMilliseconds) / 1000));
                                     if (iSpeed > 1024)
                                     {
                                         Speed = (iSpeed / 1024) + " MB/s ";
@@ -712,7 +712,7 @@ namespace Shared
                                             {                                            
                                                 ESP1 = now - start;
                                                 // bytes / s                                                 
-                                                iESP = (double)(bytesWritten / 100) / (double)ESP1.Seconds;
+                                                iESP = (double)(bytesWritten / 100) / ESP1.TotalSeconds;
                                                 // remaining Bytes
                                                 estimatedTime = ((lolocalFileLen - bytesWritten) / 100) / iESP;
 
@@ -730,7 +730,7 @@ namespace Shared
                                         else
                                         {
                                             now = DateTime.Now;
-                                            if (now.Second - startburst.Second >= 2 && IsShownTransportPopup == false)
+                                            if ((now - startburst).TotalSeconds >= 2 && IsShownTransportPopup == false)
                                             {
                                                 if ((float)bytesWritten / (float)lolocalFileLen <= 0.25)
                                                 {
@@ -911,6 +911,8 @@ namespace Shared
                         File.Copy(sSourceFile, sIntermediateFile);
                     }
                 }
+                else
+                    throw new System.Exception(MsgManager.GetMessage("M_6956"));
 
                 if (File.Exists(sIntermediateFile))
                 {
@@ -920,6 +922,8 @@ namespace Shared
                     
                     if (PutFile(sTempSourceEncrypted, vsVaultPath, ServerURL, ref rsErr) < 0)
                     {
+                        File.Delete(sTempSourceEncrypted);
+                        File.Delete(sIntermediateFile);
                         return -1;
                     }
 
@@ -970,6 +974,8 @@ namespace Shared
                         File.Copy(sSourceFile, sIntermediateFile);
                     }
                 }
+                else
+                    throw new System.Exception(MsgManager.GetMessage("M_6956"));
 
                 if (File.Exists(sIntermediateFile))
                 {
@@ -979,6 +985,8 @@ namespace Shared
                     
                     if (PutFile(sTempSourceEncrypted, vsVaultPath, ServerURL, worker, ref rsErr) < 0)
                     {
+                        File.Delete(sTempSourceEncrypted);
+                        File.Delete(sIntermediateFile);
                         return -1;
                     }
 
@@ -1023,7 +1031,7 @@ namespace Shared
 
                 if (File.Exists(sSourceEncrypted))
                 {
-                    Cryptography.Decrypt_File(sSourceEncrypted, sLocalPath, ref rsErr);
+                    if (Cryptography.Decrypt_File(sSourceEncrypted, sLocalPath, ref rsErr) != 1) return -1;
                 }
                 
                 return 1;

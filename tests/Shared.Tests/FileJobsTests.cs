@@ -223,12 +223,16 @@ namespace Shared.Tests
             Environment.SetEnvironmentVariable("TEMP", Directory.CreateDirectory(Path.Combine(msLocal, "temp")).FullName);
             try
             {
+                Assert.Equal(-1, moServer.NewTools().FileEncrypt(sPlain, VaultPath("a.enc"), 0, Missing.Value, ref sErr));   // upload refused: no temp copy stays
+                Assert.Empty(Directory.GetFiles(Environment.GetEnvironmentVariable("TEMP")));
                 Assert.Equal(1, oTools.FileEncrypt(sPlain, VaultPath("a.enc"), 0, Missing.Value, ref sErr));
                 Assert.NotEqual(File.ReadAllBytes(sPlain), File.ReadAllBytes(Stored(VaultPath("a.enc"))));
                 Assert.Equal(1, oTools.FileDecrypt(VaultPath("a.enc"), sBack, 0, Missing.Value, ref sErr));
                 Assert.Equal(File.ReadAllBytes(sPlain), File.ReadAllBytes(sBack));
+                Assert.Equal(-1, oTools.FileDecrypt(VaultPath("a.enc"), Path.Combine(msLocal, "none", "b.txt"), 0, Missing.Value, ref sErr));
 
-                Assert.Equal(1, oTools.FileEncrypt(Path.Combine(msLocal, "none.txt"), VaultPath("none.enc"), 0, Missing.Value, ref sErr));
+                Assert.Equal(-1, oTools.FileEncrypt(Path.Combine(msLocal, "none.txt"), VaultPath("none.enc"), 0, Missing.Value, ref sErr));
+                Assert.Equal(MsgManager.GetMessage("M_6956"), sErr);
                 Assert.False(File.Exists(Stored(VaultPath("none.enc"))));
             }
             finally
