@@ -69,7 +69,7 @@ namespace Shared
             }
             catch (Exception ex)
             {
-                this.oTools.Timeout = iTimeOut;
+                if (!(ServerURL is string)) this.oTools.Timeout = iTimeOut;
                 rsErr = ex.Message;
                 iRet = -1;
             }
@@ -329,7 +329,7 @@ namespace Shared
                             "WHEN 6 THEN 'CN' " +
                             " END ) AS ICON_TYPE, OBJECT_TYPE, LAST_USED_DATE, LOGIN_NAME, GROUP_TYPE " +
                             " FROM   RESENT_LIST RL " +
-                            " WHERE  RL.LOGIN_NAME = N'" + CompileSQL(SLoginName.ToString()) + "' AND GROUP_TYPE <> 0 AND RL.OBJECT_TYPE = C.OBJECT_TYPE)TMP " +
+                            " WHERE  RL.LOGIN_NAME = N'" + CompileSQL(SLoginName.ToString()) + "' AND GROUP_TYPE <> 0 AND RL.OBJECT_TYPE = C.OBJECT_TYPE ORDER BY LAST_USED_DATE DESC)TMP " +
                             " ORDER  BY LAST_USED_DATE;  DROP TABLE #temp ";
 
                 sSQL[1] = "*, SELECT OBJECT_ID, " +
@@ -499,7 +499,7 @@ namespace Shared
                 if (bRet)
                 {
                     if (odsSecurity != null &&
-                        odsSecurity.Tables.Count > 0 &&
+                        odsSecurity.Tables.Count > 1 &&
                         odsSecurity.Tables[0].Columns.Count > 0)
                     {
                         if (odsSecurity.Tables[1].Columns.Contains("CAN_CONVERTTO_PDF"))
@@ -706,7 +706,7 @@ namespace Shared
                     if (strIconPath.Trim().Equals(String.Empty))
                     {
                         strIconPath = Application.LocalUserAppDataPath + @"\Cache\" + DateTime.Now.Millisecond.ToString() + ResultDS.Tables[0].Rows[i]["FILE_TYPE"].ToString();
-                        File.Create(strIconPath);
+                        File.Create(strIconPath).Close();
                     }
                     objAListIcon.Add(ResultDS.Tables[0].Rows[i]["FILE_TYPE"].ToString().ToUpper());
                     objIconArray[0, i, 0] = i;
