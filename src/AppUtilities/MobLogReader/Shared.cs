@@ -212,6 +212,7 @@ namespace Shared
 
 				// Get Server Date
 				iRowsAffected = GetDate(ref sDate, ref sErr);
+				if (iRowsAffected != 1) return iRowsAffected;
 
 				sSQL[0] = " INSERT INTO OPERATION_LOG"
 								+ "(OPERATION_TYPE, OBJECT_TYPE, OBJECT_ID, REVISION_NO, "
@@ -262,6 +263,7 @@ namespace Shared
 
 				// Get Server Date
 				iRowsAffected = GetDate(ref sDate, ref sErr);
+				if (iRowsAffected != 1) return iRowsAffected;
 
 				sSQL[0] = " INSERT INTO OPERATION_LOG"
 							 + "(OPERATION_TYPE, OBJECT_TYPE, OBJECT_ID, REVISION_NO, VERSION_NO, "
@@ -313,6 +315,7 @@ namespace Shared
 
 				// Get Server Date
 				iRowsAffected = GetDate(ref sDate, ref sErr);
+				if (iRowsAffected != 1) return iRowsAffected;
 
 				sSQL[0] = " INSERT INTO OPERATION_LOG"
 							 + "(OPERATION_TYPE, OBJECT_TYPE, OBJECT_ID, REVISION_NO, VERSION_NO, "
@@ -364,6 +367,7 @@ namespace Shared
 
 				// Get Server Date
 				iRowsAffected = GetDate(ref sDate, ref sErr);
+				if (iRowsAffected != 1) return iRowsAffected;
 
 				sSQL[0] = " INSERT INTO OPERATION_LOG"
 							+ "(OPERATION_TYPE, OBJECT_TYPE, OBJECT_ID, REVISION_NO, VERSION_NO, "
@@ -416,6 +420,7 @@ namespace Shared
 
 				// Get Server Date
 				iRowsAffected = GetDate(ref sDate, ref sErr);
+				if (iRowsAffected != 1) return iRowsAffected;
 
 				sSQL[0] = " INSERT INTO OPERATION_LOG"
 							+ "(OPERATION_TYPE, OBJECT_TYPE, OBJECT_ID,ROUTING_ID,ROUTING_SUB_ID, REVISION_NO, VERSION_NO, "
@@ -468,6 +473,7 @@ namespace Shared
 
 				// Get Server Date     
 				iRowsAffected = GetDate(ref sDate, ref sErr);
+				if (iRowsAffected != 1) return iRowsAffected;
 
 				foreach (DataRow oRow in oDtLogDetails.Rows)
 				{
@@ -537,6 +543,7 @@ namespace Shared
 
 				// Get Server Date
 				iRowsAffected = GetDate(ref sDate, ref sErr);
+				if (iRowsAffected != 1) return iRowsAffected;
 
 				sSQL[0] = " INSERT INTO OPERATION_LOG"
 							+ "(OPERATION_TYPE, OBJECT_TYPE, OBJECT_ID, REVISION_NO, VERSION_NO, "
@@ -585,6 +592,7 @@ namespace Shared
 
 				// Get Server Date
 				iRowsAffected = GetDate(ref sDate, ref sErr);
+				if (iRowsAffected != 1) return iRowsAffected;
 
 				sSQL[0] = " INSERT INTO OPERATION_LOG"
 							 + "(OPERATION_TYPE, OBJECT_TYPE, OBJECT_ID, REVISION_NO, VERSION_NO, "
@@ -680,6 +688,9 @@ namespace Shared
 			int iRetVal = -1;
 			int iBufferSize = 1024;
 			DataSet oDsFilesToZip = new DataSet();
+			java.io.FileOutputStream oFileOut = null;
+			java.util.zip.ZipOutputStream oZipOut = null;
+			java.io.FileInputStream oFileIn = null;
 
 			try
 			{
@@ -699,13 +710,13 @@ namespace Shared
 						File.Delete(sZipFolderDestination);
 					}
 
-					java.io.FileOutputStream oFileOut = new java.io.FileOutputStream(sZipFolderDestination);
-					java.util.zip.ZipOutputStream oZipOut = new java.util.zip.ZipOutputStream(oFileOut);
+					oFileOut = new java.io.FileOutputStream(sZipFolderDestination);
+					oZipOut = new java.util.zip.ZipOutputStream(oFileOut);
 
 					foreach (DataRow oRow in oDsFilesToZip.Tables[0].Rows)
 					{
 						string sFileName = oRow["FILE_NAME"].ToString();
-						java.io.FileInputStream oFileIn = new java.io.FileInputStream(sFileName);
+						oFileIn = new java.io.FileInputStream(sFileName);
 						java.util.zip.ZipEntry oZipEntry = new java.util.zip.ZipEntry(sFileName.Replace(sSourceFolder, ""));
 						oZipEntry.setSize(oFileIn.available());
 						oZipOut.putNextEntry(oZipEntry);
@@ -737,6 +748,9 @@ namespace Shared
 			}
 			finally
 			{
+				if (oFileIn != null) oFileIn.close();
+				try { if (oZipOut != null) oZipOut.close(); } catch { }
+				try { if (oFileOut != null) oFileOut.close(); } catch { }
 				if (!this.bIsShowProgressBar)
 				{
 					if (this.ShowProgressBar)
@@ -760,11 +774,14 @@ namespace Shared
 			sbyte[] buffer = new sbyte[1024];
 			string sEntryName = string.Empty;
 			int iRetVal = -1;
+			java.io.FileInputStream oFileIn = null;
+			java.util.zip.ZipInputStream oZipIn = null;
+			java.io.FileOutputStream oFileOut = null;
 
 			try
 			{
-				java.io.FileInputStream oFileIn = new java.io.FileInputStream(sSourceZipFile);
-				java.util.zip.ZipInputStream oZipIn = new java.util.zip.ZipInputStream(oFileIn);
+				oFileIn = new java.io.FileInputStream(sSourceZipFile);
+				oZipIn = new java.util.zip.ZipInputStream(oFileIn);
 				java.util.zip.ZipEntry oZipEntry;
 
 				while ((oZipEntry = oZipIn.getNextEntry()) != null)
@@ -783,7 +800,7 @@ namespace Shared
 
 						if (!oZipEntry.isDirectory())
 						{
-							java.io.FileOutputStream oFileOut = new java.io.FileOutputStream(this.GetZipEntryTargetPath(sUnZipFolderDestination, sEntryName));
+							oFileOut = new java.io.FileOutputStream(this.GetZipEntryTargetPath(sUnZipFolderDestination, sEntryName));
 							while ((iBytesRead = oZipIn.read(buffer)) >= 0)
 							{
 								oFileOut.write(buffer, 0, iBytesRead);
@@ -801,6 +818,12 @@ namespace Shared
 			{
 				sErr = e.Message;
 				iRetVal = (int)Enumerators.Error.FAILED;
+			}
+			finally
+			{
+				try { if (oFileOut != null) oFileOut.close(); } catch { }
+				if (oZipIn != null) oZipIn.close();
+				if (oFileIn != null) oFileIn.close();
 			}
 			return iRetVal;
 		}
@@ -842,7 +865,7 @@ namespace Shared
 
 				string[] sSubDirectories = Directory.GetDirectories(targetDirectory);
 				foreach (string sSubDirectory in sSubDirectories)
-					this.ProcessDirectory(ref oDsFilesToZips, sSubDirectory, ref sErr);
+					if (this.ProcessDirectory(ref oDsFilesToZips, sSubDirectory, ref sErr) < 1) return (int)Enumerators.Error.FAILED;
 
 				iRetVal = (int)Enumerators.Error.SUCCESS;
 			}
