@@ -544,10 +544,7 @@ ReturnData:
             try
             {
                 if (vsURL != null && vsURL.Trim().Length > 0)
-                {
-                    oTestTools = new TalmeRex();
-                    oTestTools.Url = vsURL;
-                }
+                    oTestTools = GetSatelliteServer(vsURL);
                 if (oTestTools.Credentials == null && oCredentials != null)
                     oTestTools.Credentials = oCredentials;
                 
