@@ -1,6 +1,6 @@
 // Stands in for the Wrench server's TalmeRex web service contract: the web methods the library calls,
-// under the SOAP namespaces and wire names of the proxy (Shared.talmerex.TalmeRex, six files under src/).
-// src/Shared/TalmeRex.cs holds the http://WrenchGlobal/ operations, the other five files http://VelveLix/ ones.
+// under the SOAP namespaces and wire names of the proxy (Shared.talmerex.TalmeRex, six files under src/Shared/talmerex/).
+// TalmeRex.WrenchGlobal.cs holds the http://WrenchGlobal/ operations, the other five files http://VelveLix/ ones.
 // A DataSet passed by value needs [XmlElement(name)]: SoapCore would otherwise expect it under its XmlRoot name.
 using System.Data;
 using System.ServiceModel;
@@ -52,7 +52,7 @@ namespace TalmeRexServer
         #endregion
     }
 
-    /// <summary>The http://WrenchGlobal/ operations (src/Shared/TalmeRex.cs), served on the same endpoint.</summary>
+    /// <summary>The http://WrenchGlobal/ operations (src/Shared/talmerex/TalmeRex.WrenchGlobal.cs), served on the same endpoint.</summary>
     [ServiceContract(Namespace = "http://WrenchGlobal/")]
     public partial interface IWrenchGlobal
     {
