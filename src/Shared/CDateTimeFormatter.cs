@@ -827,7 +827,7 @@ namespace Shared
         /// <returns> true if successfull, false if not</returns>
         public bool FormatStrict(string vsDateToBeFormatted, string vsSourceFormat, ref DateTime rdtmDateFormatted, ref string rsErr)
         {
-            string sOutError = string.Empty;
+            string sDateFormatted = string.Empty;
             CultureInfo oInCulture = null;
             oInCulture = new CultureInfo("en-US");
             if (vsSourceFormat == string.Empty)
@@ -838,7 +838,7 @@ namespace Shared
 
             oInCulture = new CultureInfo("en-US");
             oInCulture.DateTimeFormat.SetAllDateTimePatterns(new string[] { vsSourceFormat }, 'd');
-            return Format(vsDateToBeFormatted, oInCulture, vsSourceFormat, ref sOutError, ref rdtmDateFormatted, vsSourceFormat, ref rsErr);
+            return Format(vsDateToBeFormatted, oInCulture, vsSourceFormat, ref sDateFormatted, ref rdtmDateFormatted, vsSourceFormat, ref rsErr);
         }
 
         /// <summary>
@@ -850,7 +850,7 @@ namespace Shared
         /// <returns></returns>
         public bool FormatStrict(string vsDateToBeFormatted, string[] vsSourceFormats, ref DateTime rdtmDateFormatted, ref string rsErr)
         {
-            string sOutError = string.Empty;
+            string sDateFormatted = string.Empty;
             CultureInfo oInCulture = new CultureInfo("en-US");
 
             if (vsSourceFormats == null || vsSourceFormats.Length == 0)
@@ -861,7 +861,7 @@ namespace Shared
 
             oInCulture = new CultureInfo("en-US");
             oInCulture.DateTimeFormat.SetAllDateTimePatterns(vsSourceFormats, 'd');
-            return Format(vsDateToBeFormatted, oInCulture, vsSourceFormats, ref sOutError, ref rdtmDateFormatted, vsSourceFormats[0], ref rsErr);
+            return Format(vsDateToBeFormatted, oInCulture, vsSourceFormats, ref sDateFormatted, ref rdtmDateFormatted, vsSourceFormats[0], ref rsErr);
         }
 
         /// <summary>
@@ -987,7 +987,7 @@ namespace Shared
         /// <returns>true if successfull, false if not</returns>
         public bool Format(string vsDateToBeFormatted, string vsSourceFormat, ref DateTime rdtmDateFormatted, ref string rsErr)
         {
-            string sOutError = string.Empty;
+            string sDateFormatted = string.Empty;
             DateTime dtmOutDate = DateTime.Now;
             if (vsSourceFormat == string.Empty)
             {
@@ -1006,7 +1006,7 @@ namespace Shared
                 oInCulture = oCurrentCulture;
             }
 
-            return Format(vsDateToBeFormatted, oInCulture, vsSourceFormat, ref sOutError, ref rdtmDateFormatted, vsSourceFormat, ref rsErr);
+            return Format(vsDateToBeFormatted, oInCulture, vsSourceFormat, ref sDateFormatted, ref rdtmDateFormatted, vsSourceFormat, ref rsErr);
         }
 
         /// <summary>
@@ -1019,7 +1019,7 @@ namespace Shared
         /// <returns></returns>
         public bool Format(string vsDateToBeFormatted, string[] vsSourceFormats, ref DateTime rdtmDateFormatted, ref string rsErr)
         {
-            string sOutError = string.Empty;
+            string sDateFormatted = string.Empty;
             if (vsSourceFormats == null || vsSourceFormats.Length == 0)
             {
                 rsErr = WMsg.MsgManager.GetMessage("M_6934");
@@ -1037,7 +1037,7 @@ namespace Shared
                 oInCulture = oCurrentCulture;
             }
 
-            return Format(vsDateToBeFormatted, oInCulture, vsSourceFormats, ref sOutError, ref rdtmDateFormatted, vsSourceFormats[0], ref rsErr);
+            return Format(vsDateToBeFormatted, oInCulture, vsSourceFormats, ref sDateFormatted, ref rdtmDateFormatted, vsSourceFormats[0], ref rsErr);
         }
        
         /// <summary>
@@ -1076,8 +1076,8 @@ namespace Shared
         /// <returns></returns>
         public bool FormatLocalDate(string vsLocalDate, ref DateTime rdtmLocalDate, ref string rsErr)
         {
-            string sOutErr = string.Empty;
-            return this.Format(vsLocalDate, ref sOutErr, ref rdtmLocalDate, sLocalDatePattern, ref rsErr);
+            string sDateFormatted = string.Empty;
+            return this.Format(vsLocalDate, ref sDateFormatted, ref rdtmLocalDate, sLocalDatePattern, ref rsErr);
         }
 
         /// <summary>
