@@ -1,12 +1,8 @@
 using System;
 using System.ComponentModel;
-using System.Web;
 using System.Web.Services;
 using System.Web.Services.Protocols;
 using System.Xml.Serialization;
-using System.Windows.Forms;
-using System.IO;
-using System.DirectoryServices;
 
 namespace Shared.talmerex
 {
