@@ -130,13 +130,13 @@ namespace Shared
             string sFileToDisplay = string.Empty;
             string[] arrSQL = new string[1];
             string sFileName = string.Empty;
-            string sVaultPath = string.Empty;
+            string sLocalPath = string.Empty;
 
             byte[] FileData;
             byte[] buffer1;
 
-            int id = -1;
-            int retIndex = -1;
+            int iThumbRet = -1;
+            int iRet = -1;
             int iOpenFile = -1;
             int iRetVal = -1;
             int iFileId = -1;
@@ -187,24 +187,24 @@ namespace Shared
 
                         if ((dsDocsFolder != null) && (dsDocsFolder.Tables.Count > 0) && (dsDocsFolder.Tables[0].Rows.Count > 0))
                         {
-                            id = GetThumbnails(dsDocsFolder, ref sFileName, ref sErr);
-                            if (id == 1)
+                            iThumbRet = GetThumbnails(dsDocsFolder, ref sFileName, ref sErr);
+                            if (iThumbRet == 1)
                             {
                                 urlVal = ServerURL.ToString();
-                                sVaultPath = System.IO.Path.GetTempPath() + "\\" + "ThumbNail";
-                                System.IO.Directory.CreateDirectory(sVaultPath);
-                                sVaultPath = sVaultPath + "\\" + System.IO.Path.GetFileName(sFileName);
-                                iRetVal = GetFile(sFileName, sVaultPath, urlVal, ref sErr);
+                                sLocalPath = System.IO.Path.GetTempPath() + "\\" + "ThumbNail";
+                                System.IO.Directory.CreateDirectory(sLocalPath);
+                                sLocalPath = sLocalPath + "\\" + System.IO.Path.GetFileName(sFileName);
+                                iRetVal = GetFile(sFileName, sLocalPath, urlVal, ref sErr);
                                 if (iRetVal == 1)
                                 {
                                     sOrg = System.IO.Path.GetFileName(sFileName);
-                                    if (System.IO.File.Exists(sVaultPath) == true)
+                                    if (System.IO.File.Exists(sLocalPath) == true)
                                     {
                                         sTempPath = Application.StartupPath;
                                         sUnZiPath = sTempPath + "\\" + LogID.ToString();
                                         System.IO.Directory.CreateDirectory(sUnZiPath);
 
-                                        iOpenFile = UnZipFolder(sVaultPath, sUnZiPath, ref sErr);
+                                        iOpenFile = UnZipFolder(sLocalPath, sUnZiPath, ref sErr);
                                         if (iOpenFile != 1) throw new System.Exception(sErr);
                                     }
 
@@ -254,7 +254,7 @@ namespace Shared
                                     }
                                 }
                             }
-                            if (id != 1 || iRetVal != 1) throw new System.Exception(sErr);
+                            if (iThumbRet != 1 || iRetVal != 1) throw new System.Exception(sErr);
                         }
                         #endregion
                     }
@@ -273,27 +273,27 @@ namespace Shared
                             throw new System.Exception("There are no documents for showing.");
                         }
 
-                        id = GenerateThumbnails(dsDocs, ref sFileName, ref sErr);
-                        if (id == 1)
+                        iThumbRet = GenerateThumbnails(dsDocs, ref sFileName, ref sErr);
+                        if (iThumbRet == 1)
                         {
                             urlVal = ServerURL.ToString();
-                            sVaultPath = System.IO.Path.GetTempPath() + "ThumbNail";
-                            if (System.IO.Directory.Exists(sVaultPath) == false)
-                                System.IO.Directory.CreateDirectory(sVaultPath);
+                            sLocalPath = System.IO.Path.GetTempPath() + "ThumbNail";
+                            if (System.IO.Directory.Exists(sLocalPath) == false)
+                                System.IO.Directory.CreateDirectory(sLocalPath);
                             string sName = System.IO.Path.GetFileName(sFileName);
-                            sVaultPath = sVaultPath + "\\" + sName;
-                            iRetVal = GetFile(sFileName, sVaultPath, urlVal, ref sErr);
+                            sLocalPath = sLocalPath + "\\" + sName;
+                            iRetVal = GetFile(sFileName, sLocalPath, urlVal, ref sErr);
 
                             if (iRetVal == 1)
                             {
                                 sOrg = System.IO.Path.GetFileName(sFileName);
-                                if (System.IO.File.Exists(sVaultPath) == true)
+                                if (System.IO.File.Exists(sLocalPath) == true)
                                 {
                                     sTempPath = Application.StartupPath;
                                     sUnZiPath = sTempPath + "\\" + LogID.ToString();
                                     System.IO.Directory.CreateDirectory(sUnZiPath);
 
-                                    iOpenFile = UnZipFolder(sVaultPath, sUnZiPath, ref sErr);
+                                    iOpenFile = UnZipFolder(sLocalPath, sUnZiPath, ref sErr);
                                     if (iOpenFile != 1) throw new System.Exception(sErr);
                                 }
 
@@ -345,11 +345,11 @@ namespace Shared
                                 }
                             }
                         }
-                        if (id != 1 || iRetVal != 1) throw new System.Exception(sErr);
+                        if (iThumbRet != 1 || iRetVal != 1) throw new System.Exception(sErr);
 
                         #endregion
                     }
-                    retIndex = 1;
+                    iRet = 1;
                 }
             }
             catch (System.Exception oEx)
@@ -374,7 +374,7 @@ namespace Shared
                 sFileToDisplay = null;
                 arrSQL = null;
                 sFileName = null;
-                sVaultPath = null;
+                sLocalPath = null;
 
                 FileData = null;
                 buffer1 = null;
@@ -393,7 +393,7 @@ namespace Shared
                 drGenetic = null;
                 seldr = null;
             }
-            return retIndex;
+            return iRet;
 
         }
 
