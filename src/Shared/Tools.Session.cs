@@ -537,7 +537,7 @@ namespace Shared
                 string sChar;
                 string sSpecialChar;
                 int iUpper = 0;
-                int irRet1;
+                int iIndex;
                 int iLower = 0;
                 int iNumeric = 0;
                 int iSChar = 0;
@@ -559,7 +559,7 @@ namespace Shared
                 arrCommands = new string[2];
 
                 System.Data.DataSet oDs = new System.Data.DataSet();
-                string okString = string.Empty;
+                string sEncryptedPassword = string.Empty;
                 sSpecialChar = "@!$#%";
                 string sConByLoginName = string.Empty;
                 DataSet oDsGetPwdPolicy = new DataSet();
@@ -643,14 +643,14 @@ namespace Shared
                         return 0;
                     }
                     //convert the string as array for spliting the strings which contins spaces
-                    string[] ssErrar;
+                    string[] saNameParts;
                     sConByLoginName = sLogin_name.Replace(" ", ",");
-                    ssErrar = sConByLoginName.Split(new Char[] { ',' }, StringSplitOptions.RemoveEmptyEntries);
-                    for (irRet1 = 0; irRet1 < ssErrar.Length; irRet1++)
+                    saNameParts = sConByLoginName.Split(new Char[] { ',' }, StringSplitOptions.RemoveEmptyEntries);
+                    for (iIndex = 0; iIndex < saNameParts.Length; iIndex++)
                     {
-                        if (ssErrar[irRet1].ToString().Length > 1)
+                        if (saNameParts[iIndex].ToString().Length > 1)
                         {
-                            if (sPassWord.ToUpper().Contains(ssErrar[irRet1].ToString().ToUpper()))
+                            if (sPassWord.ToUpper().Contains(saNameParts[iIndex].ToString().ToUpper()))
                             {
                                 sErr = MsgManager.GetMessage("M_7107");
                                 return 0;
@@ -659,12 +659,12 @@ namespace Shared
                     }
 
                     sUserName = sUserName.Replace(" ", ",");
-                    ssErrar = sUserName.Split(new Char[] { ',' }, StringSplitOptions.RemoveEmptyEntries);
-                    for (irRet1 = 0; irRet1 < ssErrar.Length; irRet1++)
+                    saNameParts = sUserName.Split(new Char[] { ',' }, StringSplitOptions.RemoveEmptyEntries);
+                    for (iIndex = 0; iIndex < saNameParts.Length; iIndex++)
                     {
-                        if (ssErrar[irRet1].ToString().Length > 1)
+                        if (saNameParts[iIndex].ToString().Length > 1)
                         {
-                            if (sPassWord.ToUpper().Contains(ssErrar[irRet1].ToString().ToUpper()))
+                            if (sPassWord.ToUpper().Contains(saNameParts[iIndex].ToString().ToUpper()))
                             {
                                 sErr = MsgManager.GetMessage("M_7107");
                                 return 0;
@@ -682,9 +682,9 @@ namespace Shared
 
 
 
-                for (irRet1 = 0; irRet1 < sPassWord.Length; irRet1++)
+                for (iIndex = 0; iIndex < sPassWord.Length; iIndex++)
                 {
-                    sChar = sPassWord.Substring(irRet1, 1);
+                    sChar = sPassWord.Substring(iIndex, 1);
                     if (sChar != "")
                     {
                         iAsciiOfRChar = System.Convert.ToChar(sChar);
@@ -749,14 +749,14 @@ namespace Shared
 
                 if (bNeedToCheckHistory)
                 {
-                    iRet1 = Cryptography.Encrypt_String(sPassWord, ref okString, ref sErr);
+                    iRet1 = Cryptography.Encrypt_String(sPassWord, ref sEncryptedPassword, ref sErr);
 
                     arrCommands[0] = "*,SELECT COUNT(PASSWORD)CNT FROM(" +
                                                         "SELECT TOP " + iDiffPrevPassCount + " SL_NO,PASSWORD,LOGIN_NAME " +
                                                         "FROM USER_RECENT_PASSWORD " +
                                                         "WHERE LOGIN_NAME=N'" + CompileSQL(sLogin_name) + "' ORDER BY SL_NO DESC" +
                                                         ")A " +
-                                                        "WHERE  PASSWORD=N'" + CompileSQL(okString) + "'";
+                                                        "WHERE  PASSWORD=N'" + CompileSQL(sEncryptedPassword) + "'";
                     iRet1 = GetData(Native, arrCommands, ref oDs, ref sErr);
                     if (iRet1 != 1)
                     {
