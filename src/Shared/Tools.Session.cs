@@ -808,7 +808,6 @@ namespace Shared
                 for (int i = 0; i < oform.Controls.Count; i++)
                 {
                     c = oform.Controls[i];
-                    string x = c.GetType().FullName;
 
                     if (c.Controls.Count > 0)
                     {
