@@ -368,7 +368,7 @@ namespace Shared
             DateTime dtChunkStart = default(DateTime);
             string sRemTime = string.Empty;
             string Speed = string.Empty;
-            string sErr1 = string.Empty;
+            string sServerDate = string.Empty;
 
             TimeSpan ts1 = TimeSpan.Zero;
             #endregion
@@ -378,7 +378,7 @@ namespace Shared
             {
                 if (oTools.Credentials == null && oCredentials != null) oTools.Credentials = oCredentials;
 
-                if (oTools.GetDate(ref sErr1, ref sErr) != 1) throw new System.Exception("Failed to get server date.");
+                if (oTools.GetDate(ref sServerDate, ref sErr) != 1) throw new System.Exception("Failed to get server date.");
                 start = DateTime.Now;
 
                 liChunkSize = GetFileUploadDetails().ChunkSize * 1000;
