@@ -49,11 +49,11 @@ namespace Shared
                     if (miFileTransportMode <= 0)
                         miFileTransportMode = GetTransportMode(lsToken, TransportModes.File);
 
-                    if (miFileTransportMode == 1)
+                    if (miFileTransportMode == (int)TransportModeFiles.ChunkBased)
                     {
                         if (GetFile_InChunks(lsToken, sValutPath, sLocalPath, ServerURL, ref rsErr) == 1) ret = 1;
                     }
-                    else if (miFileTransportMode == 2 || miFileTransportMode == 3)
+                    else if (miFileTransportMode == (int)TransportModeFiles.WebRequest || miFileTransportMode == (int)TransportModeFiles.WebRequestPost)
                     {
                         if (GetFile_WebRequest(lsToken, sValutPath, sLocalPath, ServerURL, ref rsErr) == 1) ret = 1;
                     }
@@ -270,11 +270,11 @@ namespace Shared
                     if (miFileTransportMode <= 0)
                         miFileTransportMode  = GetTransportMode(lsToken, TransportModes.File);
 
-                    if (miFileTransportMode == 1)
+                    if (miFileTransportMode == (int)TransportModeFiles.ChunkBased)
                     {
                         if (GetFile_InChunks(lsToken, sValutPath, sLocalPath, ServerURL, worker, ref rsErr) == 1) ret = 1;
                     }
-                    else if (miFileTransportMode == 2 || miFileTransportMode == 3)
+                    else if (miFileTransportMode == (int)TransportModeFiles.WebRequest || miFileTransportMode == (int)TransportModeFiles.WebRequestPost)
                     {
                         if (GetFile_WebRequest(lsToken, sValutPath, sLocalPath, ServerURL, worker, ref rsErr) == 1) ret = 1;
                     }
