@@ -609,9 +609,9 @@ namespace Shared
                       "\r\nError Messages Followings\r\n***--*-**-****-*****-****\r\n" + Eror +
                       "\r\n\r\n";
 
-            string loggFile = (string)sFileName;
+            string loggFile = sFileName;
 
-            string line = (string)sMessage;
+            string line = sMessage;
 
 
 
