@@ -49,11 +49,11 @@ namespace Shared
                     if (miFileTransportMode <= 0)
                         miFileTransportMode = GetTransportMode(lsToken, TransportModes.File);
 
-                    if (miFileTransportMode == 1)
+                    if (miFileTransportMode == (int)TransportModeFiles.ChunkBased)
                     {
                         if (GetFile_InChunks(lsToken, sValutPath, sLocalPath, ServerURL, ref rsErr) == 1) ret = 1;
                     }
-                    else if (miFileTransportMode == 2 || miFileTransportMode == 3)
+                    else if (miFileTransportMode == (int)TransportModeFiles.WebRequest || miFileTransportMode == (int)TransportModeFiles.WebRequestPost)
                     {
                         if (GetFile_WebRequest(lsToken, sValutPath, sLocalPath, ServerURL, ref rsErr) == 1) ret = 1;
                     }
@@ -270,11 +270,11 @@ namespace Shared
                     if (miFileTransportMode <= 0)
                         miFileTransportMode  = GetTransportMode(lsToken, TransportModes.File);
 
-                    if (miFileTransportMode == 1)
+                    if (miFileTransportMode == (int)TransportModeFiles.ChunkBased)
                     {
                         if (GetFile_InChunks(lsToken, sValutPath, sLocalPath, ServerURL, worker, ref rsErr) == 1) ret = 1;
                     }
-                    else if (miFileTransportMode == 2 || miFileTransportMode == 3)
+                    else if (miFileTransportMode == (int)TransportModeFiles.WebRequest || miFileTransportMode == (int)TransportModeFiles.WebRequestPost)
                     {
                         if (GetFile_WebRequest(lsToken, sValutPath, sLocalPath, ServerURL, worker, ref rsErr) == 1) ret = 1;
                     }
@@ -368,7 +368,7 @@ namespace Shared
             DateTime dtChunkStart = default(DateTime);
             string sRemTime = string.Empty;
             string Speed = string.Empty;
-            string sErr1 = string.Empty;
+            string sServerDate = string.Empty;
 
             TimeSpan ts1 = TimeSpan.Zero;
             #endregion
@@ -378,7 +378,7 @@ namespace Shared
             {
                 if (oTools.Credentials == null && oCredentials != null) oTools.Credentials = oCredentials;
 
-                if (oTools.GetDate(ref sErr1, ref sErr) != 1) throw new System.Exception("Failed to get server date.");
+                if (oTools.GetDate(ref sServerDate, ref sErr) != 1) throw new System.Exception("Failed to get server date.");
                 start = DateTime.Now;
 
                 liChunkSize = GetFileUploadDetails().ChunkSize * 1000;

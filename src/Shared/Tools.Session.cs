@@ -130,13 +130,13 @@ namespace Shared
             string sFileToDisplay = string.Empty;
             string[] arrSQL = new string[1];
             string sFileName = string.Empty;
-            string sVaultPath = string.Empty;
+            string sLocalPath = string.Empty;
 
             byte[] FileData;
             byte[] buffer1;
 
-            int id = -1;
-            int retIndex = -1;
+            int iThumbRet = -1;
+            int iRet = -1;
             int iOpenFile = -1;
             int iRetVal = -1;
             int iFileId = -1;
@@ -187,24 +187,24 @@ namespace Shared
 
                         if ((dsDocsFolder != null) && (dsDocsFolder.Tables.Count > 0) && (dsDocsFolder.Tables[0].Rows.Count > 0))
                         {
-                            id = GetThumbnails(dsDocsFolder, ref sFileName, ref sErr);
-                            if (id == 1)
+                            iThumbRet = GetThumbnails(dsDocsFolder, ref sFileName, ref sErr);
+                            if (iThumbRet == 1)
                             {
                                 urlVal = ServerURL.ToString();
-                                sVaultPath = System.IO.Path.GetTempPath() + "\\" + "ThumbNail";
-                                System.IO.Directory.CreateDirectory(sVaultPath);
-                                sVaultPath = sVaultPath + "\\" + System.IO.Path.GetFileName(sFileName);
-                                iRetVal = GetFile(sFileName, sVaultPath, urlVal, ref sErr);
+                                sLocalPath = System.IO.Path.GetTempPath() + "\\" + "ThumbNail";
+                                System.IO.Directory.CreateDirectory(sLocalPath);
+                                sLocalPath = sLocalPath + "\\" + System.IO.Path.GetFileName(sFileName);
+                                iRetVal = GetFile(sFileName, sLocalPath, urlVal, ref sErr);
                                 if (iRetVal == 1)
                                 {
                                     sOrg = System.IO.Path.GetFileName(sFileName);
-                                    if (System.IO.File.Exists(sVaultPath) == true)
+                                    if (System.IO.File.Exists(sLocalPath) == true)
                                     {
                                         sTempPath = Application.StartupPath;
                                         sUnZiPath = sTempPath + "\\" + LogID.ToString();
                                         System.IO.Directory.CreateDirectory(sUnZiPath);
 
-                                        iOpenFile = UnZipFolder(sVaultPath, sUnZiPath, ref sErr);
+                                        iOpenFile = UnZipFolder(sLocalPath, sUnZiPath, ref sErr);
                                         if (iOpenFile != 1) throw new System.Exception(sErr);
                                     }
 
@@ -254,7 +254,7 @@ namespace Shared
                                     }
                                 }
                             }
-                            if (id != 1 || iRetVal != 1) throw new System.Exception(sErr);
+                            if (iThumbRet != 1 || iRetVal != 1) throw new System.Exception(sErr);
                         }
                         #endregion
                     }
@@ -273,27 +273,27 @@ namespace Shared
                             throw new System.Exception("There are no documents for showing.");
                         }
 
-                        id = GenerateThumbnails(dsDocs, ref sFileName, ref sErr);
-                        if (id == 1)
+                        iThumbRet = GenerateThumbnails(dsDocs, ref sFileName, ref sErr);
+                        if (iThumbRet == 1)
                         {
                             urlVal = ServerURL.ToString();
-                            sVaultPath = System.IO.Path.GetTempPath() + "ThumbNail";
-                            if (System.IO.Directory.Exists(sVaultPath) == false)
-                                System.IO.Directory.CreateDirectory(sVaultPath);
+                            sLocalPath = System.IO.Path.GetTempPath() + "ThumbNail";
+                            if (System.IO.Directory.Exists(sLocalPath) == false)
+                                System.IO.Directory.CreateDirectory(sLocalPath);
                             string sName = System.IO.Path.GetFileName(sFileName);
-                            sVaultPath = sVaultPath + "\\" + sName;
-                            iRetVal = GetFile(sFileName, sVaultPath, urlVal, ref sErr);
+                            sLocalPath = sLocalPath + "\\" + sName;
+                            iRetVal = GetFile(sFileName, sLocalPath, urlVal, ref sErr);
 
                             if (iRetVal == 1)
                             {
                                 sOrg = System.IO.Path.GetFileName(sFileName);
-                                if (System.IO.File.Exists(sVaultPath) == true)
+                                if (System.IO.File.Exists(sLocalPath) == true)
                                 {
                                     sTempPath = Application.StartupPath;
                                     sUnZiPath = sTempPath + "\\" + LogID.ToString();
                                     System.IO.Directory.CreateDirectory(sUnZiPath);
 
-                                    iOpenFile = UnZipFolder(sVaultPath, sUnZiPath, ref sErr);
+                                    iOpenFile = UnZipFolder(sLocalPath, sUnZiPath, ref sErr);
                                     if (iOpenFile != 1) throw new System.Exception(sErr);
                                 }
 
@@ -345,11 +345,11 @@ namespace Shared
                                 }
                             }
                         }
-                        if (id != 1 || iRetVal != 1) throw new System.Exception(sErr);
+                        if (iThumbRet != 1 || iRetVal != 1) throw new System.Exception(sErr);
 
                         #endregion
                     }
-                    retIndex = 1;
+                    iRet = 1;
                 }
             }
             catch (System.Exception oEx)
@@ -374,7 +374,7 @@ namespace Shared
                 sFileToDisplay = null;
                 arrSQL = null;
                 sFileName = null;
-                sVaultPath = null;
+                sLocalPath = null;
 
                 FileData = null;
                 buffer1 = null;
@@ -393,7 +393,7 @@ namespace Shared
                 drGenetic = null;
                 seldr = null;
             }
-            return retIndex;
+            return iRet;
 
         }
 
@@ -537,7 +537,7 @@ namespace Shared
                 string sChar;
                 string sSpecialChar;
                 int iUpper = 0;
-                int irRet1;
+                int iIndex;
                 int iLower = 0;
                 int iNumeric = 0;
                 int iSChar = 0;
@@ -559,7 +559,7 @@ namespace Shared
                 arrCommands = new string[2];
 
                 System.Data.DataSet oDs = new System.Data.DataSet();
-                string okString = string.Empty;
+                string sEncryptedPassword = string.Empty;
                 sSpecialChar = "@!$#%";
                 string sConByLoginName = string.Empty;
                 DataSet oDsGetPwdPolicy = new DataSet();
@@ -643,14 +643,14 @@ namespace Shared
                         return 0;
                     }
                     //convert the string as array for spliting the strings which contins spaces
-                    string[] ssErrar;
+                    string[] saNameParts;
                     sConByLoginName = sLogin_name.Replace(" ", ",");
-                    ssErrar = sConByLoginName.Split(new Char[] { ',' }, StringSplitOptions.RemoveEmptyEntries);
-                    for (irRet1 = 0; irRet1 < ssErrar.Length; irRet1++)
+                    saNameParts = sConByLoginName.Split(new Char[] { ',' }, StringSplitOptions.RemoveEmptyEntries);
+                    for (iIndex = 0; iIndex < saNameParts.Length; iIndex++)
                     {
-                        if (ssErrar[irRet1].ToString().Length > 1)
+                        if (saNameParts[iIndex].ToString().Length > 1)
                         {
-                            if (sPassWord.ToUpper().Contains(ssErrar[irRet1].ToString().ToUpper()))
+                            if (sPassWord.ToUpper().Contains(saNameParts[iIndex].ToString().ToUpper()))
                             {
                                 sErr = MsgManager.GetMessage("M_7107");
                                 return 0;
@@ -659,12 +659,12 @@ namespace Shared
                     }
 
                     sUserName = sUserName.Replace(" ", ",");
-                    ssErrar = sUserName.Split(new Char[] { ',' }, StringSplitOptions.RemoveEmptyEntries);
-                    for (irRet1 = 0; irRet1 < ssErrar.Length; irRet1++)
+                    saNameParts = sUserName.Split(new Char[] { ',' }, StringSplitOptions.RemoveEmptyEntries);
+                    for (iIndex = 0; iIndex < saNameParts.Length; iIndex++)
                     {
-                        if (ssErrar[irRet1].ToString().Length > 1)
+                        if (saNameParts[iIndex].ToString().Length > 1)
                         {
-                            if (sPassWord.ToUpper().Contains(ssErrar[irRet1].ToString().ToUpper()))
+                            if (sPassWord.ToUpper().Contains(saNameParts[iIndex].ToString().ToUpper()))
                             {
                                 sErr = MsgManager.GetMessage("M_7107");
                                 return 0;
@@ -682,9 +682,9 @@ namespace Shared
 
 
 
-                for (irRet1 = 0; irRet1 < sPassWord.Length; irRet1++)
+                for (iIndex = 0; iIndex < sPassWord.Length; iIndex++)
                 {
-                    sChar = sPassWord.Substring(irRet1, 1);
+                    sChar = sPassWord.Substring(iIndex, 1);
                     if (sChar != "")
                     {
                         iAsciiOfRChar = System.Convert.ToChar(sChar);
@@ -749,14 +749,14 @@ namespace Shared
 
                 if (bNeedToCheckHistory)
                 {
-                    iRet1 = Cryptography.Encrypt_String(sPassWord, ref okString, ref sErr);
+                    iRet1 = Cryptography.Encrypt_String(sPassWord, ref sEncryptedPassword, ref sErr);
 
                     arrCommands[0] = "*,SELECT COUNT(PASSWORD)CNT FROM(" +
                                                         "SELECT TOP " + iDiffPrevPassCount + " SL_NO,PASSWORD,LOGIN_NAME " +
                                                         "FROM USER_RECENT_PASSWORD " +
                                                         "WHERE LOGIN_NAME=N'" + CompileSQL(sLogin_name) + "' ORDER BY SL_NO DESC" +
                                                         ")A " +
-                                                        "WHERE  PASSWORD=N'" + CompileSQL(okString) + "'";
+                                                        "WHERE  PASSWORD=N'" + CompileSQL(sEncryptedPassword) + "'";
                     iRet1 = GetData(Native, arrCommands, ref oDs, ref sErr);
                     if (iRet1 != 1)
                     {
@@ -808,7 +808,6 @@ namespace Shared
                 for (int i = 0; i < oform.Controls.Count; i++)
                 {
                     c = oform.Controls[i];
-                    string x = c.GetType().FullName;
 
                     if (c.Controls.Count > 0)
                     {
