@@ -103,7 +103,7 @@ namespace Shared
 
             foreach (DataRow oRow in oDataTable.Rows)
             {
-                if (Convert.ToInt32(oRow[IDColumnName]) == (int)iMinValue)
+                if (Convert.ToInt32(oRow[IDColumnName]) == iMinValue)
                 {
                     oRow[IDColumnName] = Key;
                     oDataTable.AcceptChanges();
@@ -117,7 +117,7 @@ namespace Shared
                 {
                     foreach (string sRelatedColumn in RelatedColumnNames)
                     {
-                        if (oRelatedRow[sRelatedColumn] != DBNull.Value && Convert.ToInt32(oRelatedRow[sRelatedColumn]) == (int)iMinValue)
+                        if (oRelatedRow[sRelatedColumn] != DBNull.Value && Convert.ToInt32(oRelatedRow[sRelatedColumn]) == iMinValue)
                             oRelatedRow[sRelatedColumn] = Key;
                     }
                 }
@@ -168,7 +168,7 @@ namespace Shared
 
             foreach (DataRow oRow in oDataTable.Rows)
             {
-                if (Convert.ToInt32(oRow[IDColumnName]) == (int)iMinValue)
+                if (Convert.ToInt32(oRow[IDColumnName]) == iMinValue)
                 {
                     DataRow[] rOldRows = oDtRelated.Select(IDColumnName + "=" + iMinValue.ToString());
                     foreach (DataRow rOldRow in rOldRows)
@@ -188,7 +188,7 @@ namespace Shared
                 {
                     foreach (string sRelatedColumn in RelatedColumnNames)
                     {
-                        if (oRelatedRow[sRelatedColumn] != DBNull.Value && Convert.ToInt32(oRelatedRow[sRelatedColumn]) == (int)iMinValue)
+                        if (oRelatedRow[sRelatedColumn] != DBNull.Value && Convert.ToInt32(oRelatedRow[sRelatedColumn]) == iMinValue)
                         {
                             DataRow[] rOldRows = oDtRelated.Select(IDColumnName + "=" + iMinValue.ToString());
                             foreach (DataRow rOldRow in rOldRows)
