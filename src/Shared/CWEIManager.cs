@@ -52,7 +52,7 @@ namespace Shared
         public int Initialise(string vsAssyName, string vsClassName,ref object roWrenchObject, ref string rsErr)
         {
             int nReturn = 1;
-            string[] naCommands = new string[1];
+            string[] saCommands = new string[1];
             string sSrvAssyName = string.Empty;
             string sSrvClassName = string.Empty;
             string sClientAssyName = string.Empty;
@@ -64,16 +64,15 @@ namespace Shared
             Type[] tTypes = null;
             object oInstance = null;
             object[] ArgsArray = new object[1];
-            object oWopRet = null;
             int nErrorCount = 0;
 
 
             try
             {
-                naCommands[0] = "*,Select * from WEI_REGISTER " +
+                saCommands[0] = "*,Select * from WEI_REGISTER " +
                  "where WEI_SRV_ASSY_NAME =  N'" + EscapeSql(vsAssyName) + "' and WEI_SRV_CLASS_NAME =  N'" + EscapeSql(vsClassName) + "'";
 
-                if (oTools.GetData(oTools.Native, naCommands, ref oDs, ref rsErr) == 1)
+                if (oTools.GetData(oTools.Native, saCommands, ref oDs, ref rsErr) == 1)
                 {
                     if ((oDs != null) && (oDs.Tables.Count > 0))
                     {
@@ -102,8 +101,7 @@ namespace Shared
                                     if (nInstanced == 1)
                                     {
                                         ArgsArray[0] = roWrenchObject;
-                                        oWopRet = (object)(oInstance.GetType().InvokeMember(oDs.Tables[0].Rows[nLoop]["WEI_CLIENT_INIT_METHOD_NAME"].ToString(), BindingFlags.InvokeMethod, null, oInstance, ArgsArray));
-                                        iReturnValue = oWopRet;
+                                        iReturnValue = oInstance.GetType().InvokeMember(oDs.Tables[0].Rows[nLoop]["WEI_CLIENT_INIT_METHOD_NAME"].ToString(), BindingFlags.InvokeMethod, null, oInstance, ArgsArray);
                                     }
                                     else
                                     {
@@ -153,7 +151,7 @@ namespace Shared
         public int Initialise(string vsAssyName, string vsClassName, string vsTargetAssyName, string vsTargetClassName, string vsTargetMethodName, ref object roWrenchObject, ref string rsErr)
         {
             int nReturn = 1;
-            string[] naCommands = new string[1];
+            string[] saCommands = new string[1];
             string sSrvAssyName = string.Empty;
             string sSrvClassName = string.Empty;
             string sClientAssyName = string.Empty;
@@ -165,19 +163,18 @@ namespace Shared
             Type[] tTypes = null;
             object oInstance = null;
             object[] ArgsArray = new object[1];
-            object oWopRet = null;
             int nErrorCount = 0;
 
 
             try
             {
-                naCommands[0] = "*,Select * from WEI_REGISTER " +
+                saCommands[0] = "*,Select * from WEI_REGISTER " +
                  "where WEI_SRV_ASSY_NAME =  N'" + EscapeSql(vsAssyName) + "' and WEI_SRV_CLASS_NAME =  N'" + EscapeSql(vsClassName) + "' and " +
                  "WEI_CLIENT_ASSY_NAME  =  N'" + EscapeSql(vsTargetAssyName) + "' AND " +
                  " WEI_CLIENT_CLASS_NAME =  N'" + EscapeSql(vsTargetClassName) + "' AND " +
                  "WEI_CLIENT_INIT_METHOD_NAME =  N'" + EscapeSql(vsTargetMethodName) + "'";
 
-                if (oTools.GetData(oTools.Native, naCommands, ref oDs, ref rsErr) == 1)
+                if (oTools.GetData(oTools.Native, saCommands, ref oDs, ref rsErr) == 1)
                 {
                     if ((oDs != null) && (oDs.Tables.Count > 0))
                     {
@@ -206,8 +203,7 @@ namespace Shared
                                     if (nInstanced == 1)
                                     {
                                         ArgsArray[0] = roWrenchObject;
-                                        oWopRet = (object)(oInstance.GetType().InvokeMember(oDs.Tables[0].Rows[nLoop]["WEI_CLIENT_INIT_METHOD_NAME"].ToString(), BindingFlags.InvokeMethod, null, oInstance, ArgsArray));
-                                        iReturnValue = oWopRet;
+                                        iReturnValue = oInstance.GetType().InvokeMember(oDs.Tables[0].Rows[nLoop]["WEI_CLIENT_INIT_METHOD_NAME"].ToString(), BindingFlags.InvokeMethod, null, oInstance, ArgsArray);
                                     }
                                     else
                                     {
