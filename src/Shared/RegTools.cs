@@ -18,7 +18,7 @@ namespace Shared
 		public static void Set_FileExtension(ref SaveFileDialog _SaveFileDialog,string FileName)
 		{
 			String sFilter = string.Empty;
-			String  sExtension = string.Empty;
+			String  sFileTypeName = string.Empty;
 			String  sExt = string.Empty;
 
 			try{
@@ -29,12 +29,12 @@ namespace Shared
 				_SaveFileDialog.FileName = FileName;
 				_SaveFileDialog.DefaultExt = sExt;
 
-				sExtension = GetFileTypeName(sExt);
+				sFileTypeName = GetFileTypeName(sExt);
 
-				if(!sExtension.Equals(string.Empty))
+				if(!sFileTypeName.Equals(string.Empty))
 				{
 					_SaveFileDialog.FileName = FileName;
-					sFilter = sExtension + " (" +sExt + ")|*"+sExt ;
+					sFilter = sFileTypeName + " (" +sExt + ")|*"+sExt ;
 				}
 				else
 				{
@@ -55,7 +55,7 @@ namespace Shared
 		public static void Set_FileExtension(ref OpenFileDialog _OpenFileDialog,string FileName)
 		{
 			String sFilter = string.Empty;
-			String  sExtension = string.Empty;
+			String  sFileTypeName = string.Empty;
 			String  sExt = string.Empty;
 
 			try{
@@ -66,12 +66,12 @@ namespace Shared
 				_OpenFileDialog.FileName = FileName;
 				_OpenFileDialog.DefaultExt = sExt;
 
-				sExtension = GetFileTypeName(sExt);
+				sFileTypeName = GetFileTypeName(sExt);
 
-				if(!sExtension.Equals(string.Empty))
+				if(!sFileTypeName.Equals(string.Empty))
 				{
 					_OpenFileDialog.FileName = FileName;
-					sFilter = sExtension + " (" +sExt + ")|*"+sExt ;
+					sFilter = sFileTypeName + " (" +sExt + ")|*"+sExt ;
 				}
 				else
 				{
@@ -99,8 +99,7 @@ namespace Shared
 			
 			try
 			{
-				RegistryKey regKey =  Registry.ClassesRoot;
-				using (RegistryKey regFileTypKey = regKey.OpenSubKey(FileExtension + "\\"))
+				using (RegistryKey regFileTypKey = Registry.ClassesRoot.OpenSubKey(FileExtension + "\\"))
 					return regFileTypKey.GetValue(string.Empty).ToString();
 			}
 			catch
