@@ -39,9 +39,7 @@ namespace Shared
 			
 			while(iData<=iLimit)
 			{
-				int iPlaceCount = iData;
-
-				if((iPlaceCount & iActualData) == iActualData)
+				if((iData & iActualData) == iActualData)
 				{
 					oArrParts.Add(iData);
 				}
@@ -68,9 +66,7 @@ namespace Shared
 			
 			while(iData<=iLimit)
 			{
-				int iPlaceCount = iData;
-
-				if((iPlaceCount & iActualData) != iActualData)
+				if((iData & iActualData) != iActualData)
 				{
 					oArrParts.Add(iData);
 				}
