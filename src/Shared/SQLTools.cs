@@ -345,7 +345,7 @@ namespace Shared
 
 		private static string CompileSQL(string vsInput) 
 		{ 
-			return vsInput.Replace("|","").Replace("'","''").Trim().ToString();
+			return vsInput.Replace("|","").Replace("'","''").Trim();
 		} 
 
 		private static string NumericLiteral(string vsInput)
