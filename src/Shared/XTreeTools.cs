@@ -27,17 +27,17 @@ namespace Shared
 		public static int PopulateTreeList(ref TreeList roTreeList, DataTable oTable, ImageList oStateTreeImage, string sStateImageFieldName, ref string rsErr)
 		{
 			int iRetVal = -1;
-			int iRowState = 0;
+			int iStateImageCol = 0;
 			roTreeList.StateImageList = oStateTreeImage;
 			roTreeList.BeginUnboundLoad();
 			try
 			{
-				iRowState = Convert.ToInt32(oTable.Columns[sStateImageFieldName].Ordinal.ToString());
+				iStateImageCol = Convert.ToInt32(oTable.Columns[sStateImageFieldName].Ordinal.ToString());
 				foreach (DataRow oRow in oTable.Rows)
 				{
 					//Populate tree node
 					TreeListNode oNode = roTreeList.AppendNode(oRow.ItemArray, null);
-					oNode.StateImageIndex = Convert.ToInt32(oRow[iRowState].ToString());
+					oNode.StateImageIndex = Convert.ToInt32(oRow[iStateImageCol].ToString());
 				}
 			}
 			catch(Exception ex)
