@@ -26,7 +26,6 @@ namespace Shared
         {
             if (EO_ExplorerOpr != null)
             {
-                UIEventArgs UIUtil = new UIEventArgs();
                 EO_ExplorerOpr(oExpOprTypes);
             }
         }
@@ -210,12 +209,10 @@ namespace Shared
         {
             if (EO_ShowDesktop != null)
             {
-                UIEventArgs UIUtil = new UIEventArgs(_ObjectCode, e);
                 EO_ShowDesktop(_ObjectCode, e);
             }
             if (EO_SetActiveGroup != null)
             {
-                UIEventArgs UIUtil = new UIEventArgs();
                 EO_SetActiveGroup(iSelectedFolderId);
             }
         }
