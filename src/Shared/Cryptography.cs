@@ -8,7 +8,6 @@ namespace Shared
     /// <summary>
     /// Encrypts and decrypts strings and files with the Wrench key. Deterministic: the same text
     /// always gives the same base64 cipher text, so stored passwords and tokens can be compared.
-    /// This file has no dependency on Tools or WinForms: the server stand-in links it as it is.
     /// </summary>
     public static class Cryptography
     {
