@@ -133,7 +133,7 @@ namespace Shared
             string sUserName = string.Empty;
             List<string> lstGroup = new List<string>();
             int iWindowsAuth = -1;
-            int otIndexes = -1;
+            int iSplitPos = -1;
             if (sLoginName == string.Empty)
             {
                 sLoginName = Environment.UserDomainName + "\\" + Environment.UserName;
@@ -142,16 +142,16 @@ namespace Shared
             }
             else if (sLoginName.Trim().Contains("@"))
             {
-                otIndexes = sLoginName.IndexOf('@');
-                sUserName = sLoginName.Substring(0, otIndexes);
-                sDomainName = sLoginName.Substring(otIndexes + 1);
-                sLoginName = sDomainName + "\\" + sLoginName.Substring(0, otIndexes);
+                iSplitPos = sLoginName.IndexOf('@');
+                sUserName = sLoginName.Substring(0, iSplitPos);
+                sDomainName = sLoginName.Substring(iSplitPos + 1);
+                sLoginName = sDomainName + "\\" + sLoginName.Substring(0, iSplitPos);
             }
             else if (sLoginName.Trim().Contains("\\"))
             {
-                otIndexes = sLoginName.IndexOf('\\');
-                sUserName = sLoginName.Substring(otIndexes + 1);
-                sDomainName = sLoginName.Substring(0, otIndexes);
+                iSplitPos = sLoginName.IndexOf('\\');
+                sUserName = sLoginName.Substring(iSplitPos + 1);
+                sDomainName = sLoginName.Substring(0, iSplitPos);
             }
             else
             {
@@ -585,18 +585,18 @@ namespace Shared
             string sUserName = string.Empty;
             TalmeRex oTalmeRex = null;
             string sservername = string.Empty;
-            string sWrenchPath = string.Empty;
-            string sRemoteDrive = string.Empty;
-            string sRemoteFolder = string.Empty;
+            string sServerURL = string.Empty;
+            string sAlternateServerURL = string.Empty;
+            string sVaultPath = string.Empty;
             if (CreateToken(ref sTicket, ref sErr) != 1) throw new Exception(sErr);
 
             if (isMainserver == false)
             {
-                GetLogOnServerDetails(ref sservername, ref sWrenchPath, ref sRemoteDrive, ref sRemoteFolder);
-                if (string.IsNullOrEmpty(sWrenchPath))
+                GetLogOnServerDetails(ref sservername, ref sServerURL, ref sAlternateServerURL, ref sVaultPath);
+                if (string.IsNullOrEmpty(sServerURL))
                     oTalmeRex = oTools;
                 else
-                    oTalmeRex = GetSatelliteServer(sWrenchPath.ToString());
+                    oTalmeRex = GetSatelliteServer(sServerURL);
             }
             else
             {
@@ -610,27 +610,27 @@ namespace Shared
 
         public int CreateDirectoryInServer(String vsDirectoryName, ref string sErr)
         {
-            string stool = string.Empty;
+            string sTicket = string.Empty;
             sErr = string.Empty;
             int iRetVal = -1;
 
             string sUserName = string.Empty;
             TalmeRex oTalmeRex = null;
             string sservername = string.Empty;
-            string sWrenchPath = string.Empty;
-            string sRemoteDrive = string.Empty;
-            string sRemoteFolder = string.Empty;
+            string sServerURL = string.Empty;
+            string sAlternateServerURL = string.Empty;
+            string sVaultPath = string.Empty;
             try
             {
-                if (CreateToken(ref stool, ref sErr) != 1) throw new Exception(sErr);
-                GetLogOnServerDetails(ref sservername, ref sWrenchPath, ref sRemoteDrive, ref sRemoteFolder);
-                if (string.IsNullOrEmpty(sWrenchPath))
+                if (CreateToken(ref sTicket, ref sErr) != 1) throw new Exception(sErr);
+                GetLogOnServerDetails(ref sservername, ref sServerURL, ref sAlternateServerURL, ref sVaultPath);
+                if (string.IsNullOrEmpty(sServerURL))
                     oTalmeRex = oTools;
                 else
-                    oTalmeRex = GetSatelliteServer(sWrenchPath.ToString());
+                    oTalmeRex = GetSatelliteServer(sServerURL);
 
 
-                iRetVal = oTalmeRex.CreateDirectory(stool, vsDirectoryName, ref sErr);
+                iRetVal = oTalmeRex.CreateDirectory(sTicket, vsDirectoryName, ref sErr);
 
                 return iRetVal;
             }
@@ -643,7 +643,7 @@ namespace Shared
         public bool IsFileSavedToSharedDrive(int iDocID = 0, int fileID = 0, string filePath = null)
         {
             string[] saSqlStmts = new string[1];
-            int iRetVa = -1;
+            int iRetVal = -1;
             string sCondPreFix = string.Empty;
             String sErr = string.Empty;
             DataSet oDsSharedPath = new DataSet();
@@ -669,7 +669,7 @@ namespace Shared
                 else
                     return false;
 
-                iRetVa = GetData(Native, saSqlStmts, ref oDsSharedPath, ref sErr);
+                iRetVal = GetData(Native, saSqlStmts, ref oDsSharedPath, ref sErr);
                 if (oDsSharedPath != null && oDsSharedPath.Tables.Count > 0 && oDsSharedPath.Tables[0].Rows.Count > 0)
                 {
                     if (string.IsNullOrWhiteSpace(oDsSharedPath.Tables[0].Rows[0]["WRENCH_DRIVE_SHARED_PATH"].ToString().Trim()))
@@ -709,12 +709,12 @@ namespace Shared
             string[] saSqlStmts = new string[2];
             DataSet oDsSharedPath = new DataSet();
             string sErr = string.Empty;
-            int iRetVa = -1;
+            int iRetVal = -1;
             try
             {
                 saSqlStmts[0] = string.Format(@"*,SELECT WRENCH_DRIVE_SHARED_PATH FROM SERVER_MST WHERE SERVER_ID = {0}",this.ServerID);
                 saSqlStmts[1] = string.Format(@"*,SELECT WRENCH_DRIVE_LETTER FROM SERVER_MST WHERE SERVER_ID = {0}", this.ServerID);
-                iRetVa = GetData(Native, saSqlStmts, ref oDsSharedPath, ref sErr);
+                iRetVal = GetData(Native, saSqlStmts, ref oDsSharedPath, ref sErr);
                 if (oDsSharedPath != null && oDsSharedPath.Tables.Count > 0 && oDsSharedPath.Tables[0].Rows.Count > 0)
                 {
                     if (string.IsNullOrWhiteSpace(oDsSharedPath.Tables[0].Rows[0]["WRENCH_DRIVE_SHARED_PATH"].ToString().Trim()))
