@@ -395,7 +395,7 @@ namespace Shared
                     //For login connection status
                     if (miTransaction != 1 && LoginName.Trim() != string.Empty && msLogin_ID != string.Empty && miRunningOnThread == 0)
                     {
-                        iRetVal1 = IS_SectionAlive();
+                        iRetVal1 = IS_SessionAlive();
                         //For First Login? Connection already exists. so Relogin manually..
                         if (iRetVal1 == -1)
                         {
@@ -945,7 +945,7 @@ namespace Shared
                 //For login connection status
                 if (miTransaction != 1 && LoginName.Trim() != string.Empty && msLogin_ID != string.Empty && miRunningOnThread == 0)
                 {
-                    iTemp = IS_SectionAlive();
+                    iTemp = IS_SessionAlive();
                     //For First Login? Connection already exists. so Relogin manually..
                     if (iTemp == -1)
                     {

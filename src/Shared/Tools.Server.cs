@@ -95,7 +95,7 @@ namespace Shared
 
        
 
-        private int IS_SectionAlive()
+        private int IS_SessionAlive()
         {
 
             string SQL = string.Empty ;
