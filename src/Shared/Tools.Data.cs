@@ -311,44 +311,32 @@ namespace Shared
             try
             {
                 //Will get the values from the Server when it completes
-                if (e.Result == 1 && e.userstate == 0)
+                if (e.Result == 1 && e.userstate == (int)Enumerators.AsyncDataLoad.Explorer)
                 {
-                    DataSet roDs;
-                    roDs = e.roDS;
-                    oExplorer.FillExplorer(roDs);
+                    oExplorer.FillExplorer(e.roDS);
                 }
                 //Fill Task WorkSpace..
-                else if (e.Result == 1 && e.userstate == 1)
+                else if (e.Result == 1 && e.userstate == (int)Enumerators.AsyncDataLoad.TaskWorkspace)
                 {
-                    DataSet roDs;
-                    roDs = e.roDS;
-                    oTaskWKSpace.FillTaskWorkSpace(roDs);
+                    oTaskWKSpace.FillTaskWorkSpace(e.roDS);
                 }
                 //Fill Part WorkSpace.
-                else if (e.Result == 1 && e.userstate == 3)
+                else if (e.Result == 1 && e.userstate == (int)Enumerators.AsyncDataLoad.PartWorkspace)
                 {
-                    DataSet roDs;
-                    roDs = e.roDS;
-                    oPartWKSpace.FillPartWorkSpace(roDs);
+                    oPartWKSpace.FillPartWorkSpace(e.roDS);
                 }
                 //Fill BOM WorkSpace.
-                else if (e.Result == 1 && e.userstate == 4)
+                else if (e.Result == 1 && e.userstate == (int)Enumerators.AsyncDataLoad.BOMWorkspace)
                 {
-                    DataSet roDs;
-                    roDs = e.roDS;
-                    oBOMWKSpace.FillBOMWorkSpace(roDs);
+                    oBOMWKSpace.FillBOMWorkSpace(e.roDS);
                 }
-                else if (e.Result == 1 && e.userstate == 5)
+                else if (e.Result == 1 && e.userstate == (int)Enumerators.AsyncDataLoad.CRWorkspace)
                 {
-                    DataSet roDs;
-                    roDs = e.roDS;
-                    oCRWKSpace.FillCRWorkSpace(roDs);
+                    oCRWKSpace.FillCRWorkSpace(e.roDS);
                 }
-                else if (e.Result == 1 && e.userstate == 6)
+                else if (e.Result == 1 && e.userstate == (int)Enumerators.AsyncDataLoad.CNWorkspace)
                 {
-                    DataSet roDs;
-                    roDs = e.roDS;
-                    oCNWKSpace.FillCNWorkSpace(roDs);
+                    oCNWKSpace.FillCNWorkSpace(e.roDS);
                 }
             }
             catch (Exception)
