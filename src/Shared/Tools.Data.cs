@@ -131,7 +131,7 @@ namespace Shared
             try
             {                
                 int iRetval = 0;
-                string sCrypKey = string.Empty;
+                string sErr = string.Empty;
                 string sRememberPWD = string.Empty;
                 string sMode = string.Empty;
                 string sRetval = string.Empty;
@@ -143,32 +143,32 @@ namespace Shared
                 string sFileName = Path.Combine(Application.StartupPath, "WrenchConfig.xml");
                 if (File.Exists(sFileName))
                 {
-                    iRetval = Manager.ReadData("IIS_AUTHENTICATION", "REMEMBER_ME", ref sRememberPWD, sFileName, ref sCrypKey);
-                    iRetval = Cryptography.Decrypt_String(sRememberPWD, ref sRetval, ref sCrypKey);                    
+                    iRetval = Manager.ReadData("IIS_AUTHENTICATION", "REMEMBER_ME", ref sRememberPWD, sFileName, ref sErr);
+                    iRetval = Cryptography.Decrypt_String(sRememberPWD, ref sRetval, ref sErr);                    
                     sRememberPWD = sRetval.Trim().ToUpper().Replace("\0", "");
                     if (!sRememberPWD.Equals("YES"))
                     {
                         return;
                     }
                     
-                    iRetval = Manager.ReadData("IIS_AUTHENTICATION", "MODE", ref sMode, sFileName, ref sCrypKey);
-                    iRetval = Cryptography.Decrypt_String(sMode, ref sRetval, ref sCrypKey);                    
+                    iRetval = Manager.ReadData("IIS_AUTHENTICATION", "MODE", ref sMode, sFileName, ref sErr);
+                    iRetval = Cryptography.Decrypt_String(sMode, ref sRetval, ref sErr);                    
                     if (sMode.Trim().Length > 0)
                     {
                         sMode = sRetval.Trim().Replace("\0", "");
                         int.TryParse(sMode, out iAuthenticationMode);
                         if (iAuthenticationMode == 1)
                         {
-                            iRetval = Manager.ReadData("IIS_AUTHENTICATION", "USER_NAME", ref sIISAuthenticationUserName, sFileName, ref sCrypKey);
-                            iRetval = Cryptography.Decrypt_String(sIISAuthenticationUserName, ref sRetval, ref sCrypKey);                            
+                            iRetval = Manager.ReadData("IIS_AUTHENTICATION", "USER_NAME", ref sIISAuthenticationUserName, sFileName, ref sErr);
+                            iRetval = Cryptography.Decrypt_String(sIISAuthenticationUserName, ref sRetval, ref sErr);                            
                             sIISAuthenticationUserName = sRetval.Trim().Replace("\0", "");
 
-                            iRetval = Manager.ReadData("IIS_AUTHENTICATION", "PASSWORD", ref sIISAuthenticationPWD, sFileName, ref sCrypKey);
-                            iRetval = Cryptography.Decrypt_String(sIISAuthenticationPWD, ref sRetval, ref sCrypKey);                            
+                            iRetval = Manager.ReadData("IIS_AUTHENTICATION", "PASSWORD", ref sIISAuthenticationPWD, sFileName, ref sErr);
+                            iRetval = Cryptography.Decrypt_String(sIISAuthenticationPWD, ref sRetval, ref sErr);                            
                             sIISAuthenticationPWD = sRetval.Trim().Replace("\0", "");
 
-                            iRetval = Manager.ReadData("IIS_AUTHENTICATION", "DOMAIN", ref sIISAuthenticationDomain, sFileName, ref sCrypKey);
-                            iRetval = Cryptography.Decrypt_String(sIISAuthenticationDomain, ref sRetval, ref sCrypKey);                            
+                            iRetval = Manager.ReadData("IIS_AUTHENTICATION", "DOMAIN", ref sIISAuthenticationDomain, sFileName, ref sErr);
+                            iRetval = Cryptography.Decrypt_String(sIISAuthenticationDomain, ref sRetval, ref sErr);                            
                             sIISAuthenticationDomain = sRetval.Trim().Replace("\0", "");
 
                             oTools.Credentials = null;
@@ -502,7 +502,7 @@ namespace Shared
             string sTemp = string.Empty;
             string[] sArray = null;
             string[] sArrayDifference = null;
-            System.Collections.Generic.List<String> idifferenceQuery = null;
+            System.Collections.Generic.List<String> lstQueryTables = null;
             System.Collections.Generic.List<String> iRestrictedTables = null;
             bool bRetValue = true;
             try
@@ -510,31 +510,31 @@ namespace Shared
                 sTemp = sQueryString.TrimStart();
                 sTemp = System.Text.RegularExpressions.Regex.Replace(sTemp, @"\s+", " ").ToUpper();
                 sArray = sTemp.Split(' ', ';','(');
-                idifferenceQuery = new System.Collections.Generic.List<string>();
+                lstQueryTables = new System.Collections.Generic.List<string>();
                 for (int i = 0; i < (sArray.Length - 2); i++)
                 {
                     if (sArray[i] == "INSERT" && sArray[i + 1] == "INTO")
                     {
-                        idifferenceQuery.Add(sArray[i + 2].ToString());
+                        lstQueryTables.Add(sArray[i + 2].ToString());
                     }
 
                     if (sArray[i] == "UPDATE" && sArray[i + 2] == "SET")
                     {
-                        idifferenceQuery.Add(sArray[i + 1].ToString());
+                        lstQueryTables.Add(sArray[i + 1].ToString());
                     }
 
                     if (sArray[i] == "DELETE" && sArray[i + 1] == "FROM")
                     {
-                        idifferenceQuery.Add(sArray[i + 2].ToString());
+                        lstQueryTables.Add(sArray[i + 2].ToString());
                     }
                 }
-                if (idifferenceQuery.Count > 0)
+                if (lstQueryTables.Count > 0)
                 {
-                    idifferenceQuery = idifferenceQuery.Distinct().ToList();
+                    lstQueryTables = lstQueryTables.Distinct().ToList();
                     iRestrictedTables = new System.Collections.Generic.List<string>();
                     iRestrictedTables = GetRestrictedTables();
-                    sArrayDifference = idifferenceQuery.ToArray().Except(iRestrictedTables.ToArray()).ToArray();
-                    if (sArrayDifference.Length != idifferenceQuery.ToArray().Length)
+                    sArrayDifference = lstQueryTables.ToArray().Except(iRestrictedTables.ToArray()).ToArray();
+                    if (sArrayDifference.Length != lstQueryTables.ToArray().Length)
                     {
                         sErr = "Query for execution process contains some restricted table name(s).";
                         bRetValue = false;
