@@ -21,7 +21,7 @@ namespace Shared
             string sErr = string.Empty;
             int i = 0;
             string sCol = string.Empty;
-            int returnValue = -1;
+            int iUpdatedFlg = -1;
 
             try
             {
@@ -36,7 +36,7 @@ namespace Shared
                 if (sCol != string.Empty)
                 {
                     strQry[0] = "*,Select " + sCol + " from CONFIG_TRANSPORT";
-                    if (oTools.GetData(vsToken, strQry, 0, ref ds, ref sErr, ref returnValue) == 1)
+                    if (oTools.GetData(vsToken, strQry, 0, ref ds, ref sErr, ref iUpdatedFlg) == 1)
                     {
                         if (ds != null && ds.Tables.Count > 0 && ds.Tables[0].Rows.Count > 0 && ds.Tables[0].Rows[0][sCol] != DBNull.Value)
                         {
@@ -54,7 +54,7 @@ namespace Shared
                         if (sCol != string.Empty)
                         {
                             strQry[0] = "*,Select " + sCol + " from CONFIG_TRANSPORT";
-                            if (oTools.GetData(vsToken, strQry, 0, ref ds, ref sErr, ref returnValue) == 1)
+                            if (oTools.GetData(vsToken, strQry, 0, ref ds, ref sErr, ref iUpdatedFlg) == 1)
                             {
                                 if (ds != null && ds.Tables.Count > 0 && ds.Tables[0].Rows.Count > 0 && ds.Tables[0].Rows[0][sCol] != DBNull.Value)
                                 {
@@ -144,17 +144,17 @@ namespace Shared
             DataSet dsRes = null;
             MemoryStream msCompressed = null;
             MemoryStream msUnzipped = null;
-            DeflateStream D = null;
+            DeflateStream oDeflateStream = null;
             BinaryFormatter bf = null;
             try
             {
                 msCompressed = new MemoryStream(bData);
                 msCompressed.Seek(0, SeekOrigin.Begin);
-                D = new DeflateStream(msCompressed, CompressionMode.Decompress, true);
-                if (ReadFullStream(D, ref msUnzipped) == 1)
+                oDeflateStream = new DeflateStream(msCompressed, CompressionMode.Decompress, true);
+                if (ReadFullStream(oDeflateStream, ref msUnzipped) == 1)
                 {
-                    D.Flush();
-                    D.Close();
+                    oDeflateStream.Flush();
+                    oDeflateStream.Close();
                     msUnzipped.Seek(0, SeekOrigin.Begin);
                     dsRes = new DataSet();
                     dsRes.RemotingFormat = SerializationFormat.Binary;
@@ -175,7 +175,7 @@ namespace Shared
             {
                 msCompressed = null;
                 msUnzipped = null;
-                D = null;
+                oDeflateStream = null;
                 bf = null;
             }
             return dsRes;
@@ -681,7 +681,7 @@ namespace Shared
         /// <returns>returns 1 when successful, -1 otherwise</returns>
         public int CopyFileToSystemTempFolder(ref string sChkOutFilePath, string sChkOutFileName, ref string sError)
         {
-            int CopyFileToSystemTempFolder = -1;
+            int iRetVal = -1;
             sError = string.Empty;
             try
             {
@@ -708,7 +708,7 @@ namespace Shared
                     }
                     OFilestrm.Close();
                 }
-                CopyFileToSystemTempFolder = 1;
+                iRetVal = 1;
             }
             catch (Exception ex)
             {
@@ -723,7 +723,7 @@ namespace Shared
                 catch
                 { }
             }
-            return CopyFileToSystemTempFolder;
+            return iRetVal;
         }
         #endregion
 
@@ -852,7 +852,7 @@ namespace Shared
         public int DesktopSearch(string vsSearchStr, int viCount, ref DataSet rdsResults, ref string rsErr)
         {
             int functionReturnValue = -1;
-            string sLogOnServerName = string.Empty, sLogOnServerURL = string.Empty, sLogOnServeruser = string.Empty, sLogOnServerpassword = string.Empty;
+            string sLogOnServerName = string.Empty, sLogOnServerURL = string.Empty, sLogOnServerAlternateURL = string.Empty, sLogOnServerVaultPath = string.Empty;
             TalmeRex oAuxTools = null;
             bool bIsLogOnServer = false;
             try
@@ -860,7 +860,7 @@ namespace Shared
                 if (oTools.Credentials == null && oCredentials != null) oTools.Credentials = oCredentials;
 
                 sLogOnServerURL = oTools.Url;
-                GetLogOnServerDetails(ref sLogOnServerName, ref sLogOnServerURL, ref sLogOnServeruser, ref sLogOnServerpassword);
+                GetLogOnServerDetails(ref sLogOnServerName, ref sLogOnServerURL, ref sLogOnServerAlternateURL, ref sLogOnServerVaultPath);
 
                 if (LogOnServerID != MainServerID)
                 {
@@ -1356,8 +1356,7 @@ namespace Shared
         {
             try
             {
-                TimeSpan tDiaStart = TimeSpan.Zero;
-                PrintDiagResult(sMessage, tDiaStart, string.Empty);
+                PrintDiagResult(sMessage, TimeSpan.Zero, string.Empty);
             }
             catch
             { }
@@ -1372,8 +1371,7 @@ namespace Shared
         {
             try
             {
-                TimeSpan tDiaStart = TimeSpan.Zero;
-                PrintDiagResult(sMessage, tDiaStart, sFilePath);
+                PrintDiagResult(sMessage, TimeSpan.Zero, sFilePath);
             }
             catch
             { }
