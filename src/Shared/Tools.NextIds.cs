@@ -186,17 +186,17 @@ namespace Shared
 
             try
             {
-                string apostroph = "\"";
+                string doubleQuote = "\"";
 
-                if (sFileName.Contains("/")) throw new Exception("View name cannot contain any of the following characters \n /,\\,:,*,?,<,>,|,"+apostroph);
-                if (sFileName.Contains("\\")) throw new Exception("View name cannot contain any of the following characters \n /,\\,:,*,?,<,>,|," + apostroph);
-                if (sFileName.Contains(":")) throw new Exception("View name cannot contain any of the following characters \n /,\\,:,*,?,<,>,|," + apostroph);
-                if (sFileName.Contains("*")) throw new Exception("View name cannot contain any of the following characters \n /,\\,:,*,?,<,>,|," + apostroph);
-                if (sFileName.Contains("?")) throw new Exception("View name cannot contain any of the following characters \n /,\\,:,*,?,<,>,|," + apostroph);
-                if (sFileName.Contains("<")) throw new Exception("View name cannot contain any of the following characters \n /,\\,:,*,?,<,>,|," + apostroph);
-                if (sFileName.Contains(">")) throw new Exception("View name cannot contain any of the following characters \n /,\\,:,*,?,<,>,|," + apostroph);
-                if (sFileName.Contains("|")) throw new Exception("View name cannot contain any of the following characters \n /,\\,:,*,?,<,>,|," + apostroph);
-                if (sFileName.Contains("\"")) throw new Exception("View name cannot contain any of the following characters \n /,\\,:,*,?,<,>,|," + apostroph);
+                if (sFileName.Contains("/")) throw new Exception("View name cannot contain any of the following characters \n /,\\,:,*,?,<,>,|,"+doubleQuote);
+                if (sFileName.Contains("\\")) throw new Exception("View name cannot contain any of the following characters \n /,\\,:,*,?,<,>,|," + doubleQuote);
+                if (sFileName.Contains(":")) throw new Exception("View name cannot contain any of the following characters \n /,\\,:,*,?,<,>,|," + doubleQuote);
+                if (sFileName.Contains("*")) throw new Exception("View name cannot contain any of the following characters \n /,\\,:,*,?,<,>,|," + doubleQuote);
+                if (sFileName.Contains("?")) throw new Exception("View name cannot contain any of the following characters \n /,\\,:,*,?,<,>,|," + doubleQuote);
+                if (sFileName.Contains("<")) throw new Exception("View name cannot contain any of the following characters \n /,\\,:,*,?,<,>,|," + doubleQuote);
+                if (sFileName.Contains(">")) throw new Exception("View name cannot contain any of the following characters \n /,\\,:,*,?,<,>,|," + doubleQuote);
+                if (sFileName.Contains("|")) throw new Exception("View name cannot contain any of the following characters \n /,\\,:,*,?,<,>,|," + doubleQuote);
+                if (sFileName.Contains("\"")) throw new Exception("View name cannot contain any of the following characters \n /,\\,:,*,?,<,>,|," + doubleQuote);
 
                 return 1;
 
@@ -224,7 +224,7 @@ namespace Shared
             try
             {
                 string[] SQL = new string[1];
-                string[] _SQL = new string[1];
+                string[] Status = new string[1];
 
                 System.Data.DataSet Recordset = new System.Data.DataSet();
 
@@ -239,7 +239,7 @@ namespace Shared
                     if (GetData(this.Native, SQL, ref Recordset, ref ErrorOnFailure) < 1) throw new Exception(ErrorOnFailure);
 
                     SQL[0] = "UPDATE MASTER_MST SET NEXT_ID = NEXT_ID + 1 WHERE MASTER_ID=" + ParamId.ToString();
-                    if (ExecuteSQL(this.Native, SQL, ref _SQL, ref ErrorOnFailure) < 1) throw new Exception(ErrorOnFailure);
+                    if (ExecuteSQL(this.Native, SQL, ref Status, ref ErrorOnFailure) < 1) throw new Exception(ErrorOnFailure);
                 }
 
                 if (Recordset == null || Recordset.Tables.Count == 0 || Recordset.Tables[0].Rows.Count == 0 || Recordset.Tables[0].Rows[0][0].ToString().Trim().Equals(string.Empty) == true) throw new Exception("Failed to generate new object id, configuration settings are missing.");
@@ -274,7 +274,7 @@ namespace Shared
             try
             {
                 string[] SQL = new string[1];
-                string[] _SQL = new string[1];
+                string[] Status = new string[1];
 
                 System.Data.DataSet Recordset = new System.Data.DataSet();
 
@@ -289,7 +289,7 @@ namespace Shared
                     if (GetData(this.Native, SQL, ref Recordset, ref ErrorOnFailure) < 1) throw new Exception(ErrorOnFailure);
 
                     SQL[0] = "UPDATE " + Table + " SET " + Field + " = " + Field + " + 1 WHERE " + FilterColumn + "='" + FilterCondition.Replace("'", "''") + "'";
-                    if (ExecuteSQL(this.Native, SQL, ref _SQL, ref ErrorOnFailure) < 1) throw new Exception(ErrorOnFailure);
+                    if (ExecuteSQL(this.Native, SQL, ref Status, ref ErrorOnFailure) < 1) throw new Exception(ErrorOnFailure);
                 }
 
                 if (Recordset == null || Recordset.Tables.Count == 0 || Recordset.Tables[0].Rows.Count == 0 || Recordset.Tables[0].Rows[0][0].ToString().Trim().Equals(string.Empty) == true) throw new Exception("Failed to generate new object id, configuration settings are missing.");
@@ -313,7 +313,7 @@ namespace Shared
             try
             {
                 string[] SQL = new string[1];
-                string[] _SQL = new string[1];
+                string[] Status = new string[1];
 
                 System.Data.DataSet Recordset = new System.Data.DataSet();
 
@@ -328,7 +328,7 @@ namespace Shared
                     if (GetData(this.Native, SQL, ref Recordset, ref ErrorOnFailure) < 1) throw new Exception(ErrorOnFailure);
 
                     SQL[0] = "UPDATE " + Table + " SET " + Field + " = " + Field + " + 1";
-                    if (ExecuteSQL(this.Native, SQL, ref _SQL, ref ErrorOnFailure) < 1) throw new Exception(ErrorOnFailure);
+                    if (ExecuteSQL(this.Native, SQL, ref Status, ref ErrorOnFailure) < 1) throw new Exception(ErrorOnFailure);
                 }
 
                 if (Recordset == null || Recordset.Tables.Count == 0 || Recordset.Tables[0].Rows.Count == 0 || Recordset.Tables[0].Rows[0][0].ToString().Trim().Equals(string.Empty) == true) throw new Exception("Failed to generate new object id, configuration settings are missing.");
@@ -358,9 +358,9 @@ namespace Shared
                 SQL[0] = "*, SELECT " + Field + " FROM " + Table;
                 if (GetData(this.Native, SQL, ref Recordset, ref ErrorOnFailure) < 1) throw new Exception(ErrorOnFailure);
 
-                string[] _SQL = new string[1];
+                string[] Status = new string[1];
                 SQL[0] = "UPDATE " + Table + " SET " + Field + " = " + Field + " +" + iNo_ofIDs.ToString();
-                if (ExecuteSQL(this.Native, SQL, ref _SQL, ref ErrorOnFailure) < 1) throw new Exception(ErrorOnFailure);
+                if (ExecuteSQL(this.Native, SQL, ref Status, ref ErrorOnFailure) < 1) throw new Exception(ErrorOnFailure);
 
                 if (Recordset == null || Recordset.Tables.Count == 0 || Recordset.Tables[0].Rows.Count == 0 || Recordset.Tables[0].Rows[0][0].ToString().Trim().Equals(string.Empty) == true) throw new Exception("Failed to generate new object id, configuration settings are missing.");
 
@@ -446,13 +446,13 @@ namespace Shared
         {
             try
             {
-                string MessageMapExcel = Application.StartupPath + "\\MessageMap.xml";
+                string MessageMapFile = Application.StartupPath + "\\MessageMap.xml";
                 DataSet res = new DataSet();
                 string FinalResult = "";
 
-                if (File.Exists(MessageMapExcel) == true)
+                if (File.Exists(MessageMapFile) == true)
                 {
-                    res.ReadXml(MessageMapExcel);
+                    res.ReadXml(MessageMapFile);
                     if (res != null && res.Tables.Count > 1 && res.Tables[0].Rows.Count > 0)
                     {
 
@@ -555,7 +555,7 @@ namespace Shared
 
                             if (ctrl.HasChildren == true)
                             {
-                                ItreateControlCollection(ctrl);
+                                IterateControlCollection(ctrl);
                             }
                         }
                     }
@@ -567,7 +567,7 @@ namespace Shared
         }
 
         //Changes the collection of controls recursively
-        private void ItreateControlCollection(Control _Control)
+        private void IterateControlCollection(Control _Control)
         {
             try
             {
@@ -577,7 +577,7 @@ namespace Shared
                     ChangeControlName(_TempControl);
                     if (_TempControl.HasChildren == true)
                     {
-                        ItreateControlCollection(_TempControl);
+                        IterateControlCollection(_TempControl);
                     }
                 }
 
