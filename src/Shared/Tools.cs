@@ -38,7 +38,7 @@ namespace Shared
             {
                 if (iReloginCount > 0)
                 {
-                    SendMessage(miMainWindowHandle, 0X0010, 0, 0);
+                    SendMessage(miMainWindowHandle, WM_CLOSE, 0, 0);
                     return -1;
                 }
                 frmRelogin oFrmRelogin = null;
@@ -83,7 +83,7 @@ namespace Shared
                     oToolsShared.miLoginSessionExpired = 1;
                     if(miMainWindowHandle > 0)
                     {
-                        SendMessage(miMainWindowHandle, 0X0010, 0, 0);
+                        SendMessage(miMainWindowHandle, WM_CLOSE, 0, 0);
                     }
                     return -1;
                 }
@@ -122,7 +122,7 @@ namespace Shared
                         MessageBox.Show(sMsg, msApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     if (miMainWindowHandle > 0)
                     {
-                        SendMessage(miMainWindowHandle, 0X0010, 0, 0);
+                        SendMessage(miMainWindowHandle, WM_CLOSE, 0, 0);
                     }
                     return -1;
                 }
@@ -141,7 +141,7 @@ namespace Shared
                     miLoginSessionExpired = 1;
                     if (miMainWindowHandle > 0)
                     {
-                        SendMessage(miMainWindowHandle, 0X0010, 0, 0);
+                        SendMessage(miMainWindowHandle, WM_CLOSE, 0, 0);
                     }
                     return -1;
                 }
@@ -155,7 +155,7 @@ namespace Shared
                     miLoginSessionExpired = 1;
                     if (miMainWindowHandle > 0)
                     {
-                        SendMessage(miMainWindowHandle, 0X0010, 0, 0);
+                        SendMessage(miMainWindowHandle, WM_CLOSE, 0, 0);
                     }
                     return -1;
                 }
@@ -330,9 +330,7 @@ namespace Shared
         public string GetConnectionString()
         {
             string rsErr = string.Empty;
-            string sRetVal = string.Empty;
-            sRetVal = GetConnectionString(ref rsErr);
-            return sRetVal; 
+            return GetConnectionString(ref rsErr);
         }
         string GetConnectionString(ref string rsErr)
         {
