@@ -204,7 +204,7 @@ namespace Shared
             Int32 iRetVal = -1;
             int[] iStatus;
             Int32 iSqlCount;
-            int iCount = 0;
+            int iTranState = 0;
             try
             {
                 iSqlCount = vsSQLs.Length;
@@ -215,7 +215,7 @@ namespace Shared
                     if (moCMD.Transaction == null)
                     {
                         moCMD.Transaction = moCMD.Connection.BeginTransaction();
-                        iCount = 1;
+                        iTranState = 1;
                     }
                     try
                     {
@@ -236,15 +236,15 @@ namespace Shared
                     }
                     catch (Exception oEx)
                     {
-                        if (iCount == 1) iCount = 2;
+                        if (iTranState == 1) iTranState = 2;
                         rsErr = oEx.Message;
                         iRetVal = -1;
                     }
                     for (int ix = 0; ix < rsStatus.Length; ix++)
                         rsStatus[ix] = iStatus[ix].ToString();
-                    if (iCount == 1)
+                    if (iTranState == 1)
                         moCMD.Transaction.Commit();
-                    else if (iCount == 2 && moCMD.Transaction != null)
+                    else if (iTranState == 2 && moCMD.Transaction != null)
                         moCMD.Transaction.Rollback();
 
                 }
@@ -739,16 +739,16 @@ ReturnData:
         {
             string sAttr=string.Empty;
             string sLocation=string.Empty;
-            TalmeRex oOWrench = null;
+            TalmeRex oSrv = null;
             Int32 iRetVal = -1;
             try
             {
                 if (string.IsNullOrEmpty(ServerURL))
-                    oOWrench = oTools;
+                    oSrv = oTools;
                 else
-                    oOWrench = GetSatelliteServer(ServerURL.ToString());
+                    oSrv = GetSatelliteServer(ServerURL.ToString());
 
-                if (oOWrench.GetFileInfo(vPath, ref sAttr, ref sLocation, ref iFileSize, ref rsErr) == 1)
+                if (oSrv.GetFileInfo(vPath, ref sAttr, ref sLocation, ref iFileSize, ref rsErr) == 1)
                 {
                     iRetVal = 1;
                 }
@@ -825,13 +825,13 @@ ReturnData:
 
                 if (oDsBulkCopy != null && oDsBulkCopy.Tables.Count > 0 && oDsBulkCopy.Tables[0].Columns.Contains("rowguid"))
                 {
-                    int ID = oDsBulkCopy.Tables[0].Columns.IndexOf("rowguid");
-                    if (oDsBulkCopy.Tables[0].Columns.Count > ID + 1)
+                    int iRowGuidIndex = oDsBulkCopy.Tables[0].Columns.IndexOf("rowguid");
+                    if (oDsBulkCopy.Tables[0].Columns.Count > iRowGuidIndex + 1)
                     {
                     for (int I = 0; I < oDsBulkCopy.Tables[0].Rows.Count; I++)
                     {
-                        Guid oChargesGuid = Guid.NewGuid();
-                        oDsBulkCopy.Tables[0].Rows[I]["rowguid"] = oChargesGuid.ToString();
+                        Guid oRowGuid = Guid.NewGuid();
+                        oDsBulkCopy.Tables[0].Rows[I]["rowguid"] = oRowGuid.ToString();
                     }
                     }
                     else 
@@ -887,7 +887,7 @@ ReturnData:
             Int32 iRetVal = -1;
             int[] datSaveStatus;
             Int32 iSqlCount;
-            int iCount = 0;
+            int iTranState = 0;
             try
             {
                 iSqlCount = vsSQLs.Length;
@@ -900,7 +900,7 @@ ReturnData:
                     if (moCMD.Transaction == null)
                     {
                         moCMD.Transaction = moCMD.Connection.BeginTransaction();
-                        iCount = 1;
+                        iTranState = 1;
                     }
                     try
                     {
@@ -937,15 +937,15 @@ ReturnData:
                     }
                     catch (Exception oEx)
                     {
-                        if (iCount == 1) iCount = 2;
+                        if (iTranState == 1) iTranState = 2;
                         rsErr = oEx.Message;
                         iRetVal = -1;
                     }
                     for (int ix = 0; ix < rsStatus.Length && ix < datSaveStatus.Length; ix++)
                         rsStatus[ix] = datSaveStatus[ix].ToString();
-                    if (iCount == 1)
+                    if (iTranState == 1)
                         moCMD.Transaction.Commit();
-                    else if (iCount == 2 && moCMD.Transaction != null)
+                    else if (iTranState == 2 && moCMD.Transaction != null)
                         moCMD.Transaction.Rollback();
                 }
             }
@@ -985,13 +985,13 @@ ReturnData:
 
                 if (oDtBulkCopy != null && oDtBulkCopy.Columns.Contains("rowguid"))
                 {
-                    int ID = oDtBulkCopy.Columns.IndexOf("rowguid");
-                    if (oDtBulkCopy.Columns.Count > ID + 1)
+                    int iRowGuidIndex = oDtBulkCopy.Columns.IndexOf("rowguid");
+                    if (oDtBulkCopy.Columns.Count > iRowGuidIndex + 1)
                     {
                         for (int I = 0; I < oDtBulkCopy.Rows.Count; I++)
                         {
-                            Guid oChargesGuid = Guid.NewGuid();
-                            oDtBulkCopy.Rows[I]["rowguid"] = oChargesGuid.ToString();
+                            Guid oRowGuid = Guid.NewGuid();
+                            oDtBulkCopy.Rows[I]["rowguid"] = oRowGuid.ToString();
                         }
                     }
                     else
@@ -1050,7 +1050,7 @@ ReturnData:
             Int32 iRetVal = -1;
             int[] datSaveStatus;
             Int32 iSqlCount;
-            int iCount = 0;
+            int iTranState = 0;
             try
             {
                 iSqlCount = vsSQLs.Length;
@@ -1063,7 +1063,7 @@ ReturnData:
                     if (moCMD.Transaction == null)
                     {
                         moCMD.Transaction = moCMD.Connection.BeginTransaction();
-                        iCount = 1;
+                        iTranState = 1;
                     }
                     try
                     {
@@ -1100,15 +1100,15 @@ ReturnData:
                     }
                     catch (Exception oEx)
                     {
-                        if (iCount == 1) iCount = 2;
+                        if (iTranState == 1) iTranState = 2;
                         rsErr = oEx.Message;
                         iRetVal = -1;
                     }
                     for (int ix = 0; ix < rsStatus.Length && ix < datSaveStatus.Length; ix++)
                         rsStatus[ix] = datSaveStatus[ix].ToString();
-                    if (iCount == 1)
+                    if (iTranState == 1)
                         moCMD.Transaction.Commit();
-                    else if (iCount == 2 && moCMD.Transaction != null)
+                    else if (iTranState == 2 && moCMD.Transaction != null)
                         moCMD.Transaction.Rollback();
                 }
                
