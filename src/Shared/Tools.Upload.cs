@@ -62,44 +62,44 @@ namespace Shared
         public int ValidateAuthentication(ref string sLoginName, ref string sServerID, ref string sPassWord, ref string sErr)
         {
             int iRetVal = -1;
-            string sLogin = string.Empty;
-            string sEnroll = string.Empty;
+            string sDomain = string.Empty;
+            string sWindowsUser = string.Empty;
             string sMacID = string.Empty;
             string sPwd = string.Empty;
-            string sDecrptPwd = string.Empty;
+            string sDecryptPwd = string.Empty;
             string sQryErr = string.Empty;
             string[] sQry;
-            int _i;
+            int iPos;
             DataSet dsQry = new DataSet();
             try
             {
                 if (LDAPAuthentication)
                 {
-                    _i = sLoginName.IndexOf('\\');
-                    sEnroll = sLoginName.Substring(_i + 1);
-                    sLogin = sLoginName.Substring(0, _i);
+                    iPos = sLoginName.IndexOf('\\');
+                    sWindowsUser = sLoginName.Substring(iPos + 1);
+                    sDomain = sLoginName.Substring(0, iPos);
                 }
                 else if (!LDAPAuthentication)
                 {
-                    sEnroll = System.Environment.UserName;
-                    sLogin = System.Environment.UserDomainName;
+                    sWindowsUser = System.Environment.UserName;
+                    sDomain = System.Environment.UserDomainName;
                 }
                 sMacID = GetMAC_ID();
-                int _RetVal = -1;
+                int iRet = -1;
                 sQry = new string[3];
                 sQry[0] = "*,SELECT UM.LOGIN_NAME,isnull(DEFAULT_SERVER_ID,1)as DEFAULT_SERVER_ID,SERVER_DESC,PASSWORD " +
                     "FROM USER_MSTR UM INNER JOIN " +
                     "USER_AUTHENTICATION_DETAILS UA ON UM.LOGIN_NAME=UA.LOGIN_NAME INNER JOIN " +
                     "SERVER_MST SM ON SM.SERVER_ID=UM.DEFAULT_SERVER_ID " +
-                    "WHERE UA.WINDOWS_USER_NAME=N'" + EscapeSqlLiteral(sEnroll) + "' AND UA.DOMAIN_MACID=N'" + EscapeSqlLiteral(sMacID) + "'";
+                    "WHERE UA.WINDOWS_USER_NAME=N'" + EscapeSqlLiteral(sWindowsUser) + "' AND UA.DOMAIN_MACID=N'" + EscapeSqlLiteral(sMacID) + "'";
                 sQry[1] = "*,SELECT UM.LOGIN_NAME,isnull(DEFAULT_SERVER_ID,1)as DEFAULT_SERVER_ID,SERVER_DESC,PASSWORD " +
                     "FROM USER_MSTR UM INNER JOIN " +
                     "USER_AUTHENTICATION_DETAILS UA ON UM.LOGIN_NAME=UA.LOGIN_NAME INNER JOIN " +
                     "SERVER_MST SM ON SM.SERVER_ID=UM.DEFAULT_SERVER_ID " +
-                    "WHERE UA. WINDOWS_USER_NAME=N'" + EscapeSqlLiteral(sEnroll) + "' AND UA.DOMAIN_MACID=N'" + EscapeSqlLiteral(sLogin) + "'";
-                sQry[2] = "*,SELECT COUNT(*)AS COUNT FROM  USER_AUTHENTICATION_DETAILS WHERE WINDOWS_USER_NAME=N'" + EscapeSqlLiteral(sEnroll) + "'";
-                _RetVal = GetData(Native, sQry, ref dsQry, ref sQryErr);
-                if (_RetVal == -1)
+                    "WHERE UA. WINDOWS_USER_NAME=N'" + EscapeSqlLiteral(sWindowsUser) + "' AND UA.DOMAIN_MACID=N'" + EscapeSqlLiteral(sDomain) + "'";
+                sQry[2] = "*,SELECT COUNT(*)AS COUNT FROM  USER_AUTHENTICATION_DETAILS WHERE WINDOWS_USER_NAME=N'" + EscapeSqlLiteral(sWindowsUser) + "'";
+                iRet = GetData(Native, sQry, ref dsQry, ref sQryErr);
+                if (iRet == -1)
                 {
                     MessageBox.Show(sQryErr, ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     sErr = sQryErr;
@@ -140,14 +140,14 @@ namespace Shared
                     }
                     if (sPwd != string.Empty)
                     {
-                        _RetVal = Cryptography.Decrypt_String(sPwd, ref sDecrptPwd, ref sQryErr);
-                        if (_RetVal == -1)
+                        iRet = Cryptography.Decrypt_String(sPwd, ref sDecryptPwd, ref sQryErr);
+                        if (iRet == -1)
                         {
                             MessageBox.Show(sQryErr, ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                             sErr = sQryErr;
                             return iRetVal;
                         }
-                        sPassWord = sDecrptPwd;
+                        sPassWord = sDecryptPwd;
                     }
                 }
                 iRetVal = 1;
@@ -1026,9 +1026,7 @@ namespace Shared
 
         public int ConstructTempPath(string vsToken, string vsTargetPath, ref string rsTempFileName, ref Shared.talmerex.TalmeRex oSrv, ref string rsErr)
         {
-            int iRetUploadChunk = -1;
-            string sWrenchUserId = vsToken;
-            string sClientId = vsToken;
+            int iRetVal = -1;
 
             try
             {
@@ -1036,17 +1034,17 @@ namespace Shared
                 for (int i = 0; i <= 10; i++)
                 {
                     rsTempFileName = Path.GetDirectoryName(vsTargetPath) + "\\T_" + i.ToString() + "_" + Path.GetFileName(vsTargetPath);
-                    if (oSrv.IsFileExists(sWrenchUserId, rsTempFileName))
+                    if (oSrv.IsFileExists(vsToken, rsTempFileName))
                     {
-                        if (oSrv.KillFile(sClientId, rsTempFileName, ref rsErr) == 1)
+                        if (oSrv.KillFile(vsToken, rsTempFileName, ref rsErr) == 1)
                         {
-                            iRetUploadChunk = 1;
+                            iRetVal = 1;
                             break;
                         }
                     }
                     else
                     {
-                        iRetUploadChunk = 1;
+                        iRetVal = 1;
                         break;
                     }
                 }
@@ -1056,7 +1054,7 @@ namespace Shared
                 rsErr = WMsg.MsgManager.GetMessage("M_5917") + excp.Message;
             }
 
-            return (iRetUploadChunk);
+            return (iRetVal);
 
         }
 
