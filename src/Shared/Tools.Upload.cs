@@ -407,7 +407,7 @@ namespace Shared
             int iBufSize = 0;
             int iReadOffSet = 0;
             int cancelationPending = 0;
-            double iprogesspercentage = 0;
+            double iRemSecs = 0;
 
             long lngReadOffSet = 0;
             int currentPercent = 0;
@@ -420,13 +420,13 @@ namespace Shared
             Shared.talmerex.TalmeRex oSrv = null;
             byte[] bFileBytes = null;
 
-            DateTime ss = DateTime.Now;
+            DateTime dtStart = DateTime.Now;
             double iAvgPerSec = 0;
             int transportSpeed = 0;
-            DateTime ppStart;
+            DateTime dtChunkStart;
             string humanReadableSpeed = string.Empty;
             string sCurrTime = string.Empty;
-            TimeSpan dtaDiff = TimeSpan.Zero;
+            TimeSpan dtChunkDiff = TimeSpan.Zero;
 
             try
             {
@@ -457,7 +457,7 @@ namespace Shared
                                 bCompleted = true;
                             else
                                 bCompleted = false;
-                            ppStart = System.DateTime.Now;
+                            dtChunkStart = System.DateTime.Now;
                             iBytesRead = oStreamFile.Read(bFileBytes, 0, iBufSize);
                             if (iBytesRead != 0)
                             {
@@ -469,8 +469,8 @@ namespace Shared
 
                             
                             lngReadOffSet += iBytesRead;
-                            dtaDiff = System.DateTime.Now - ppStart;
-                            transportSpeed = Convert.ToInt32(((iBytesRead/1000) / (((dtaDiff.TotalMilliseconds == 0)?1:dtaDiff.TotalMilliseconds) / 1000)));
+                            dtChunkDiff = System.DateTime.Now - dtChunkStart;
+                            transportSpeed = Convert.ToInt32(((iBytesRead/1000) / (((dtChunkDiff.TotalMilliseconds == 0)?1:dtChunkDiff.TotalMilliseconds) / 1000)));
                             if (transportSpeed > 1024)
                             {
                                 humanReadableSpeed = (transportSpeed / 1024).ToString() + " MB/s ";
@@ -489,21 +489,21 @@ namespace Shared
                                 }
                                 currentPercent = Convert.ToInt32(((double)lngReadOffSet / (double)iFileLen) * 100);
                                 DateTime currTime = System.DateTime.Now;
-                                if ((currTime.Second - ss.Second) != 0)
+                                if ((currTime.Second - dtStart.Second) != 0)
                                 {
-                                    dtDiff = currTime - ss;
+                                    dtDiff = currTime - dtStart;
 
                                     iAvgPerSec = (double)(lngReadOffSet / 100) / (double)dtDiff.Seconds;
-                                    iprogesspercentage = (double)((iFileLen - lngReadOffSet) / 100) / iAvgPerSec;
-                                    if (iprogesspercentage > 60)
+                                    iRemSecs = (double)((iFileLen - lngReadOffSet) / 100) / iAvgPerSec;
+                                    if (iRemSecs > 60)
                                     {
                                         /* Minutes */
-                                        sCurrTime = (Math.Round((iprogesspercentage / 60), 2)).ToString() + " Minutes";
+                                        sCurrTime = (Math.Round((iRemSecs / 60), 2)).ToString() + " Minutes";
                                     }
                                     else
                                     {
                                         /* Seconds */
-                                        sCurrTime = (Math.Round(iprogesspercentage, 0)).ToString() + " Seconds";
+                                        sCurrTime = (Math.Round(iRemSecs, 0)).ToString() + " Seconds";
                                     }
                                 }
                                 worker.ReportProgress(currentPercent, sCurrTime + " remaining: " + (Math.Round(lngReadOffSet / 1024.0 / 1024.0, 2)).ToString() + " of " + (Math.Round(llngFileSize / 1024.0, 2)).ToString() + " MB " + "Total " + currentPercent.ToString() + " %" + " (" + humanReadableSpeed + " )");
@@ -594,11 +594,11 @@ namespace Shared
             long lngReadOffSet = 0;
             string sTempFile = string.Empty;
             string sURL = string.Empty;
-            string boundry;
+            string boundary;
             string sFileName = string.Empty;
             string sDir = string.Empty;
             long dwFileSize = 0;
-            double llngFileSizeMB = 0;
+            double dFileSizeBytes = 0;
             string sMessage = string.Empty;
             int iMaxLength = 4096;
             byte[] bFileBytes = null;
@@ -625,30 +625,30 @@ namespace Shared
                     sURL = System.IO.Path.Combine(oSrv.Url.Substring(0, (oSrv.Url.Length - System.IO.Path.GetFileName(oSrv.Url).Length)), "TEMP/" + System.IO.Path.GetFileName(sTempFile));
                     
                     oUrl = new System.Uri(sURL);
-                    boundry = "----------" + DateTime.Now.Ticks.ToString("x");
+                    boundary = "----------" + DateTime.Now.Ticks.ToString("x");
                     oStreamFile = File.OpenRead(vsLocalPath);
                     lngFileSize = oStreamFile.Length;
 
                     if (iTrnsMode == (int)TransportModes.IIS)
                     {
                         String baseURL = string.Empty;
-                        String postFix = string.Empty;
+                        String sCopyPath = string.Empty;
                         baseURL = oSrv.Url.Substring(0, (oSrv.Url.Length - System.IO.Path.GetFileName(oSrv.Url).Length));
                         baseURL += "Upload.aspx";
-                        postFix = ApplicationPath + @"\WRENCH TEMP\" + System.IO.Path.GetFileName(sTempFile);
+                        sCopyPath = ApplicationPath + @"\WRENCH TEMP\" + System.IO.Path.GetFileName(sTempFile);
                         if (!Directory.Exists(ApplicationPath + @"\WRENCH TEMP"))
                         {
                             Directory.CreateDirectory(ApplicationPath + @"\WRENCH TEMP");
                         }
-                        System.IO.File.Copy(vsLocalPath, postFix);
+                        System.IO.File.Copy(vsLocalPath, sCopyPath);
                         UploadFile uploadFile = new UploadFile();
-                        uploadFile.UploadFile(baseURL, postFix);
+                        uploadFile.UploadFile(baseURL, sCopyPath);
                         uploadFile = null;
                     }
                     else if (iTrnsMode == (int)TransportModes.HTTP)
                     {
                         oRq = (HttpWebRequest)System.Net.WebRequest.Create(oUrl);
-                        oRq.ContentType = "multipart/form-data; boundary=" + boundry;
+                        oRq.ContentType = "multipart/form-data; boundary=" + boundary;
                         oRq.Method = "PUT";
                         oRq.AllowWriteStreamBuffering = false;
                         oRq.ContentLength = lngFileSize;
@@ -727,9 +727,9 @@ namespace Shared
                     rsErr = WMsg.MsgManager.GetMessage("M_7325") + excp.Message;
                     try
                     {
-                        if (GetFileSize(vsLocalPath, ref llngFileSizeMB, ref sMessage) == 1)
+                        if (GetFileSize(vsLocalPath, ref dFileSizeBytes, ref sMessage) == 1)
                         {
-                            if (llngFileSizeMB > ((1024.0 * 1024.0) * 1024.0))  //1GB as Bytes
+                            if (dFileSizeBytes > ((1024.0 * 1024.0) * 1024.0))  //1GB as Bytes
                                 rsErr = WMsg.MsgManager.GetMessage("M_7369") + "\nEven though the maximum file upload size is based on the network speed, we don't recommend uploading files more than 1 GB size.";
                         }
                     }
@@ -746,8 +746,8 @@ namespace Shared
                     {
                         if (rsErr.Length > 0)
                         {
-                            if (GetFileSize(vsLocalPath, ref llngFileSizeMB, ref sMessage) == 1)
-                                if (llngFileSizeMB > ((1024.0 * 1024.0) * 1024.0))
+                            if (GetFileSize(vsLocalPath, ref dFileSizeBytes, ref sMessage) == 1)
+                                if (dFileSizeBytes > ((1024.0 * 1024.0) * 1024.0))
                                 {//1GB as Bytes
                                     rsErr = WMsg.MsgManager.GetMessage("M_7369") + "\nEven though the maximum file upload size is based on the network speed, we don't recommend uploading files more than 1 GB size.";
                                 }
@@ -781,16 +781,16 @@ namespace Shared
             long lngFileSize = 0;
             string sTempFile = string.Empty;
             string sURL = string.Empty;
-            string boundry;
+            string boundary;
             string sFileName = string.Empty;
             string sDir = string.Empty;
             long dwFileSize = 0;
-            double llngFileSizeMB = 0;
+            double dFileSizeBytes = 0;
             double iAvgPerSec = 0;
             double iRemSecs = 0;
             long lngReadOffSet = 0;
             int currentPercent = 0;
-            int bytesPerSecond = 0;
+            int transportSpeed = 0;
             int cancelationPending = 0;
             TimeSpan dtDiff = TimeSpan.Zero;
             DateTime ssStart = DateTime.Now;
@@ -807,18 +807,18 @@ namespace Shared
             StreamReader oLoReader = null;
             Stream loResponseStream = null;
 
-            DateTime ss = DateTime.Now;
-            TimeSpan dtDiff1 = TimeSpan.Zero;
+            DateTime dtSpeedStart = DateTime.Now;
+            TimeSpan dtElapsed = TimeSpan.Zero;
             string sCurrTime = string.Empty;
 
             string humanReadableSpeed = string.Empty;
-            string sMesg = string.Empty;
+            string sServerDate = string.Empty;
 
             try
             {
-                if (oTools.GetDate(ref sMesg, ref sMessage) != 1)
+                if (oTools.GetDate(ref sServerDate, ref sMessage) != 1)
                     throw new Exception("Failed to get server date.");
-                ssStart = Convert.ToDateTime(sMesg);
+                ssStart = Convert.ToDateTime(sServerDate);
                 UploadDetails oUploadDetails;
                 if (!ServerURL.GetType().Equals(typeof(string)))
                     objWrench = oTools;
@@ -832,24 +832,24 @@ namespace Shared
                     sURL = System.IO.Path.Combine(objWrench.Url.Substring(0, (objWrench.Url.Length - System.IO.Path.GetFileName(objWrench.Url).Length)), "TEMP/" + System.IO.Path.GetFileName(sTempFile));
                     
                     oUrl = new System.Uri(sURL);
-                    boundry = "----------" + DateTime.Now.Ticks.ToString("x");
+                    boundary = "----------" + DateTime.Now.Ticks.ToString("x");
                     oStreamFile = File.OpenRead(vsLocalPath);
                     lngFileSize = oStreamFile.Length;
 
                     if (iTrnsMode == (int)TransportModes.IIS)
                     {
                         String baseURL = string.Empty;
-                        String postFix = string.Empty;
+                        String sCopyPath = string.Empty;
                         baseURL = objWrench.Url.Substring(0, (objWrench.Url.Length - System.IO.Path.GetFileName(objWrench.Url).Length));
                         baseURL += "Upload.aspx";
-                        postFix = ApplicationPath + @"\WRENCH TEMP\" + System.IO.Path.GetFileName(sTempFile);
+                        sCopyPath = ApplicationPath + @"\WRENCH TEMP\" + System.IO.Path.GetFileName(sTempFile);
                         if (!Directory.Exists(ApplicationPath + @"\WRENCH TEMP"))
                         {
                             Directory.CreateDirectory(ApplicationPath + @"\WRENCH TEMP");
                         }
-                        System.IO.File.Copy(vsLocalPath, postFix);
+                        System.IO.File.Copy(vsLocalPath, sCopyPath);
                         UploadFile uploadFile = new UploadFile();
-                        uploadFile.UploadFile(baseURL, postFix);
+                        uploadFile.UploadFile(baseURL, sCopyPath);
                         uploadFile = null;
                         if (worker.CancellationPending == true)
                         {
@@ -860,7 +860,7 @@ namespace Shared
                     else if (iTrnsMode == (int)TransportModes.HTTP)
                     {
                         oRq = (HttpWebRequest)System.Net.WebRequest.Create(oUrl);
-                        oRq.ContentType = "multipart/form-data; boundary=" + boundry;
+                        oRq.ContentType = "multipart/form-data; boundary=" + boundary;
                         oRq.Method = "PUT";
                         oRq.AllowWriteStreamBuffering = false;
                         oRq.ContentLength = lngFileSize;
@@ -870,20 +870,20 @@ namespace Shared
                         oStreamReq = oRq.GetRequestStream();
                         bFileBytes = new byte[iMaxLength];
                         double llngFileSize = lngFileSize / 1024;
-                        ss = Convert.ToDateTime(sMesg);
+                        dtSpeedStart = Convert.ToDateTime(sServerDate);
                         while ((iBytesRead = oStreamFile.Read(bFileBytes, 0, bFileBytes.Length)) != 0)
                         {
                             oStreamReq.Write(bFileBytes, 0, iBytesRead);
                             lngReadOffSet += iBytesRead;
-                            dtDiff1 = System.DateTime.Now - ss;
-                            bytesPerSecond = Convert.ToInt32(((iBytesRead/1000) / (((dtDiff1.TotalMilliseconds == 0)?1:dtDiff1.TotalMilliseconds) / 1000)));
-                            if (bytesPerSecond > 1024)
+                            dtElapsed = System.DateTime.Now - dtSpeedStart;
+                            transportSpeed = Convert.ToInt32(((iBytesRead/1000) / (((dtElapsed.TotalMilliseconds == 0)?1:dtElapsed.TotalMilliseconds) / 1000)));
+                            if (transportSpeed > 1024)
                             {
-                                humanReadableSpeed = (bytesPerSecond / 1024).ToString() + " MB/s ";
+                                humanReadableSpeed = (transportSpeed / 1024).ToString() + " MB/s ";
                             }
                             else
                             {
-                                humanReadableSpeed = bytesPerSecond.ToString() + " KB/s ";
+                                humanReadableSpeed = transportSpeed.ToString() + " KB/s ";
                             }
                             if (worker != null)
                             {
@@ -894,7 +894,7 @@ namespace Shared
                                     break;
                                 }
                                 currentPercent = Convert.ToInt32(((double)lngReadOffSet / (double)lngFileSize) * 100);
-                                currTime = Convert.ToDateTime(sMesg);
+                                currTime = Convert.ToDateTime(sServerDate);
                                 if ((currTime.Second - ssStart.Second) != 0)
                                 {
                                     dtDiff = currTime - ssStart;
@@ -977,8 +977,8 @@ namespace Shared
                     rsErr = WMsg.MsgManager.GetMessage("M_7325") + excp.Message;
                     try
                     {
-                        if (GetFileSize(vsLocalPath, ref llngFileSizeMB, ref sMessage) == 1)
-                            if (llngFileSizeMB > ((1024.0 * 1024.0) * 1024.0)) rsErr = WMsg.MsgManager.GetMessage("M_7369") + "\nEven though the maximum file upload size is based on the network speed, we don't recommend uploading files more than 1 GB size.";
+                        if (GetFileSize(vsLocalPath, ref dFileSizeBytes, ref sMessage) == 1)
+                            if (dFileSizeBytes > ((1024.0 * 1024.0) * 1024.0)) rsErr = WMsg.MsgManager.GetMessage("M_7369") + "\nEven though the maximum file upload size is based on the network speed, we don't recommend uploading files more than 1 GB size.";
                     }
                     catch
                     {
@@ -993,8 +993,8 @@ namespace Shared
                     {
                         if (rsErr.Length > 0)
                         {
-                            if (GetFileSize(vsLocalPath, ref llngFileSizeMB, ref sMessage) == 1)
-                                if (llngFileSizeMB > ((1024.0 * 1024.0) * 1024.0))//1GB as Bytes
+                            if (GetFileSize(vsLocalPath, ref dFileSizeBytes, ref sMessage) == 1)
+                                if (dFileSizeBytes > ((1024.0 * 1024.0) * 1024.0))//1GB as Bytes
                                 {
                                     rsErr = WMsg.MsgManager.GetMessage("M_7369") + "\nEven though the maximum file upload size is based on the network speed, we don't recommend uploading files more than 1 GB size.";
                                 }
