@@ -148,11 +148,11 @@ namespace Shared
 		/// <summary>
 		/// contains the panel width for sutting up search panel 
 		/// </summary>
-		int iPanelWiidth;
+		int iPanelWidth;
 
 		public int PanelWidth
 		{
-			get { return iPanelWiidth; }
+			get { return iPanelWidth; }
 		}
 
 		int iWSViewPanelWidth;
@@ -267,11 +267,11 @@ namespace Shared
 			set { sAttachPath = value; }
 		}
 
-		private bool Attachrslt;
+		private bool bSendExternalOutlookMailSuccess;
 		public bool bIsSendExternalOutlookMAilSuccess
 		{
-			get { return Attachrslt; }
-			set { Attachrslt = value; }
+			get { return bSendExternalOutlookMailSuccess; }
+			set { bSendExternalOutlookMailSuccess = value; }
 		}
 
 		private string sTimeLogPath;
@@ -557,25 +557,25 @@ namespace Shared
 
 
 
-		private string msValtURL;
+		private string msVaultURL;
 		/// <summary>
 		/// Read/Wriet Public VaultURL  property added To replace Public_Server_URL properrty  
 		/// Public VaultURL
 		/// </summary>
 		public string VaultURL
 		{
-			get { return msValtURL; }
+			get { return msVaultURL; }
 			set
 			{
 				if (!value.Trim().Equals(""))
 				{
 					if (value.Trim().EndsWith(@"\") || value.Trim().EndsWith("/"))
 					{
-						msValtURL = value;
+						msVaultURL = value;
 					}
 					else
 					{
-						msValtURL = value.Trim() + @"\";
+						msVaultURL = value.Trim() + @"\";
 					}
 				}
 
@@ -1022,7 +1022,7 @@ namespace Shared
 			}
 		}
 
-		private int iIntegrateProcessStrucure;
+		private int iIntegrateProcessStructure;
 		/// <summary>
 		/// Read / Write 
 		/// Returns the Interface Authorization for Process Structure 1-Auth , 2-Unauth
@@ -1031,11 +1031,11 @@ namespace Shared
 		{
 			get
 			{
-				return iIntegrateProcessStrucure;
+				return iIntegrateProcessStructure;
 			}
 			set
 			{
-				iIntegrateProcessStrucure = value;
+				iIntegrateProcessStructure = value;
 			}
 		}
 
@@ -1168,7 +1168,7 @@ namespace Shared
 			set { isCheckToOriginal = value; }
 		}
 
-		private bool iPropertyValue;
+		private bool bShowProgressBar;
 		/// <summary>
 		/// To show progress bar
 		/// </summary>
@@ -1176,11 +1176,11 @@ namespace Shared
 		{
 			get
 			{
-				return iPropertyValue;
+				return bShowProgressBar;
 			}
 			set
 			{
-				iPropertyValue = value;
+				bShowProgressBar = value;
 				if (value)
 				{
 					if (oThread != null && oThread.IsAlive)
