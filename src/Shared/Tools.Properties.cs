@@ -1597,7 +1597,7 @@ namespace Shared
 		{
 			int iReturnValue = -1;
 			int iFunctionReturnValue = -1;
-			int ServerTempID = -1;
+			int iServerID = -1;
 			string machineName = string.Empty;
 			string svrDate = string.Empty;
 			string sDateErr = "";
@@ -1625,9 +1625,9 @@ namespace Shared
 
 				string sLanguage = "en-US";
 
-				Int32.TryParse(ServerID, out ServerTempID);
+				Int32.TryParse(ServerID, out iServerID);
 
-				iReturnValue = oIShowObj.Login(ServerTempID, vsLoginName, vsPassword, sIpAddress, machineName, ref sToken, ref msLogin_ID, ref iActionFlag, ref sLanguage, ref rsErr);
+				iReturnValue = oIShowObj.Login(iServerID, vsLoginName, vsPassword, sIpAddress, machineName, ref sToken, ref msLogin_ID, ref iActionFlag, ref sLanguage, ref rsErr);
 
 				//Currently for alert messages we are not saving login details in Shared , h ence no old data will be there , but still 
 				//action flag =3 and login suc wess will be returned , so sheck on login success , instead of shaed. 
@@ -1676,7 +1676,7 @@ namespace Shared
 		{
 			int iReturnValue = -1;
 			int iFunctionReturnValue = -1;
-			int ServerTempID = -1;
+			int iServerID = -1;
 			string machineName = string.Empty;
 			string svrDate = string.Empty;
 			string sDateErr = "";
@@ -1704,9 +1704,9 @@ namespace Shared
 
 				string sLanguage = "en-US";
 
-				Int32.TryParse(ServerID, out ServerTempID);
+				Int32.TryParse(ServerID, out iServerID);
 
-				iReturnValue = oIShowObj.Login(ServerTempID, sOTP, iUserId, vsLoginName, vsPassword, sIpAddress, machineName, ref sToken, ref msLogin_ID, ref iActionFlag, ref sLanguage, ref rsErr);
+				iReturnValue = oIShowObj.Login(iServerID, sOTP, iUserId, vsLoginName, vsPassword, sIpAddress, machineName, ref sToken, ref msLogin_ID, ref iActionFlag, ref sLanguage, ref rsErr);
 
 				//Currently for alert messages we are not saving login details in Shared , h ence no old data will be there , but still 
 				//action flag =3 and login suc wess will be returned , so sheck on login success , instead of shaed. 
@@ -1754,7 +1754,7 @@ namespace Shared
 		{
 			int iReturnValue = -1;
 			int iFunctionReturnValue = -1;
-			int ServerTempID = -1;
+			int iServerID = -1;
 			string machineName = string.Empty;
 			string svrDate = string.Empty;
 			string sDateErr = "";
@@ -1782,10 +1782,10 @@ namespace Shared
 
 				string sLanguage = string.IsNullOrEmpty(vsLanguage) ? "en-US" : vsLanguage;
 
-				Int32.TryParse(ServerID, out ServerTempID);
+				Int32.TryParse(ServerID, out iServerID);
 
 				iActionFlag = 0;
-				iReturnValue = oIShowObj.Login(ServerTempID, sOTP, vsLoginName, sIpAddress, machineName, ref sToken, ref msLogin_ID, ref sLanguage, ref rsErr);
+				iReturnValue = oIShowObj.Login(iServerID, sOTP, vsLoginName, sIpAddress, machineName, ref sToken, ref msLogin_ID, ref sLanguage, ref rsErr);
 
 				//Currently for alert messages we are not saving login details in Shared , h ence no old data will be there , but still 
 				//action flag =3 and login suc wess will be returned , so sheck on login success , instead of shaed. 
