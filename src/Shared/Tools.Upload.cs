@@ -62,44 +62,44 @@ namespace Shared
         public int ValidateAuthentication(ref string sLoginName, ref string sServerID, ref string sPassWord, ref string sErr)
         {
             int iRetVal = -1;
-            string sLogin = string.Empty;
-            string sEnroll = string.Empty;
+            string sDomain = string.Empty;
+            string sWindowsUser = string.Empty;
             string sMacID = string.Empty;
             string sPwd = string.Empty;
-            string sDecrptPwd = string.Empty;
+            string sDecryptPwd = string.Empty;
             string sQryErr = string.Empty;
             string[] sQry;
-            int _i;
+            int iPos;
             DataSet dsQry = new DataSet();
             try
             {
                 if (LDAPAuthentication)
                 {
-                    _i = sLoginName.IndexOf('\\');
-                    sEnroll = sLoginName.Substring(_i + 1);
-                    sLogin = sLoginName.Substring(0, _i);
+                    iPos = sLoginName.IndexOf('\\');
+                    sWindowsUser = sLoginName.Substring(iPos + 1);
+                    sDomain = sLoginName.Substring(0, iPos);
                 }
                 else if (!LDAPAuthentication)
                 {
-                    sEnroll = System.Environment.UserName;
-                    sLogin = System.Environment.UserDomainName;
+                    sWindowsUser = System.Environment.UserName;
+                    sDomain = System.Environment.UserDomainName;
                 }
                 sMacID = GetMAC_ID();
-                int _RetVal = -1;
+                int iRet = -1;
                 sQry = new string[3];
                 sQry[0] = "*,SELECT UM.LOGIN_NAME,isnull(DEFAULT_SERVER_ID,1)as DEFAULT_SERVER_ID,SERVER_DESC,PASSWORD " +
                     "FROM USER_MSTR UM INNER JOIN " +
                     "USER_AUTHENTICATION_DETAILS UA ON UM.LOGIN_NAME=UA.LOGIN_NAME INNER JOIN " +
                     "SERVER_MST SM ON SM.SERVER_ID=UM.DEFAULT_SERVER_ID " +
-                    "WHERE UA.WINDOWS_USER_NAME=N'" + EscapeSqlLiteral(sEnroll) + "' AND UA.DOMAIN_MACID=N'" + EscapeSqlLiteral(sMacID) + "'";
+                    "WHERE UA.WINDOWS_USER_NAME=N'" + EscapeSqlLiteral(sWindowsUser) + "' AND UA.DOMAIN_MACID=N'" + EscapeSqlLiteral(sMacID) + "'";
                 sQry[1] = "*,SELECT UM.LOGIN_NAME,isnull(DEFAULT_SERVER_ID,1)as DEFAULT_SERVER_ID,SERVER_DESC,PASSWORD " +
                     "FROM USER_MSTR UM INNER JOIN " +
                     "USER_AUTHENTICATION_DETAILS UA ON UM.LOGIN_NAME=UA.LOGIN_NAME INNER JOIN " +
                     "SERVER_MST SM ON SM.SERVER_ID=UM.DEFAULT_SERVER_ID " +
-                    "WHERE UA. WINDOWS_USER_NAME=N'" + EscapeSqlLiteral(sEnroll) + "' AND UA.DOMAIN_MACID=N'" + EscapeSqlLiteral(sLogin) + "'";
-                sQry[2] = "*,SELECT COUNT(*)AS COUNT FROM  USER_AUTHENTICATION_DETAILS WHERE WINDOWS_USER_NAME=N'" + EscapeSqlLiteral(sEnroll) + "'";
-                _RetVal = GetData(Native, sQry, ref dsQry, ref sQryErr);
-                if (_RetVal == -1)
+                    "WHERE UA. WINDOWS_USER_NAME=N'" + EscapeSqlLiteral(sWindowsUser) + "' AND UA.DOMAIN_MACID=N'" + EscapeSqlLiteral(sDomain) + "'";
+                sQry[2] = "*,SELECT COUNT(*)AS COUNT FROM  USER_AUTHENTICATION_DETAILS WHERE WINDOWS_USER_NAME=N'" + EscapeSqlLiteral(sWindowsUser) + "'";
+                iRet = GetData(Native, sQry, ref dsQry, ref sQryErr);
+                if (iRet == -1)
                 {
                     MessageBox.Show(sQryErr, ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     sErr = sQryErr;
@@ -140,14 +140,14 @@ namespace Shared
                     }
                     if (sPwd != string.Empty)
                     {
-                        _RetVal = Cryptography.Decrypt_String(sPwd, ref sDecrptPwd, ref sQryErr);
-                        if (_RetVal == -1)
+                        iRet = Cryptography.Decrypt_String(sPwd, ref sDecryptPwd, ref sQryErr);
+                        if (iRet == -1)
                         {
                             MessageBox.Show(sQryErr, ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                             sErr = sQryErr;
                             return iRetVal;
                         }
-                        sPassWord = sDecrptPwd;
+                        sPassWord = sDecryptPwd;
                     }
                 }
                 iRetVal = 1;
@@ -407,7 +407,7 @@ namespace Shared
             int iBufSize = 0;
             int iReadOffSet = 0;
             int cancelationPending = 0;
-            double iprogesspercentage = 0;
+            double iRemSecs = 0;
 
             long lngReadOffSet = 0;
             int currentPercent = 0;
@@ -420,13 +420,13 @@ namespace Shared
             Shared.talmerex.TalmeRex oSrv = null;
             byte[] bFileBytes = null;
 
-            DateTime ss = DateTime.Now;
+            DateTime dtStart = DateTime.Now;
             double iAvgPerSec = 0;
             int transportSpeed = 0;
-            DateTime ppStart;
+            DateTime dtChunkStart;
             string humanReadableSpeed = string.Empty;
             string sCurrTime = string.Empty;
-            TimeSpan dtaDiff = TimeSpan.Zero;
+            TimeSpan dtChunkDiff = TimeSpan.Zero;
 
             try
             {
@@ -457,7 +457,7 @@ namespace Shared
                                 bCompleted = true;
                             else
                                 bCompleted = false;
-                            ppStart = System.DateTime.Now;
+                            dtChunkStart = System.DateTime.Now;
                             iBytesRead = oStreamFile.Read(bFileBytes, 0, iBufSize);
                             if (iBytesRead != 0)
                             {
@@ -469,8 +469,8 @@ namespace Shared
 
                             
                             lngReadOffSet += iBytesRead;
-                            dtaDiff = System.DateTime.Now - ppStart;
-                            transportSpeed = Convert.ToInt32(((iBytesRead/1000) / (((dtaDiff.TotalMilliseconds == 0)?1:dtaDiff.TotalMilliseconds) / 1000)));
+                            dtChunkDiff = System.DateTime.Now - dtChunkStart;
+                            transportSpeed = Convert.ToInt32(((iBytesRead/1000) / (((dtChunkDiff.TotalMilliseconds == 0)?1:dtChunkDiff.TotalMilliseconds) / 1000)));
                             if (transportSpeed > 1024)
                             {
                                 humanReadableSpeed = (transportSpeed / 1024).ToString() + " MB/s ";
@@ -489,21 +489,21 @@ namespace Shared
                                 }
                                 currentPercent = Convert.ToInt32(((double)lngReadOffSet / (double)iFileLen) * 100);
                                 DateTime currTime = System.DateTime.Now;
-                                if ((currTime.Second - ss.Second) != 0)
+                                if ((currTime.Second - dtStart.Second) != 0)
                                 {
-                                    dtDiff = currTime - ss;
+                                    dtDiff = currTime - dtStart;
 
                                     iAvgPerSec = (double)(lngReadOffSet / 100) / (double)dtDiff.Seconds;
-                                    iprogesspercentage = (double)((iFileLen - lngReadOffSet) / 100) / iAvgPerSec;
-                                    if (iprogesspercentage > 60)
+                                    iRemSecs = (double)((iFileLen - lngReadOffSet) / 100) / iAvgPerSec;
+                                    if (iRemSecs > 60)
                                     {
                                         /* Minutes */
-                                        sCurrTime = (Math.Round((iprogesspercentage / 60), 2)).ToString() + " Minutes";
+                                        sCurrTime = (Math.Round((iRemSecs / 60), 2)).ToString() + " Minutes";
                                     }
                                     else
                                     {
                                         /* Seconds */
-                                        sCurrTime = (Math.Round(iprogesspercentage, 0)).ToString() + " Seconds";
+                                        sCurrTime = (Math.Round(iRemSecs, 0)).ToString() + " Seconds";
                                     }
                                 }
                                 worker.ReportProgress(currentPercent, sCurrTime + " remaining: " + (Math.Round(lngReadOffSet / 1024.0 / 1024.0, 2)).ToString() + " of " + (Math.Round(llngFileSize / 1024.0, 2)).ToString() + " MB " + "Total " + currentPercent.ToString() + " %" + " (" + humanReadableSpeed + " )");
@@ -594,11 +594,11 @@ namespace Shared
             long lngReadOffSet = 0;
             string sTempFile = string.Empty;
             string sURL = string.Empty;
-            string boundry;
+            string boundary;
             string sFileName = string.Empty;
             string sDir = string.Empty;
             long dwFileSize = 0;
-            double llngFileSizeMB = 0;
+            double dFileSizeBytes = 0;
             string sMessage = string.Empty;
             int iMaxLength = 4096;
             byte[] bFileBytes = null;
@@ -625,30 +625,30 @@ namespace Shared
                     sURL = System.IO.Path.Combine(oSrv.Url.Substring(0, (oSrv.Url.Length - System.IO.Path.GetFileName(oSrv.Url).Length)), "TEMP/" + System.IO.Path.GetFileName(sTempFile));
                     
                     oUrl = new System.Uri(sURL);
-                    boundry = "----------" + DateTime.Now.Ticks.ToString("x");
+                    boundary = "----------" + DateTime.Now.Ticks.ToString("x");
                     oStreamFile = File.OpenRead(vsLocalPath);
                     lngFileSize = oStreamFile.Length;
 
                     if (iTrnsMode == (int)TransportModes.IIS)
                     {
                         String baseURL = string.Empty;
-                        String postFix = string.Empty;
+                        String sCopyPath = string.Empty;
                         baseURL = oSrv.Url.Substring(0, (oSrv.Url.Length - System.IO.Path.GetFileName(oSrv.Url).Length));
                         baseURL += "Upload.aspx";
-                        postFix = ApplicationPath + @"\WRENCH TEMP\" + System.IO.Path.GetFileName(sTempFile);
+                        sCopyPath = ApplicationPath + @"\WRENCH TEMP\" + System.IO.Path.GetFileName(sTempFile);
                         if (!Directory.Exists(ApplicationPath + @"\WRENCH TEMP"))
                         {
                             Directory.CreateDirectory(ApplicationPath + @"\WRENCH TEMP");
                         }
-                        System.IO.File.Copy(vsLocalPath, postFix);
+                        System.IO.File.Copy(vsLocalPath, sCopyPath);
                         UploadFile uploadFile = new UploadFile();
-                        uploadFile.UploadFile(baseURL, postFix);
+                        uploadFile.UploadFile(baseURL, sCopyPath);
                         uploadFile = null;
                     }
                     else if (iTrnsMode == (int)TransportModes.HTTP)
                     {
                         oRq = (HttpWebRequest)System.Net.WebRequest.Create(oUrl);
-                        oRq.ContentType = "multipart/form-data; boundary=" + boundry;
+                        oRq.ContentType = "multipart/form-data; boundary=" + boundary;
                         oRq.Method = "PUT";
                         oRq.AllowWriteStreamBuffering = false;
                         oRq.ContentLength = lngFileSize;
@@ -727,9 +727,9 @@ namespace Shared
                     rsErr = WMsg.MsgManager.GetMessage("M_7325") + excp.Message;
                     try
                     {
-                        if (GetFileSize(vsLocalPath, ref llngFileSizeMB, ref sMessage) == 1)
+                        if (GetFileSize(vsLocalPath, ref dFileSizeBytes, ref sMessage) == 1)
                         {
-                            if (llngFileSizeMB > ((1024.0 * 1024.0) * 1024.0))  //1GB as Bytes
+                            if (dFileSizeBytes > ((1024.0 * 1024.0) * 1024.0))  //1GB as Bytes
                                 rsErr = WMsg.MsgManager.GetMessage("M_7369") + "\nEven though the maximum file upload size is based on the network speed, we don't recommend uploading files more than 1 GB size.";
                         }
                     }
@@ -746,8 +746,8 @@ namespace Shared
                     {
                         if (rsErr.Length > 0)
                         {
-                            if (GetFileSize(vsLocalPath, ref llngFileSizeMB, ref sMessage) == 1)
-                                if (llngFileSizeMB > ((1024.0 * 1024.0) * 1024.0))
+                            if (GetFileSize(vsLocalPath, ref dFileSizeBytes, ref sMessage) == 1)
+                                if (dFileSizeBytes > ((1024.0 * 1024.0) * 1024.0))
                                 {//1GB as Bytes
                                     rsErr = WMsg.MsgManager.GetMessage("M_7369") + "\nEven though the maximum file upload size is based on the network speed, we don't recommend uploading files more than 1 GB size.";
                                 }
@@ -781,16 +781,16 @@ namespace Shared
             long lngFileSize = 0;
             string sTempFile = string.Empty;
             string sURL = string.Empty;
-            string boundry;
+            string boundary;
             string sFileName = string.Empty;
             string sDir = string.Empty;
             long dwFileSize = 0;
-            double llngFileSizeMB = 0;
+            double dFileSizeBytes = 0;
             double iAvgPerSec = 0;
             double iRemSecs = 0;
             long lngReadOffSet = 0;
             int currentPercent = 0;
-            int bytesPerSecond = 0;
+            int transportSpeed = 0;
             int cancelationPending = 0;
             TimeSpan dtDiff = TimeSpan.Zero;
             DateTime ssStart = DateTime.Now;
@@ -807,18 +807,18 @@ namespace Shared
             StreamReader oLoReader = null;
             Stream loResponseStream = null;
 
-            DateTime ss = DateTime.Now;
-            TimeSpan dtDiff1 = TimeSpan.Zero;
+            DateTime dtSpeedStart = DateTime.Now;
+            TimeSpan dtElapsed = TimeSpan.Zero;
             string sCurrTime = string.Empty;
 
             string humanReadableSpeed = string.Empty;
-            string sMesg = string.Empty;
+            string sServerDate = string.Empty;
 
             try
             {
-                if (oTools.GetDate(ref sMesg, ref sMessage) != 1)
+                if (oTools.GetDate(ref sServerDate, ref sMessage) != 1)
                     throw new Exception("Failed to get server date.");
-                ssStart = Convert.ToDateTime(sMesg);
+                ssStart = Convert.ToDateTime(sServerDate);
                 UploadDetails oUploadDetails;
                 if (!ServerURL.GetType().Equals(typeof(string)))
                     objWrench = oTools;
@@ -832,24 +832,24 @@ namespace Shared
                     sURL = System.IO.Path.Combine(objWrench.Url.Substring(0, (objWrench.Url.Length - System.IO.Path.GetFileName(objWrench.Url).Length)), "TEMP/" + System.IO.Path.GetFileName(sTempFile));
                     
                     oUrl = new System.Uri(sURL);
-                    boundry = "----------" + DateTime.Now.Ticks.ToString("x");
+                    boundary = "----------" + DateTime.Now.Ticks.ToString("x");
                     oStreamFile = File.OpenRead(vsLocalPath);
                     lngFileSize = oStreamFile.Length;
 
                     if (iTrnsMode == (int)TransportModes.IIS)
                     {
                         String baseURL = string.Empty;
-                        String postFix = string.Empty;
+                        String sCopyPath = string.Empty;
                         baseURL = objWrench.Url.Substring(0, (objWrench.Url.Length - System.IO.Path.GetFileName(objWrench.Url).Length));
                         baseURL += "Upload.aspx";
-                        postFix = ApplicationPath + @"\WRENCH TEMP\" + System.IO.Path.GetFileName(sTempFile);
+                        sCopyPath = ApplicationPath + @"\WRENCH TEMP\" + System.IO.Path.GetFileName(sTempFile);
                         if (!Directory.Exists(ApplicationPath + @"\WRENCH TEMP"))
                         {
                             Directory.CreateDirectory(ApplicationPath + @"\WRENCH TEMP");
                         }
-                        System.IO.File.Copy(vsLocalPath, postFix);
+                        System.IO.File.Copy(vsLocalPath, sCopyPath);
                         UploadFile uploadFile = new UploadFile();
-                        uploadFile.UploadFile(baseURL, postFix);
+                        uploadFile.UploadFile(baseURL, sCopyPath);
                         uploadFile = null;
                         if (worker.CancellationPending == true)
                         {
@@ -860,7 +860,7 @@ namespace Shared
                     else if (iTrnsMode == (int)TransportModes.HTTP)
                     {
                         oRq = (HttpWebRequest)System.Net.WebRequest.Create(oUrl);
-                        oRq.ContentType = "multipart/form-data; boundary=" + boundry;
+                        oRq.ContentType = "multipart/form-data; boundary=" + boundary;
                         oRq.Method = "PUT";
                         oRq.AllowWriteStreamBuffering = false;
                         oRq.ContentLength = lngFileSize;
@@ -870,20 +870,20 @@ namespace Shared
                         oStreamReq = oRq.GetRequestStream();
                         bFileBytes = new byte[iMaxLength];
                         double llngFileSize = lngFileSize / 1024;
-                        ss = Convert.ToDateTime(sMesg);
+                        dtSpeedStart = Convert.ToDateTime(sServerDate);
                         while ((iBytesRead = oStreamFile.Read(bFileBytes, 0, bFileBytes.Length)) != 0)
                         {
                             oStreamReq.Write(bFileBytes, 0, iBytesRead);
                             lngReadOffSet += iBytesRead;
-                            dtDiff1 = System.DateTime.Now - ss;
-                            bytesPerSecond = Convert.ToInt32(((iBytesRead/1000) / (((dtDiff1.TotalMilliseconds == 0)?1:dtDiff1.TotalMilliseconds) / 1000)));
-                            if (bytesPerSecond > 1024)
+                            dtElapsed = System.DateTime.Now - dtSpeedStart;
+                            transportSpeed = Convert.ToInt32(((iBytesRead/1000) / (((dtElapsed.TotalMilliseconds == 0)?1:dtElapsed.TotalMilliseconds) / 1000)));
+                            if (transportSpeed > 1024)
                             {
-                                humanReadableSpeed = (bytesPerSecond / 1024).ToString() + " MB/s ";
+                                humanReadableSpeed = (transportSpeed / 1024).ToString() + " MB/s ";
                             }
                             else
                             {
-                                humanReadableSpeed = bytesPerSecond.ToString() + " KB/s ";
+                                humanReadableSpeed = transportSpeed.ToString() + " KB/s ";
                             }
                             if (worker != null)
                             {
@@ -894,7 +894,7 @@ namespace Shared
                                     break;
                                 }
                                 currentPercent = Convert.ToInt32(((double)lngReadOffSet / (double)lngFileSize) * 100);
-                                currTime = Convert.ToDateTime(sMesg);
+                                currTime = Convert.ToDateTime(sServerDate);
                                 if ((currTime.Second - ssStart.Second) != 0)
                                 {
                                     dtDiff = currTime - ssStart;
@@ -977,8 +977,8 @@ namespace Shared
                     rsErr = WMsg.MsgManager.GetMessage("M_7325") + excp.Message;
                     try
                     {
-                        if (GetFileSize(vsLocalPath, ref llngFileSizeMB, ref sMessage) == 1)
-                            if (llngFileSizeMB > ((1024.0 * 1024.0) * 1024.0)) rsErr = WMsg.MsgManager.GetMessage("M_7369") + "\nEven though the maximum file upload size is based on the network speed, we don't recommend uploading files more than 1 GB size.";
+                        if (GetFileSize(vsLocalPath, ref dFileSizeBytes, ref sMessage) == 1)
+                            if (dFileSizeBytes > ((1024.0 * 1024.0) * 1024.0)) rsErr = WMsg.MsgManager.GetMessage("M_7369") + "\nEven though the maximum file upload size is based on the network speed, we don't recommend uploading files more than 1 GB size.";
                     }
                     catch
                     {
@@ -993,8 +993,8 @@ namespace Shared
                     {
                         if (rsErr.Length > 0)
                         {
-                            if (GetFileSize(vsLocalPath, ref llngFileSizeMB, ref sMessage) == 1)
-                                if (llngFileSizeMB > ((1024.0 * 1024.0) * 1024.0))//1GB as Bytes
+                            if (GetFileSize(vsLocalPath, ref dFileSizeBytes, ref sMessage) == 1)
+                                if (dFileSizeBytes > ((1024.0 * 1024.0) * 1024.0))//1GB as Bytes
                                 {
                                     rsErr = WMsg.MsgManager.GetMessage("M_7369") + "\nEven though the maximum file upload size is based on the network speed, we don't recommend uploading files more than 1 GB size.";
                                 }
@@ -1026,9 +1026,7 @@ namespace Shared
 
         public int ConstructTempPath(string vsToken, string vsTargetPath, ref string rsTempFileName, ref Shared.talmerex.TalmeRex oSrv, ref string rsErr)
         {
-            int iRetUploadChunk = -1;
-            string sWrenchUserId = vsToken;
-            string sClientId = vsToken;
+            int iRetVal = -1;
 
             try
             {
@@ -1036,17 +1034,17 @@ namespace Shared
                 for (int i = 0; i <= 10; i++)
                 {
                     rsTempFileName = Path.GetDirectoryName(vsTargetPath) + "\\T_" + i.ToString() + "_" + Path.GetFileName(vsTargetPath);
-                    if (oSrv.IsFileExists(sWrenchUserId, rsTempFileName))
+                    if (oSrv.IsFileExists(vsToken, rsTempFileName))
                     {
-                        if (oSrv.KillFile(sClientId, rsTempFileName, ref rsErr) == 1)
+                        if (oSrv.KillFile(vsToken, rsTempFileName, ref rsErr) == 1)
                         {
-                            iRetUploadChunk = 1;
+                            iRetVal = 1;
                             break;
                         }
                     }
                     else
                     {
-                        iRetUploadChunk = 1;
+                        iRetVal = 1;
                         break;
                     }
                 }
@@ -1056,7 +1054,7 @@ namespace Shared
                 rsErr = WMsg.MsgManager.GetMessage("M_5917") + excp.Message;
             }
 
-            return (iRetUploadChunk);
+            return (iRetVal);
 
         }
 
