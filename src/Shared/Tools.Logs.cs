@@ -74,15 +74,15 @@ namespace Shared
 		/// <summary>
 		/// Function to replace the \r and \n escape sequences with line breaks
 		/// </summary>
-		/// <param name="z"></param>
+		/// <param name="sText"></param>
 		/// <returns></returns>
-		private string FormatForCR(string z)
+		private string FormatForCR(string sText)
 		{
 			int iStart = 0;
 			string sValue = "";
 			try
 			{
-				sValue = z;
+				sValue = sText;
 				if (sValue != "")
 				{
 					if (sValue.Contains(@"\") == true)
@@ -112,7 +112,7 @@ namespace Shared
 			}
 			catch
 			{
-				return z;
+				return sText;
 			}
 		}
 
