@@ -197,7 +197,7 @@ namespace Shared
 			string[] sOutResult = new string[1];
 			string sDate = string.Empty;
 
-			int iRowsAffected = -1;
+			int iRetVal = -1;
 
 			try
 			{
@@ -211,8 +211,8 @@ namespace Shared
 				}
 
 				// Get Server Date
-				iRowsAffected = GetDate(ref sDate, ref sErr);
-				if (iRowsAffected != 1) return iRowsAffected;
+				iRetVal = GetDate(ref sDate, ref sErr);
+				if (iRetVal != 1) return iRetVal;
 
 				sSQL[0] = " INSERT INTO OPERATION_LOG"
 								+ "(OPERATION_TYPE, OBJECT_TYPE, OBJECT_ID, REVISION_NO, "
@@ -220,15 +220,15 @@ namespace Shared
 								+ " VALUES"
 								+ "(" + ((int)eLogOperation).ToString() + "," + ((int)eObject).ToString() + "," + iObject_ID.ToString() + "," + iRevision_No.ToString()
 								+ ", N'" + this.CompileSQL(this.LoginName) + "', N'" + sDate + "',N'" + CompileSQL(sComments) + "'," + iGenoKey.ToString() + "," + iSubMaster.ToString() + ",N'" + this.sIpAddress + "')";
-				iRowsAffected = this.ExecuteSQL(this.Native, sSQL, ref sOutResult, ref sErr);
+				iRetVal = this.ExecuteSQL(this.Native, sSQL, ref sOutResult, ref sErr);
 			}
 			catch (Exception e)
 			{
 				sErr = e.Message;
-				iRowsAffected = (int)Enumerators.Error.FAILED;
+				iRetVal = (int)Enumerators.Error.FAILED;
 			}
 
-			return iRowsAffected;
+			return iRetVal;
 		}
 
 		/// <summary>
@@ -248,7 +248,7 @@ namespace Shared
 			string[] sOutResult = new string[1];
 			string sDate = string.Empty;
 
-			int iRowsAffected = -1;
+			int iRetVal = -1;
 
 			try
 			{
@@ -262,8 +262,8 @@ namespace Shared
 				}
 
 				// Get Server Date
-				iRowsAffected = GetDate(ref sDate, ref sErr);
-				if (iRowsAffected != 1) return iRowsAffected;
+				iRetVal = GetDate(ref sDate, ref sErr);
+				if (iRetVal != 1) return iRetVal;
 
 				sSQL[0] = " INSERT INTO OPERATION_LOG"
 							 + "(OPERATION_TYPE, OBJECT_TYPE, OBJECT_ID, REVISION_NO, VERSION_NO, "
@@ -272,15 +272,15 @@ namespace Shared
 							 + "(" + ((int)eLogOperation).ToString() + "," + ((int)eObject).ToString() + "," + iObject_ID.ToString() + "," + iRevision_No.ToString()
 							 + "," + iVersion_No.ToString() + ",N'" + this.CompileSQL(this.LoginName) + "', N'" + sDate + "',N'" + CompileSQL(sComments) + "' , "
 							 + " N'" + this.sIpAddress + "')";
-				iRowsAffected = this.ExecuteSQL(this.Native, sSQL, ref sOutResult, ref sErr);
+				iRetVal = this.ExecuteSQL(this.Native, sSQL, ref sOutResult, ref sErr);
 			}
 			catch (Exception e)
 			{
 				sErr = e.Message;
-				iRowsAffected = (int)Enumerators.Error.FAILED;
+				iRetVal = (int)Enumerators.Error.FAILED;
 			}
 
-			return iRowsAffected;
+			return iRetVal;
 		}
 
 		/// <summary>
@@ -300,7 +300,7 @@ namespace Shared
 			string[] sOutResult = new string[1];
 			string sDate = string.Empty;
 
-			int iRowsAffected = -1;
+			int iRetVal = -1;
 
 			sErr = string.Empty;
 
@@ -314,8 +314,8 @@ namespace Shared
 				}
 
 				// Get Server Date
-				iRowsAffected = GetDate(ref sDate, ref sErr);
-				if (iRowsAffected != 1) return iRowsAffected;
+				iRetVal = GetDate(ref sDate, ref sErr);
+				if (iRetVal != 1) return iRetVal;
 
 				sSQL[0] = " INSERT INTO OPERATION_LOG"
 							 + "(OPERATION_TYPE, OBJECT_TYPE, OBJECT_ID, REVISION_NO, VERSION_NO, "
@@ -324,15 +324,15 @@ namespace Shared
 							 + "(" + ((int)eLogOperation).ToString() + ",1," + iObject_ID.ToString() + "," + iRevision_No.ToString()
 							 + ",0,N'" + this.CompileSQL(this.LoginName) + "', N'" + sDate + "',N'" + CompileSQL(sComments) + "'," + iRelObjID.ToString()
 							 + "," + ((int)eObject).ToString() + " , N'" + this.sIpAddress + "')";
-				iRowsAffected = this.ExecuteSQL(this.Native, sSQL, ref sOutResult, ref sErr);
+				iRetVal = this.ExecuteSQL(this.Native, sSQL, ref sOutResult, ref sErr);
 			}
 			catch (Exception e)
 			{
 				sErr = e.Message;
-				iRowsAffected = (int)Enumerators.Error.FAILED;
+				iRetVal = (int)Enumerators.Error.FAILED;
 			}
 
-			return iRowsAffected;
+			return iRetVal;
 		}
 
 		/// <summary>
@@ -354,7 +354,7 @@ namespace Shared
 			string[] sOutResult = new string[1];
 			string sDate = string.Empty;
 
-			int iRowsAffected = -1;
+			int iRetVal = -1;
 
 			try
 			{
@@ -366,8 +366,8 @@ namespace Shared
 				}
 
 				// Get Server Date
-				iRowsAffected = GetDate(ref sDate, ref sErr);
-				if (iRowsAffected != 1) return iRowsAffected;
+				iRetVal = GetDate(ref sDate, ref sErr);
+				if (iRetVal != 1) return iRetVal;
 
 				sSQL[0] = " INSERT INTO OPERATION_LOG"
 							+ "(OPERATION_TYPE, OBJECT_TYPE, OBJECT_ID, REVISION_NO, VERSION_NO, "
@@ -377,15 +377,15 @@ namespace Shared
 							+ "," + iVersion_No.ToString() + ",N'" + this.CompileSQL(this.LoginName) + "', N'" + sDate + "',N'" + CompileSQL(sComments) + "',"
 							+ "N'" + iAssociated_DocID.ToString() + "',N'"
 							+ CompileSQL(sAssociation_Type) + "',N'" + sIpAddress + "')";
-				iRowsAffected = this.ExecuteSQL(this.Native, sSQL, ref sOutResult, ref sErr);
+				iRetVal = this.ExecuteSQL(this.Native, sSQL, ref sOutResult, ref sErr);
 			}
 			catch (Exception e)
 			{
 				sErr = e.Message;
-				iRowsAffected = (int)Enumerators.Error.FAILED;
+				iRetVal = (int)Enumerators.Error.FAILED;
 			}
 
-			return iRowsAffected;
+			return iRetVal;
 		}
 
 		/// <summary>
@@ -407,7 +407,7 @@ namespace Shared
 			string[] sOutResult = new string[1];
 			string sDate = string.Empty;
 
-			int iRowsAffected = -1;
+			int iRetVal = -1;
 
 			try
 			{
@@ -419,8 +419,8 @@ namespace Shared
 				}
 
 				// Get Server Date
-				iRowsAffected = GetDate(ref sDate, ref sErr);
-				if (iRowsAffected != 1) return iRowsAffected;
+				iRetVal = GetDate(ref sDate, ref sErr);
+				if (iRetVal != 1) return iRetVal;
 
 				sSQL[0] = " INSERT INTO OPERATION_LOG"
 							+ "(OPERATION_TYPE, OBJECT_TYPE, OBJECT_ID,ROUTING_ID,ROUTING_SUB_ID, REVISION_NO, VERSION_NO, "
@@ -430,15 +430,15 @@ namespace Shared
 							+ iRoutID.ToString() + "," + iRoutSubID.ToString() + ","
 							+ iRevision_No.ToString() + "," + iVersion_No.ToString()
 							+ ",N'" + this.CompileSQL(this.LoginName) + "', N'" + sDate + "',N'" + CompileSQL(sComments) + "',N'" + sIpAddress + "')";
-				iRowsAffected = this.ExecuteSQL(this.Native, sSQL, ref sOutResult, ref sErr);
+				iRetVal = this.ExecuteSQL(this.Native, sSQL, ref sOutResult, ref sErr);
 			}
 			catch (Exception e)
 			{
 				sErr = e.Message;
-				iRowsAffected = (int)Enumerators.Error.FAILED;
+				iRetVal = (int)Enumerators.Error.FAILED;
 			}
 
-			return iRowsAffected;
+			return iRetVal;
 		}
 
 		/// <summary>
@@ -454,7 +454,7 @@ namespace Shared
 			System.Collections.ArrayList oSqlArrayList = new System.Collections.ArrayList();
 			string sSql = string.Empty;
 			string sDate = string.Empty;
-			int iRowsAffected = -1;
+			int iRetVal = -1;
 			int iRevNo = 0;
 			int iVersNo = 0;
 
@@ -465,15 +465,15 @@ namespace Shared
 			{
 				if (oDtLogDetails == null || oDtLogDetails.Rows.Count == 0)
 				{
-					return iRowsAffected;
+					return iRetVal;
 				}
 
 				if (oDtLogDetails.Columns.Contains(Enumerators.TableFields.REVISION_NO.ToString())) bRevisionNoPresent = true;
 				if (oDtLogDetails.Columns.Contains(Enumerators.TableFields.VERSION_NO.ToString())) bVersionNoPresent = true;
 
 				// Get Server Date     
-				iRowsAffected = GetDate(ref sDate, ref sErr);
-				if (iRowsAffected != 1) return iRowsAffected;
+				iRetVal = GetDate(ref sDate, ref sErr);
+				if (iRetVal != 1) return iRetVal;
 
 				foreach (DataRow oRow in oDtLogDetails.Rows)
 				{
@@ -501,16 +501,16 @@ namespace Shared
 
 					oSqlArrayList.CopyTo(sSQL);
 
-					iRowsAffected = this.ExecuteSQL(this.Native, sSQL, ref sOutResult, ref sErr);
+					iRetVal = this.ExecuteSQL(this.Native, sSQL, ref sOutResult, ref sErr);
 				}
 			}
 			catch (Exception e)
 			{
 				sErr = e.Message;
-				iRowsAffected = (int)Enumerators.Error.FAILED;
+				iRetVal = (int)Enumerators.Error.FAILED;
 			}
 
-			return iRowsAffected;
+			return iRetVal;
 		}
 
 		/// <summary>
@@ -530,7 +530,7 @@ namespace Shared
 			string[] sOutResult = new string[1];
 			string sDate = string.Empty;
 
-			int iRowsAffected = -1;
+			int iRetVal = -1;
 
 			try
 			{
@@ -542,8 +542,8 @@ namespace Shared
 				}
 
 				// Get Server Date
-				iRowsAffected = GetDate(ref sDate, ref sErr);
-				if (iRowsAffected != 1) return iRowsAffected;
+				iRetVal = GetDate(ref sDate, ref sErr);
+				if (iRetVal != 1) return iRetVal;
 
 				sSQL[0] = " INSERT INTO OPERATION_LOG"
 							+ "(OPERATION_TYPE, OBJECT_TYPE, OBJECT_ID, REVISION_NO, VERSION_NO, "
@@ -551,14 +551,14 @@ namespace Shared
 							+ " VALUES"
 							+ "(" + ((int)eLogOperation).ToString() + "," + ((int)eObject).ToString() + "," + iObject_ID.ToString() + "," + iRevision_No.ToString()
 							+ "," + iVersion_No.ToString() + ",N'" + this.CompileSQL(this.LoginName) + "', N'" + sDate + "',N'" + CompileSQL(sComments) + "',N'" + CompileSQL(sTransStatus) + "',N'" + sIpAddress + "')";
-				iRowsAffected = this.ExecuteSQL(this.Native, sSQL, ref sOutResult, ref sErr);
+				iRetVal = this.ExecuteSQL(this.Native, sSQL, ref sOutResult, ref sErr);
 			}
 			catch (Exception e)
 			{
 				sErr = e.Message;
-				iRowsAffected = (int)Enumerators.Error.FAILED;
+				iRetVal = (int)Enumerators.Error.FAILED;
 			}
-			return iRowsAffected;
+			return iRetVal;
 		}
 
 		/// <summary>
@@ -579,7 +579,7 @@ namespace Shared
 			string[] sOutResult = new string[1];
 			string sDate = string.Empty;
 
-			int iRowsAffected = -1;
+			int iRetVal = -1;
 
 			try
 			{
@@ -591,8 +591,8 @@ namespace Shared
 				}
 
 				// Get Server Date
-				iRowsAffected = GetDate(ref sDate, ref sErr);
-				if (iRowsAffected != 1) return iRowsAffected;
+				iRetVal = GetDate(ref sDate, ref sErr);
+				if (iRetVal != 1) return iRetVal;
 
 				sSQL[0] = " INSERT INTO OPERATION_LOG"
 							 + "(OPERATION_TYPE, OBJECT_TYPE, OBJECT_ID, REVISION_NO, VERSION_NO, "
@@ -602,15 +602,15 @@ namespace Shared
 							 + "," + iVersion_No.ToString() + ",N'" + this.CompileSQL(this.LoginName) + "',N'" + sDate + "',N'" + CompileSQL(sComments) + "'"
 							 + "," + iWbsRev_No.ToString() + ",N'"
 							 + sIpAddress + "' )";
-				iRowsAffected = this.ExecuteSQL(this.Native, sSQL, ref sOutResult, ref sErr);
+				iRetVal = this.ExecuteSQL(this.Native, sSQL, ref sOutResult, ref sErr);
 			}
 			catch (Exception e)
 			{
 				sErr = e.Message;
-				iRowsAffected = (int)Enumerators.Error.FAILED;
+				iRetVal = (int)Enumerators.Error.FAILED;
 			}
 
-			return iRowsAffected;
+			return iRetVal;
 		}
 
 		public int GetServerMachineName(ref string sMachineName, ref string sPluginPath, ref string sErr)
