@@ -1037,7 +1037,7 @@ namespace Shared
 
 				oDs.Tables.Add(sTableName);
 				oDs.Tables[sTableName].Columns.Add(sValueColumn, typeof(int));
-				if (iOperation == 0)
+				if (iOperation == (int)Operation.Read)
 				{
 					if (WFZoomLevel >= 1)
 					{
@@ -1059,7 +1059,7 @@ namespace Shared
 							iZoomLevel = 70;
 					}
 				}
-				else if (iOperation == 1)
+				else if (iOperation == (int)Operation.Write)
 				{
 					DataRow oRow = oDs.Tables[sTableName].NewRow();
 					oRow[sValueColumn] = iZoomLevel;
