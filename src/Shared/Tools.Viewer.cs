@@ -1121,7 +1121,7 @@ namespace Shared
 
         public int RaiseReplicationRequest(int viFileID, int viserverId, object ServerURL, bool bisForecReplicate, ref string rsErr)
         {
-            int bRet = -1;
+            int iRet = -1;
             string sErr = string.Empty;
             cRaiseReplicate oRaiseReplicationRequest = null;
 
@@ -1150,31 +1150,31 @@ namespace Shared
                     o.Start();
 
                     //Check back if replication completes
-                    bRet = RaiseReplicationWait(ref oRaiseReplicationRequest, ref rsErr);
-                    if (bRet < Convert.ToInt32(eReturnCode.Success))
+                    iRet = RaiseReplicationWait(ref oRaiseReplicationRequest, ref rsErr);
+                    if (iRet < Convert.ToInt32(eReturnCode.Success))
                     {
                     }
                     else
                     {
                         //Retreive last replication status
-                        bRet = oRaiseReplicationRequest.iReplicateStatus;
+                        iRet = oRaiseReplicationRequest.iReplicateStatus;
                         rsErr = oRaiseReplicationRequest.sReplicationError;
                     }
                 }
                 else
                 {
-                    bRet = Convert.ToInt32(eReturnCode.Error);
+                    iRet = Convert.ToInt32(eReturnCode.Error);
                     rsErr = WMsg.MsgManager.GetMessage("M_7224");
-                    return bRet;
+                    return iRet;
                 }
             }
             catch (Exception ex)
             {
                 rsErr = ex.Message;
-                bRet = Convert.ToInt32(eReturnCode.Error);
-                return bRet;
+                iRet = Convert.ToInt32(eReturnCode.Error);
+                return iRet;
             }
-            return Convert.ToInt32(bRet);
+            return Convert.ToInt32(iRet);
         }
 
        
@@ -1384,7 +1384,7 @@ namespace Shared
 
         private int RaiseReplicationWait(ref cRaiseReplicate oRaiseReplicationRequest, ref string rsErr)
         {
-            int bRet = -1;
+            int iRet = -1;
 
             try
             {
@@ -1393,15 +1393,15 @@ namespace Shared
                     System.Threading.Thread.Sleep(10000);
                 }
                 //Retreive last replication status
-                bRet = oRaiseReplicationRequest.iReplicateStatus;
+                iRet = oRaiseReplicationRequest.iReplicateStatus;
                 rsErr = oRaiseReplicationRequest.sReplicationError;
-                return Convert.ToInt32(bRet);
+                return Convert.ToInt32(iRet);
             }
             catch (Exception ex)
             {
                 rsErr = ex.Message;
-                bRet = Convert.ToInt32(eReturnCode.Error);
-                return Convert.ToInt32(bRet);
+                iRet = Convert.ToInt32(eReturnCode.Error);
+                return Convert.ToInt32(iRet);
             }
             finally
             {
