@@ -382,7 +382,7 @@ namespace Shared
                 oTools.Timeout = oldTimeout;
                 rsErr = ex.Message;
                 m_iRetValue = Convert.ToInt32(eReturnCode.Error);
-                return Convert.ToInt32(m_iRetValue);
+                return m_iRetValue;
             }
         }
         /// <summary>
@@ -490,7 +490,7 @@ namespace Shared
                 oTools.Timeout = oldTimeout;
                 rsErr = ex.Message;
                 m_iRetValue = Convert.ToInt32(eReturnCode.Error);
-                return Convert.ToInt32(m_iRetValue);
+                return m_iRetValue;
             }
         }
         /// <summary>
@@ -1174,7 +1174,7 @@ namespace Shared
                 iRet = Convert.ToInt32(eReturnCode.Error);
                 return iRet;
             }
-            return Convert.ToInt32(iRet);
+            return iRet;
         }
 
        
@@ -1395,13 +1395,13 @@ namespace Shared
                 //Retreive last replication status
                 iRet = oRaiseReplicationRequest.iReplicateStatus;
                 rsErr = oRaiseReplicationRequest.sReplicationError;
-                return Convert.ToInt32(iRet);
+                return iRet;
             }
             catch (Exception ex)
             {
                 rsErr = ex.Message;
                 iRet = Convert.ToInt32(eReturnCode.Error);
-                return Convert.ToInt32(iRet);
+                return iRet;
             }
             finally
             {
