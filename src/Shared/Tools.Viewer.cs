@@ -1142,12 +1142,12 @@ namespace Shared
                     //Initialize flag
                     oRaiseReplicationRequest.bReplicationComplete = false;
                     //Start a thread for raise replication request
-                    Thread o = new Thread(() =>
+                    Thread oThread = new Thread(() =>
                     {
                         oRaiseReplicationRequest.RaiseReplicationRequest(viFileID, viserverId, LoginName, SloginID, ServerURL, bisForecReplicate, true, sErr);
                     });
-                    o.IsBackground = true;
-                    o.Start();
+                    oThread.IsBackground = true;
+                    oThread.Start();
 
                     //Check back if replication completes
                     iRet = RaiseReplicationWait(ref oRaiseReplicationRequest, ref rsErr);
