@@ -39,7 +39,7 @@ namespace Shared
             object ServerURLTarget = Missing.Value;
             DataSet dsPath = null;
             string sLogMessage = ".Replication Success";
-            int iValue = 1;
+            int iReplicaStatus = 1;
             int iDecrypt = -1;
             int iEncrypt = -1;
             string sDeCryptErr = "";
@@ -82,21 +82,21 @@ namespace Shared
                         iDecrypt = FileDecrypt(sSourceFileName, sDestinationFileName, iFile_ID, ServerURLSource, ref sDeCryptErr);
                         if (iDecrypt != Convert.ToInt32(eReturnCode.Success))
                         {
-                            iValue = 0;
+                            iReplicaStatus = 0;
                             sLogMessage = ".Replication Failed";
                         }
                         else
                         {
-                            iValue = 2;
+                            iReplicaStatus = 2;
                             iEncrypt = FileEncrypt(sDestinationFileName, sTargetFilePath, iFile_ID, ServerURLTarget, ref sEnCryptErr);
                             if (iEncrypt != Convert.ToInt32(eReturnCode.Success))
                             {
-                                iValue = 0;
+                                iReplicaStatus = 0;
                                 sLogMessage = ".Replication Failed";
                             }
                             else
                             {
-                                iValue = 2;
+                                iReplicaStatus = 2;
                             }
                         }
                     }
@@ -106,21 +106,21 @@ namespace Shared
                         iGetFile = GetFile(sSourceFileName, sDestinationFileName, ServerURLSource, ref sGetFileErr);
                         if (iGetFile != Convert.ToInt32(eReturnCode.Success))
                         {
-                            iValue = 0;
+                            iReplicaStatus = 0;
                             sLogMessage = ".Replication Failed";
                         }
                         else
                         {
-                            iValue = 2;
+                            iReplicaStatus = 2;
                             iPutFile = PutFile(sDestinationFileName, sTargetFilePath, ServerURLTarget, ref sPutFileErr);
                             if (iPutFile != Convert.ToInt32(eReturnCode.Success))
                             {
-                                iValue = 0;
+                                iReplicaStatus = 0;
                                 sLogMessage = ".Replication Failed";
                             }
                             else
                             {
-                                iValue = 2;
+                                iReplicaStatus = 2;
                             }
                         }
                     }
@@ -134,13 +134,13 @@ namespace Shared
                     }
                     sSystemDate = (Convert.ToDateTime(sSystemDate)).ToString("yyyy/MM/dd HH:mm:ss", CultureInfo.CreateSpecificCulture("en-US"));
                     sSQLArr = new string[3];
-                    if (iValue == 2)
+                    if (iReplicaStatus == 2)
                     {
                         sSQLArr[0] = "UPDATE FILE_REPLICA SET "+ 
                             " VAULT_PATH = N'" + CompileSQL(sTargetFilePath) + "'," +
                             " PROCESSED_ON= N'" + sSystemDate + "'," +
                             " REMARKS= N'Replicated On-Demand by "+CompileSQL(LoginName)+sLogMessage+"'," +
-                            " STATUS=" + iValue + " WHERE FILE_ID = " + iFile_ID.ToString() +
+                            " STATUS=" + iReplicaStatus + " WHERE FILE_ID = " + iFile_ID.ToString() +
                             " AND  SERVER_ID = " + iTargetServerID.ToString();
 
                         
@@ -150,7 +150,7 @@ namespace Shared
                         sSQLArr[0] = "UPDATE FILE_REPLICA SET " +
                             " PROCESSED_ON= N'" + sSystemDate + "'," +
                             " REMARKS= N'Replicated On-Demand by " + CompileSQL(LoginName) + sLogMessage + "'," +
-                            " STATUS=" + iValue + " WHERE FILE_ID = " + iFile_ID.ToString() +
+                            " STATUS=" + iReplicaStatus + " WHERE FILE_ID = " + iFile_ID.ToString() +
                             " AND  SERVER_ID = " + iTargetServerID.ToString();
                     }
                     sSQLArr[1] = "UPDATE FILE_REPLICATION_LOG SET  PROCESSED_ON= N'" +
