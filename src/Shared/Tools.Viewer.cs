@@ -1231,13 +1231,13 @@ namespace Shared
                             int iStart = 0;
                             int iEnd = 0;
                             string sToken = string.Empty;
-                            string sToken1 = string.Empty;
+                            string sNewToken = string.Empty;
                             if (retValue.Contains("<<") && retValue.Contains(">>"))
                             {
                                 for (int i = 0; i < retValue.Length; i++)
                                 {
                                     sToken = string.Empty;
-                                    sToken1 = string.Empty;
+                                    sNewToken = string.Empty;
                                     iPos = retValue.IndexOf("<<", iPos);
                                     if (iPos >= 0)
                                     {
@@ -1259,53 +1259,53 @@ namespace Shared
                                     if (iStart < iEnd)
                                     {
                                         sToken = retValue.Substring(iStart, iEnd + 2 - iStart);
-                                        sToken1 = sToken.Replace("\r", "");
-                                        sToken1 = sToken1.Replace("\n", "");
-                                        DataSet dssch = new DataSet();
-                                        string scpath = string.Empty;
+                                        sNewToken = sToken.Replace("\r", "");
+                                        sNewToken = sNewToken.Replace("\n", "");
+                                        DataSet oDsMapping = new DataSet();
+                                        string sMappingFile = string.Empty;
                                         int replrequire = 1;
-                                        scpath = System.IO.Path.Combine(Application.LocalUserAppDataPath, "Cache", "MappingMaster.xml");
-                                        if (File.Exists(scpath))
+                                        sMappingFile = System.IO.Path.Combine(Application.LocalUserAppDataPath, "Cache", "MappingMaster.xml");
+                                        if (File.Exists(sMappingFile))
                                         {
-                                            dssch.ReadXml(scpath, System.Data.XmlReadMode.ReadSchema);
+                                            oDsMapping.ReadXml(sMappingFile, System.Data.XmlReadMode.ReadSchema);
                                         }
                                         if (iObjectType != null)
                                         {
-                                            if (dssch != null && dssch.Tables.Count > 0 && dssch.Tables[0].Columns.Count > 0)
+                                            if (oDsMapping != null && oDsMapping.Tables.Count > 0 && oDsMapping.Tables[0].Columns.Count > 0)
                                             {
-                                                string sFieldsNameStrip = String.Join("", sToken1.Split((string[])null, StringSplitOptions.RemoveEmptyEntries));
+                                                string sFieldsNameStrip = String.Join("", sNewToken.Split((string[])null, StringSplitOptions.RemoveEmptyEntries));
                                                 sFieldsNameStrip = sFieldsNameStrip.Replace("<<", "").Replace(">>", "");
-                                                if (dssch.Tables[0].Select("FIELD_NAME_DISPLAY_NOSPACE='" + sFieldsNameStrip.Replace("'", "''") + "' and OBJECT_TYPE=" + iObjectType).Length > 0)
+                                                if (oDsMapping.Tables[0].Select("FIELD_NAME_DISPLAY_NOSPACE='" + sFieldsNameStrip.Replace("'", "''") + "' and OBJECT_TYPE=" + iObjectType).Length > 0)
                                                 {
-                                                    DataRow[] orows = dssch.Tables[0].Select("FIELD_NAME_DISPLAY_NOSPACE='" +
+                                                    DataRow[] oRows = oDsMapping.Tables[0].Select("FIELD_NAME_DISPLAY_NOSPACE='" +
                                                         sFieldsNameStrip.Replace("<<", "").Replace(">>", "").Replace("'", "''") + "' and OBJECT_TYPE=" + iObjectType);
-                                                    sToken1 = sToken1.Replace(sToken1.Replace("<<", "").Replace(">>", ""), orows[0]["FIELD_NAME_DISPLAY"].ToString());
+                                                    sNewToken = sNewToken.Replace(sNewToken.Replace("<<", "").Replace(">>", ""), oRows[0]["FIELD_NAME_DISPLAY"].ToString());
                                                     replrequire = 0;
                                                 }
                                                 else
                                                 {
                                                     //                                                Checking weather the control have double spaces in between the words    
-                                                    if (dssch.Tables[0].Select("FIELD_NAME_DISPLAY='" + sToken1.Replace("<<", "").Replace(">>", "").Replace(" ", "  ").Replace("'", "''") + "' and OBJECT_TYPE=" + iObjectType).Length > 0)
+                                                    if (oDsMapping.Tables[0].Select("FIELD_NAME_DISPLAY='" + sNewToken.Replace("<<", "").Replace(">>", "").Replace(" ", "  ").Replace("'", "''") + "' and OBJECT_TYPE=" + iObjectType).Length > 0)
                                                     {
                                                         replrequire = 0;
-                                                        sToken1 = sToken1.Replace(" ", "  ");
+                                                        sNewToken = sNewToken.Replace(" ", "  ");
                                                     }
                                                 }
                                             }
                                         }
                                         if (replrequire == 1)
                                         {
-                                            for (int k = 0; k < sToken1.Length; k++)
+                                            for (int k = 0; k < sNewToken.Length; k++)
                                             {
-                                                if (sToken1.Contains("  "))
-                                                    sToken1 = sToken1.Replace("  ", " ");
+                                                if (sNewToken.Contains("  "))
+                                                    sNewToken = sNewToken.Replace("  ", " ");
                                                 else
                                                 {
                                                     break;
                                                 }
                                             }
                                         }
-                                        retValue = retValue.Replace(sToken, sToken1);
+                                        retValue = retValue.Replace(sToken, sNewToken);
                                     }
                                     iPos = iEnd;
                                     i = iEnd;
