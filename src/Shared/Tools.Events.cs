@@ -69,7 +69,7 @@ namespace Shared
                 catch
                 {
                 }
-                if (ex.Message.ToString().Trim().Length > 0)
+                if (ex.Message.Trim().Length > 0)
                     System.Windows.Forms.MessageBox.Show(ex.Message, this.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Warning);
             }
             return iRet;
