@@ -39,7 +39,7 @@ namespace Shared
             object ServerURLTarget = Missing.Value;
             DataSet dsPath = null;
             string sLogMessage = ".Replication Success";
-            int iValue = 1;
+            int iReplicaStatus = 1;
             int iDecrypt = -1;
             int iEncrypt = -1;
             string sDeCryptErr = "";
@@ -82,21 +82,21 @@ namespace Shared
                         iDecrypt = FileDecrypt(sSourceFileName, sDestinationFileName, iFile_ID, ServerURLSource, ref sDeCryptErr);
                         if (iDecrypt != Convert.ToInt32(eReturnCode.Success))
                         {
-                            iValue = 0;
+                            iReplicaStatus = 0;
                             sLogMessage = ".Replication Failed";
                         }
                         else
                         {
-                            iValue = 2;
+                            iReplicaStatus = 2;
                             iEncrypt = FileEncrypt(sDestinationFileName, sTargetFilePath, iFile_ID, ServerURLTarget, ref sEnCryptErr);
                             if (iEncrypt != Convert.ToInt32(eReturnCode.Success))
                             {
-                                iValue = 0;
+                                iReplicaStatus = 0;
                                 sLogMessage = ".Replication Failed";
                             }
                             else
                             {
-                                iValue = 2;
+                                iReplicaStatus = 2;
                             }
                         }
                     }
@@ -106,21 +106,21 @@ namespace Shared
                         iGetFile = GetFile(sSourceFileName, sDestinationFileName, ServerURLSource, ref sGetFileErr);
                         if (iGetFile != Convert.ToInt32(eReturnCode.Success))
                         {
-                            iValue = 0;
+                            iReplicaStatus = 0;
                             sLogMessage = ".Replication Failed";
                         }
                         else
                         {
-                            iValue = 2;
+                            iReplicaStatus = 2;
                             iPutFile = PutFile(sDestinationFileName, sTargetFilePath, ServerURLTarget, ref sPutFileErr);
                             if (iPutFile != Convert.ToInt32(eReturnCode.Success))
                             {
-                                iValue = 0;
+                                iReplicaStatus = 0;
                                 sLogMessage = ".Replication Failed";
                             }
                             else
                             {
-                                iValue = 2;
+                                iReplicaStatus = 2;
                             }
                         }
                     }
@@ -134,13 +134,13 @@ namespace Shared
                     }
                     sSystemDate = (Convert.ToDateTime(sSystemDate)).ToString("yyyy/MM/dd HH:mm:ss", CultureInfo.CreateSpecificCulture("en-US"));
                     sSQLArr = new string[3];
-                    if (iValue == 2)
+                    if (iReplicaStatus == 2)
                     {
                         sSQLArr[0] = "UPDATE FILE_REPLICA SET "+ 
                             " VAULT_PATH = N'" + CompileSQL(sTargetFilePath) + "'," +
                             " PROCESSED_ON= N'" + sSystemDate + "'," +
                             " REMARKS= N'Replicated On-Demand by "+CompileSQL(LoginName)+sLogMessage+"'," +
-                            " STATUS=" + iValue + " WHERE FILE_ID = " + iFile_ID.ToString() +
+                            " STATUS=" + iReplicaStatus + " WHERE FILE_ID = " + iFile_ID.ToString() +
                             " AND  SERVER_ID = " + iTargetServerID.ToString();
 
                         
@@ -150,7 +150,7 @@ namespace Shared
                         sSQLArr[0] = "UPDATE FILE_REPLICA SET " +
                             " PROCESSED_ON= N'" + sSystemDate + "'," +
                             " REMARKS= N'Replicated On-Demand by " + CompileSQL(LoginName) + sLogMessage + "'," +
-                            " STATUS=" + iValue + " WHERE FILE_ID = " + iFile_ID.ToString() +
+                            " STATUS=" + iReplicaStatus + " WHERE FILE_ID = " + iFile_ID.ToString() +
                             " AND  SERVER_ID = " + iTargetServerID.ToString();
                     }
                     sSQLArr[1] = "UPDATE FILE_REPLICATION_LOG SET  PROCESSED_ON= N'" +
@@ -382,7 +382,7 @@ namespace Shared
                 oTools.Timeout = oldTimeout;
                 rsErr = ex.Message;
                 m_iRetValue = Convert.ToInt32(eReturnCode.Error);
-                return Convert.ToInt32(m_iRetValue);
+                return m_iRetValue;
             }
         }
         /// <summary>
@@ -490,7 +490,7 @@ namespace Shared
                 oTools.Timeout = oldTimeout;
                 rsErr = ex.Message;
                 m_iRetValue = Convert.ToInt32(eReturnCode.Error);
-                return Convert.ToInt32(m_iRetValue);
+                return m_iRetValue;
             }
         }
         /// <summary>
@@ -1121,7 +1121,7 @@ namespace Shared
 
         public int RaiseReplicationRequest(int viFileID, int viserverId, object ServerURL, bool bisForecReplicate, ref string rsErr)
         {
-            int bRet = -1;
+            int iRet = -1;
             string sErr = string.Empty;
             cRaiseReplicate oRaiseReplicationRequest = null;
 
@@ -1142,39 +1142,39 @@ namespace Shared
                     //Initialize flag
                     oRaiseReplicationRequest.bReplicationComplete = false;
                     //Start a thread for raise replication request
-                    Thread o = new Thread(() =>
+                    Thread oThread = new Thread(() =>
                     {
                         oRaiseReplicationRequest.RaiseReplicationRequest(viFileID, viserverId, LoginName, SloginID, ServerURL, bisForecReplicate, true, sErr);
                     });
-                    o.IsBackground = true;
-                    o.Start();
+                    oThread.IsBackground = true;
+                    oThread.Start();
 
                     //Check back if replication completes
-                    bRet = RaiseReplicationWait(ref oRaiseReplicationRequest, ref rsErr);
-                    if (bRet < Convert.ToInt32(eReturnCode.Success))
+                    iRet = RaiseReplicationWait(ref oRaiseReplicationRequest, ref rsErr);
+                    if (iRet < Convert.ToInt32(eReturnCode.Success))
                     {
                     }
                     else
                     {
                         //Retreive last replication status
-                        bRet = oRaiseReplicationRequest.iReplicateStatus;
+                        iRet = oRaiseReplicationRequest.iReplicateStatus;
                         rsErr = oRaiseReplicationRequest.sReplicationError;
                     }
                 }
                 else
                 {
-                    bRet = Convert.ToInt32(eReturnCode.Error);
+                    iRet = Convert.ToInt32(eReturnCode.Error);
                     rsErr = WMsg.MsgManager.GetMessage("M_7224");
-                    return bRet;
+                    return iRet;
                 }
             }
             catch (Exception ex)
             {
                 rsErr = ex.Message;
-                bRet = Convert.ToInt32(eReturnCode.Error);
-                return bRet;
+                iRet = Convert.ToInt32(eReturnCode.Error);
+                return iRet;
             }
-            return Convert.ToInt32(bRet);
+            return iRet;
         }
 
        
@@ -1231,13 +1231,13 @@ namespace Shared
                             int iStart = 0;
                             int iEnd = 0;
                             string sToken = string.Empty;
-                            string sToken1 = string.Empty;
+                            string sNewToken = string.Empty;
                             if (retValue.Contains("<<") && retValue.Contains(">>"))
                             {
                                 for (int i = 0; i < retValue.Length; i++)
                                 {
                                     sToken = string.Empty;
-                                    sToken1 = string.Empty;
+                                    sNewToken = string.Empty;
                                     iPos = retValue.IndexOf("<<", iPos);
                                     if (iPos >= 0)
                                     {
@@ -1259,53 +1259,53 @@ namespace Shared
                                     if (iStart < iEnd)
                                     {
                                         sToken = retValue.Substring(iStart, iEnd + 2 - iStart);
-                                        sToken1 = sToken.Replace("\r", "");
-                                        sToken1 = sToken1.Replace("\n", "");
-                                        DataSet dssch = new DataSet();
-                                        string scpath = string.Empty;
+                                        sNewToken = sToken.Replace("\r", "");
+                                        sNewToken = sNewToken.Replace("\n", "");
+                                        DataSet oDsMapping = new DataSet();
+                                        string sMappingFile = string.Empty;
                                         int replrequire = 1;
-                                        scpath = System.IO.Path.Combine(Application.LocalUserAppDataPath, "Cache", "MappingMaster.xml");
-                                        if (File.Exists(scpath))
+                                        sMappingFile = System.IO.Path.Combine(Application.LocalUserAppDataPath, "Cache", "MappingMaster.xml");
+                                        if (File.Exists(sMappingFile))
                                         {
-                                            dssch.ReadXml(scpath, System.Data.XmlReadMode.ReadSchema);
+                                            oDsMapping.ReadXml(sMappingFile, System.Data.XmlReadMode.ReadSchema);
                                         }
                                         if (iObjectType != null)
                                         {
-                                            if (dssch != null && dssch.Tables.Count > 0 && dssch.Tables[0].Columns.Count > 0)
+                                            if (oDsMapping != null && oDsMapping.Tables.Count > 0 && oDsMapping.Tables[0].Columns.Count > 0)
                                             {
-                                                string sFieldsNameStrip = String.Join("", sToken1.Split((string[])null, StringSplitOptions.RemoveEmptyEntries));
+                                                string sFieldsNameStrip = String.Join("", sNewToken.Split((string[])null, StringSplitOptions.RemoveEmptyEntries));
                                                 sFieldsNameStrip = sFieldsNameStrip.Replace("<<", "").Replace(">>", "");
-                                                if (dssch.Tables[0].Select("FIELD_NAME_DISPLAY_NOSPACE='" + sFieldsNameStrip.Replace("'", "''") + "' and OBJECT_TYPE=" + iObjectType).Length > 0)
+                                                if (oDsMapping.Tables[0].Select("FIELD_NAME_DISPLAY_NOSPACE='" + sFieldsNameStrip.Replace("'", "''") + "' and OBJECT_TYPE=" + iObjectType).Length > 0)
                                                 {
-                                                    DataRow[] orows = dssch.Tables[0].Select("FIELD_NAME_DISPLAY_NOSPACE='" +
+                                                    DataRow[] oRows = oDsMapping.Tables[0].Select("FIELD_NAME_DISPLAY_NOSPACE='" +
                                                         sFieldsNameStrip.Replace("<<", "").Replace(">>", "").Replace("'", "''") + "' and OBJECT_TYPE=" + iObjectType);
-                                                    sToken1 = sToken1.Replace(sToken1.Replace("<<", "").Replace(">>", ""), orows[0]["FIELD_NAME_DISPLAY"].ToString());
+                                                    sNewToken = sNewToken.Replace(sNewToken.Replace("<<", "").Replace(">>", ""), oRows[0]["FIELD_NAME_DISPLAY"].ToString());
                                                     replrequire = 0;
                                                 }
                                                 else
                                                 {
                                                     //                                                Checking weather the control have double spaces in between the words    
-                                                    if (dssch.Tables[0].Select("FIELD_NAME_DISPLAY='" + sToken1.Replace("<<", "").Replace(">>", "").Replace(" ", "  ").Replace("'", "''") + "' and OBJECT_TYPE=" + iObjectType).Length > 0)
+                                                    if (oDsMapping.Tables[0].Select("FIELD_NAME_DISPLAY='" + sNewToken.Replace("<<", "").Replace(">>", "").Replace(" ", "  ").Replace("'", "''") + "' and OBJECT_TYPE=" + iObjectType).Length > 0)
                                                     {
                                                         replrequire = 0;
-                                                        sToken1 = sToken1.Replace(" ", "  ");
+                                                        sNewToken = sNewToken.Replace(" ", "  ");
                                                     }
                                                 }
                                             }
                                         }
                                         if (replrequire == 1)
                                         {
-                                            for (int k = 0; k < sToken1.Length; k++)
+                                            for (int k = 0; k < sNewToken.Length; k++)
                                             {
-                                                if (sToken1.Contains("  "))
-                                                    sToken1 = sToken1.Replace("  ", " ");
+                                                if (sNewToken.Contains("  "))
+                                                    sNewToken = sNewToken.Replace("  ", " ");
                                                 else
                                                 {
                                                     break;
                                                 }
                                             }
                                         }
-                                        retValue = retValue.Replace(sToken, sToken1);
+                                        retValue = retValue.Replace(sToken, sNewToken);
                                     }
                                     iPos = iEnd;
                                     i = iEnd;
@@ -1384,7 +1384,7 @@ namespace Shared
 
         private int RaiseReplicationWait(ref cRaiseReplicate oRaiseReplicationRequest, ref string rsErr)
         {
-            int bRet = -1;
+            int iRet = -1;
 
             try
             {
@@ -1393,15 +1393,15 @@ namespace Shared
                     System.Threading.Thread.Sleep(10000);
                 }
                 //Retreive last replication status
-                bRet = oRaiseReplicationRequest.iReplicateStatus;
+                iRet = oRaiseReplicationRequest.iReplicateStatus;
                 rsErr = oRaiseReplicationRequest.sReplicationError;
-                return Convert.ToInt32(bRet);
+                return iRet;
             }
             catch (Exception ex)
             {
                 rsErr = ex.Message;
-                bRet = Convert.ToInt32(eReturnCode.Error);
-                return Convert.ToInt32(bRet);
+                iRet = Convert.ToInt32(eReturnCode.Error);
+                return iRet;
             }
             finally
             {
